@@ -1,0 +1,14 @@
+using Android.Content;
+using Jalbero.Apk.NobatDarman.Class.Reminder.Common;
+using Jalbero.Apk.NobatDarman.Class.Reminder.Service;
+
+namespace Jalbero.Apk.NobatDarman.Class.Reminder
+{
+    class MybootReciever : BroadcastReceiver
+    {
+        public override void OnReceive(Context context, Intent intent)
+        {
+            new ReminderService().GetActiveAlarm().ForEach(x => { CommonUtills.SetScheduleAlarm(x.StartDate,x.interval , x.AlarmId, context);});
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Jalbero.Apk.NobatDarman.DataModel;
+
+namespace Jalbero.Apk.NobatDarman.Class
+{
+    public class ParaMedical : Ostan
+    {     
+    }
+
+}

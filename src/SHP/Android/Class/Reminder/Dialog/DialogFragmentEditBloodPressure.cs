@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Java.Lang; 
+using Jalbero.Apk.NobatDarman.Class.Reminder;
+
+namespace Jalbero.Apk.NobatDarman.Class
+{
+    class DialogFragmentEditBloodPressure : DialogFragment
+    {
+        static Activity page;
+        List<string> listTem1;
+        List<string> listTem2;
+        List<string> listTem3;
+        EditText txtT;
+        public event EventHandler<DialogEventArgBloodPressure> DialogClosed;
+        public static DialogFragmentEditBloodPressure NewInstance(Bundle bundle, Context pagecontext, Activity activity)
+        {
+
+            DialogFragmentEditBloodPressure fragment = new DialogFragmentEditBloodPressure();
+            fragment.Arguments = bundle;
+            page = activity;
+            return fragment;
+        }
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+
+        string tempF = "";
+        string tempH = ""; 
+        string temS = "";
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+
+
+            View view = inflater.Inflate(Resource.Layout.dialogrial_editBloodPressture, container, false);
+            var List1 = view.FindViewById<ListView>(Resource.Id.List1);
+            var List2 = view.FindViewById<ListView>(Resource.Id.List2);
+            var List3 = view.FindViewById<ListView>(Resource.Id.List3);
+            txtT = view.FindViewById<EditText>(Resource.Id.ntxAddBloodEt_bloopress);
+            listTem1 = new List<string>();
+            listTem2 = new List<string>();
+            listTem3 = new List<string>();
+ 
+            for (int i = 20; i < 300; i++)
+            {
+                listTem1.Add(i + "");
+            }
+
+            for (int i = 0; i < 250; i++)
+            {
+                listTem2.Add(i + "");
+            } 
+
+            for (int i = 40; i < 170; i++)
+            {
+                listTem3.Add(i + "");
+            }
+
+
+            List1.Adapter = new BloodPressureList1Adapter(page, listTem1);
+            List2.Adapter = new BloodPressureList2Adapter(listTem2, page);
+            List3.Adapter = new BloodPressureList3Adapter(page, listTem3);
+
+            List1.ItemClick += List1_ItemClick;
+            List2.ItemClick += List2_ItemClick;
+            List3.ItemClick += List3_ItemClick;
+
+
+            List1.ChoiceMode = ChoiceMode.Single;
+            List2.ChoiceMode = ChoiceMode.Single;
+
+
+
+            List1.SetSelection(4);
+            List2.SetSelection(4);
+
+
+            var btnSave = view.FindViewById<Button>(Resource.Id.ntxCanceladdbpBtnReminder);
+            btnSave.Click += Btn_Click;
+
+            var btncancel = view.FindViewById<Button>(Resource.Id.ntxAddbpBtnReminder_);
+            btncancel.Click += (a, e) =>
+            {
+                Dismiss(); 
+            };
+
+            return view;
+        }
+
+
+        private void Btn_Click(object sender, EventArgs e)
+        { 
+            this.Dismiss();
+        }
+        private void List1_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
+        {
+            (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green);
+            tempF = listTem1[e.Position];
+            txtT.SetBackgroundColor(Android.Graphics.Color.BlueViolet); 
+            if (!string.IsNullOrEmpty( this.temS))
+            {
+                txtT.Text = tempF + "/" + temS;
+            }
+            else
+            {
+                txtT.Text = tempF;
+            }
+        }
+        private void List3_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
+        {
+            (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green); 
+            tempH= listTem3[e.Position];
+            txtT.SetBackgroundColor(Android.Graphics.Color.BlueViolet);
+            if (!string.IsNullOrEmpty(this.tempF))
+            {
+                txtT.Text = tempF + "/" + temS + ":"+ tempH;
+            }
+        }
+
+        private void List2_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
+        {
+            (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green);
+            temS = listTem2[e.Position];
+            txtT.SetBackgroundColor(Android.Graphics.Color.BlueViolet);            
+            if (!string.IsNullOrEmpty(this.tempF))
+            {
+                txtT.Text = tempF + "/" + temS;
+            }
+        }
+        public override void OnDismiss(IDialogInterface dialog)
+        {
+            if (DialogClosed != null)
+                DialogClosed(this, new DialogEventArgBloodPressure() { ReturnValue = txtT.Text });
+
+            base.OnDismiss(dialog);
+        }
+    }
+}

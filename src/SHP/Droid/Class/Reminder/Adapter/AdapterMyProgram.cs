@@ -1,0 +1,56 @@
+using Android.App;
+using Android.Content;
+using Android.Net;
+using Android.Provider;
+using Android.Views;
+using Android.Widget;
+using System.Collections.Generic;
+
+namespace Jalbero.Apk.NobatDarman.Class.Reminder
+{
+    class AdapterMyProgram : BaseAdapter<Reminder>
+    {
+        Activity _context;
+        List<Reminder> _list;
+
+        public AdapterMyProgram(Activity context,List<Reminder> list)
+        {
+            this._context = context;
+            this._list = list;
+        }
+
+        public override long GetItemId(int position)
+        {
+            return _list[position].ReminderId;
+        }
+
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var view = convertView;
+            if (view == null)
+                view = _context.LayoutInflater.Inflate(Resource.Layout.Reminder_My_Program_List_Item, null);
+            var item = this._list[position];
+            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = item.MainTitle;
+            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = item.Title;
+            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_Description).Text = item.Description;
+     
+            return view;
+        }
+
+        public override int Count
+        {
+            get
+            {
+                return _list.Count;
+            }
+        }
+
+        public override Reminder this[int position]
+        {
+            get
+            {
+                return _list[position];
+            }
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using Android.App;
+using Android.Content;
+using Newtonsoft.Json;
+using Jalbero.Apk.NobatDarman.Class.Reminder.Common;
+using Jalbero.Apk.NobatDarman.Class.Reminder.Service;
+using Jalbero.Apk.NobatDarman.ReminderActivity;
+
+namespace Jalbero.Apk.NobatDarman.Class.Reminder
+{
+    [BroadcastReceiver(Enabled = true)]
+    class ReminderNotification : BroadcastReceiver
+    {
+        public override void OnReceive(Context context, Intent intent)
+        {
+            string datetime = ExtentionUtils.ConvertDateToString(DateTime.Now);
+            ReminderRepository db = new ReminderRepository();
+            if (intent.Action != null)
+            {
+                if (intent.Action == "android.intent.action.BOOT_COMPLETED")
+                {
+                    context.ApplicationContext.StartService(new Intent(context,typeof(ReminderNotification)));
+                }
+            }
+
+            int alarmId = intent.GetIntExtra("IdAlarm",-1);
+            if (alarmId == -1)
+            {
+                return;
+            }
+
+            ReminderService service = new ReminderService();
+            Alarm alarmObject = service.GetFullAlarmByAlarmId(alarmId);
+            Reminder reminderObject = alarmObject.Reminder;
+            if(reminderObject.EndDate < DateTime.Now)
+            {
+                CancelReminder(intent, alarmObject, context);
+            }
+            if (reminderObject.DrugOfStock!= null)
+            {
+                if (reminderObject.DrugOfStock == 0)
+                {
+                    CancelReminder(intent, alarmObject, context);
+                }
+                else
+                {
+                    reminderObject.DrugOfStock = reminderObject.DrugOfStock -1;
+                }
+            }
+
+            string message = reminderObject.Description;
+
+            if (alarmObject != null)
+            {
+                Intent noAuthIntent = new Intent(context, typeof(StartContentReminder_Activity));
+                noAuthIntent.PutExtra("eventdate",datetime);
+                noAuthIntent.PutExtra("alarmId",alarmId);
+                noAuthIntent.PutExtra("reminder",JsonConvert.SerializeObject(reminderObject));
+                noAuthIntent.SetFlags(ActivityFlags.NewTask);
+                noAuthIntent.AddFlags(ActivityFlags.ExcludeFromRecents);
+
+
+                Android.Support.V4.App.TaskStackBuilder stackBuilder = Android.Support.V4.App.TaskStackBuilder.Create(context);
+                stackBuilder.AddParentStack(Java.Lang.Class.FromType(typeof(StartContentReminder_Activity)));
+                stackBuilder.AddNextIntent(noAuthIntent);
+                PendingIntent resultPendingIntent = stackBuilder.GetPendingIntent(0, (int) PendingIntentFlags.UpdateCurrent);
+
+                context.StartActivity(noAuthIntent);
+            }
+        }
+
+        void CancelReminder(Intent intent, Alarm alarm, Context context)
+        {
+            AlarmManager alarmManager = (AlarmManager) context.GetSystemService(Context.AlarmService);
+            PendingIntent operation = PendingIntent.GetService(context, 0, intent, PendingIntentFlags.UpdateCurrent);
+            operation.Cancel();
+            alarmManager.Cancel(operation);
+        }
+    }
+
+}
