@@ -1,4 +1,4 @@
-namespace Jalbero.Apk.NobatDarman {
+namespace NobatWcfService {
     
     
     public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<INobatDarmanService>, INobatDarmanService {

@@ -1,24 +1,24 @@
-namespace NDarman.NobatWcfService {
+namespace NobatWcfService {
     
     
-    public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<NDarman.NobatWcfService.INobatDarmanService>, NDarman.NobatWcfService.INobatDarmanService {
+    public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<NobatWcfService.INobatDarmanService>, NobatWcfService.INobatDarmanService {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginSaveAppointmentInfo(NDarman.NobatWcfService.AppointmentInfo appInfo, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginSaveAppointmentInfo(NobatWcfService.AppointmentInfo appInfo, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginSaveAppointmentInfo(appInfo, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        AppointmentService.FollowAppointment NDarman.NobatWcfService.INobatDarmanService.EndSaveAppointmentInfo(System.IAsyncResult result) {
+        AppointmentService.FollowAppointment NobatWcfService.INobatDarmanService.EndSaveAppointmentInfo(System.IAsyncResult result) {
             return base.Channel.EndSaveAppointmentInfo(result);
         }
         
         private System.IAsyncResult OnBeginSaveAppointmentInfo(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            NDarman.NobatWcfService.AppointmentInfo appInfo = ((NDarman.NobatWcfService.AppointmentInfo)(inValues[0]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginSaveAppointmentInfo(appInfo, callback, asyncState);
+            NobatWcfService.AppointmentInfo appInfo = ((NobatWcfService.AppointmentInfo)(inValues[0]));
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginSaveAppointmentInfo(appInfo, callback, asyncState);
         }
         
         private object[] OnEndSaveAppointmentInfo(System.IAsyncResult result) {
-            AppointmentService.FollowAppointment retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndSaveAppointmentInfo(result);
+            AppointmentService.FollowAppointment retVal = ((NobatWcfService.INobatDarmanService)(this)).EndSaveAppointmentInfo(result);
             return new object[] {
                     retVal};
         }
@@ -26,15 +26,15 @@ namespace NDarman.NobatWcfService {
         private void OnSaveAppointmentInfoCompleted(object state) {
             if ((this.SaveAppointmentInfoCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveAppointmentInfoCompleted(this, new NDarman.NobatWcfService.SaveAppointmentInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.SaveAppointmentInfoCompleted(this, new NobatWcfService.SaveAppointmentInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
-        public void SaveAppointmentInfoAsync(NDarman.NobatWcfService.AppointmentInfo appInfo) {
+        public void SaveAppointmentInfoAsync(NobatWcfService.AppointmentInfo appInfo) {
             this.SaveAppointmentInfoAsync(appInfo, null);
         }
         
-        public void SaveAppointmentInfoAsync(NDarman.NobatWcfService.AppointmentInfo appInfo, object userState) {
+        public void SaveAppointmentInfoAsync(NobatWcfService.AppointmentInfo appInfo, object userState) {
             if ((this.onBeginSaveAppointmentInfoDelegate == null)) {
                 this.onBeginSaveAppointmentInfoDelegate = new BeginOperationDelegate(this.OnBeginSaveAppointmentInfo);
             }
@@ -49,22 +49,22 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginSaveAppointmentOnlineInfo(NDarman.NobatWcfService.AppointmentInfo appInfo, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginSaveAppointmentOnlineInfo(NobatWcfService.AppointmentInfo appInfo, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginSaveAppointmentOnlineInfo(appInfo, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        AppointmentService.FollowAppointment NDarman.NobatWcfService.INobatDarmanService.EndSaveAppointmentOnlineInfo(System.IAsyncResult result) {
+        AppointmentService.FollowAppointment NobatWcfService.INobatDarmanService.EndSaveAppointmentOnlineInfo(System.IAsyncResult result) {
             return base.Channel.EndSaveAppointmentOnlineInfo(result);
         }
         
         private System.IAsyncResult OnBeginSaveAppointmentOnlineInfo(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            NDarman.NobatWcfService.AppointmentInfo appInfo = ((NDarman.NobatWcfService.AppointmentInfo)(inValues[0]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginSaveAppointmentOnlineInfo(appInfo, callback, asyncState);
+            NobatWcfService.AppointmentInfo appInfo = ((NobatWcfService.AppointmentInfo)(inValues[0]));
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginSaveAppointmentOnlineInfo(appInfo, callback, asyncState);
         }
         
         private object[] OnEndSaveAppointmentOnlineInfo(System.IAsyncResult result) {
-            AppointmentService.FollowAppointment retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndSaveAppointmentOnlineInfo(result);
+            AppointmentService.FollowAppointment retVal = ((NobatWcfService.INobatDarmanService)(this)).EndSaveAppointmentOnlineInfo(result);
             return new object[] {
                     retVal};
         }
@@ -72,15 +72,15 @@ namespace NDarman.NobatWcfService {
         private void OnSaveAppointmentOnlineInfoCompleted(object state) {
             if ((this.SaveAppointmentOnlineInfoCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SaveAppointmentOnlineInfoCompleted(this, new NDarman.NobatWcfService.SaveAppointmentOnlineInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.SaveAppointmentOnlineInfoCompleted(this, new NobatWcfService.SaveAppointmentOnlineInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
-        public void SaveAppointmentOnlineInfoAsync(NDarman.NobatWcfService.AppointmentInfo appInfo) {
+        public void SaveAppointmentOnlineInfoAsync(NobatWcfService.AppointmentInfo appInfo) {
             this.SaveAppointmentOnlineInfoAsync(appInfo, null);
         }
         
-        public void SaveAppointmentOnlineInfoAsync(NDarman.NobatWcfService.AppointmentInfo appInfo, object userState) {
+        public void SaveAppointmentOnlineInfoAsync(NobatWcfService.AppointmentInfo appInfo, object userState) {
             if ((this.onBeginSaveAppointmentOnlineInfoDelegate == null)) {
                 this.onBeginSaveAppointmentOnlineInfoDelegate = new BeginOperationDelegate(this.OnBeginSaveAppointmentOnlineInfo);
             }
@@ -95,23 +95,23 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginGetPationInfo(string ntyid, string Ip, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetPationInfo(string ntyid, string Ip, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetPationInfo(ntyid, Ip, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        AppointmentService.Patient NDarman.NobatWcfService.INobatDarmanService.EndGetPationInfo(System.IAsyncResult result) {
+        AppointmentService.Patient NobatWcfService.INobatDarmanService.EndGetPationInfo(System.IAsyncResult result) {
             return base.Channel.EndGetPationInfo(result);
         }
         
         private System.IAsyncResult OnBeginGetPationInfo(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string ntyid = ((string)(inValues[0]));
             string ip = ((string)(inValues[1]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginGetPationInfo(ntyid, ip, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginGetPationInfo(ntyid, ip, callback, asyncState);
         }
         
         private object[] OnEndGetPationInfo(System.IAsyncResult result) {
-            AppointmentService.Patient retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndGetPationInfo(result);
+            AppointmentService.Patient retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetPationInfo(result);
             return new object[] {
                     retVal};
         }
@@ -119,7 +119,7 @@ namespace NDarman.NobatWcfService {
         private void OnGetPationInfoCompleted(object state) {
             if ((this.GetPationInfoCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetPationInfoCompleted(this, new NDarman.NobatWcfService.GetPationInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetPationInfoCompleted(this, new NobatWcfService.GetPationInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -143,12 +143,12 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginGetLastReservation(long pntId, long orgnId, long prvnId, string Ip, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetLastReservation(long pntId, long orgnId, long prvnId, string Ip, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetLastReservation(pntId, orgnId, prvnId, Ip, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        NDarman.NobatWcfService.ReservationInfo[] NDarman.NobatWcfService.INobatDarmanService.EndGetLastReservation(System.IAsyncResult result) {
+        NobatWcfService.ReservationInfo[] NobatWcfService.INobatDarmanService.EndGetLastReservation(System.IAsyncResult result) {
             return base.Channel.EndGetLastReservation(result);
         }
         
@@ -157,11 +157,11 @@ namespace NDarman.NobatWcfService {
             long orgnId = ((long)(inValues[1]));
             long prvnId = ((long)(inValues[2]));
             string ip = ((string)(inValues[3]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginGetLastReservation(pntId, orgnId, prvnId, ip, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginGetLastReservation(pntId, orgnId, prvnId, ip, callback, asyncState);
         }
         
         private object[] OnEndGetLastReservation(System.IAsyncResult result) {
-            NDarman.NobatWcfService.ReservationInfo[] retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndGetLastReservation(result);
+            NobatWcfService.ReservationInfo[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetLastReservation(result);
             return new object[] {
                     retVal};
         }
@@ -169,7 +169,7 @@ namespace NDarman.NobatWcfService {
         private void OnGetLastReservationCompleted(object state) {
             if ((this.GetLastReservationCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetLastReservationCompleted(this, new NDarman.NobatWcfService.GetLastReservationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetLastReservationCompleted(this, new NobatWcfService.GetLastReservationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -195,22 +195,22 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginGetMsgCount(string num, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetMsgCount(string num, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetMsgCount(num, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        int NDarman.NobatWcfService.INobatDarmanService.EndGetMsgCount(System.IAsyncResult result) {
+        int NobatWcfService.INobatDarmanService.EndGetMsgCount(System.IAsyncResult result) {
             return base.Channel.EndGetMsgCount(result);
         }
         
         private System.IAsyncResult OnBeginGetMsgCount(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string num = ((string)(inValues[0]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginGetMsgCount(num, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginGetMsgCount(num, callback, asyncState);
         }
         
         private object[] OnEndGetMsgCount(System.IAsyncResult result) {
-            int retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndGetMsgCount(result);
+            int retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetMsgCount(result);
             return new object[] {
                     retVal};
         }
@@ -218,7 +218,7 @@ namespace NDarman.NobatWcfService {
         private void OnGetMsgCountCompleted(object state) {
             if ((this.GetMsgCountCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetMsgCountCompleted(this, new NDarman.NobatWcfService.GetMsgCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetMsgCountCompleted(this, new NobatWcfService.GetMsgCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -241,22 +241,22 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginGetMsg(string num, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetMsg(string num, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetMsg(num, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        NDarman.NobatWcfService.AppMsg[] NDarman.NobatWcfService.INobatDarmanService.EndGetMsg(System.IAsyncResult result) {
+        NobatWcfService.AppMsg[] NobatWcfService.INobatDarmanService.EndGetMsg(System.IAsyncResult result) {
             return base.Channel.EndGetMsg(result);
         }
         
         private System.IAsyncResult OnBeginGetMsg(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string num = ((string)(inValues[0]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginGetMsg(num, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginGetMsg(num, callback, asyncState);
         }
         
         private object[] OnEndGetMsg(System.IAsyncResult result) {
-            NDarman.NobatWcfService.AppMsg[] retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndGetMsg(result);
+            NobatWcfService.AppMsg[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetMsg(result);
             return new object[] {
                     retVal};
         }
@@ -264,7 +264,7 @@ namespace NDarman.NobatWcfService {
         private void OnGetMsgCompleted(object state) {
             if ((this.GetMsgCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.GetMsgCompleted(this, new NDarman.NobatWcfService.GetMsgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.GetMsgCompleted(this, new NobatWcfService.GetMsgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -287,23 +287,23 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginLoadMsgTodb(string num, long id, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginLoadMsgTodb(string num, long id, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginLoadMsgTodb(num, id, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        NDarman.NobatWcfService.AppMsg[] NDarman.NobatWcfService.INobatDarmanService.EndLoadMsgTodb(System.IAsyncResult result) {
+        NobatWcfService.AppMsg[] NobatWcfService.INobatDarmanService.EndLoadMsgTodb(System.IAsyncResult result) {
             return base.Channel.EndLoadMsgTodb(result);
         }
         
         private System.IAsyncResult OnBeginLoadMsgTodb(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string num = ((string)(inValues[0]));
             long id = ((long)(inValues[1]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginLoadMsgTodb(num, id, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginLoadMsgTodb(num, id, callback, asyncState);
         }
         
         private object[] OnEndLoadMsgTodb(System.IAsyncResult result) {
-            NDarman.NobatWcfService.AppMsg[] retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndLoadMsgTodb(result);
+            NobatWcfService.AppMsg[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndLoadMsgTodb(result);
             return new object[] {
                     retVal};
         }
@@ -311,7 +311,7 @@ namespace NDarman.NobatWcfService {
         private void OnLoadMsgTodbCompleted(object state) {
             if ((this.LoadMsgTodbCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.LoadMsgTodbCompleted(this, new NDarman.NobatWcfService.LoadMsgTodbCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.LoadMsgTodbCompleted(this, new NobatWcfService.LoadMsgTodbCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -335,22 +335,22 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginsetReadMsg(long id, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginsetReadMsg(long id, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginsetReadMsg(id, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        bool NDarman.NobatWcfService.INobatDarmanService.EndsetReadMsg(System.IAsyncResult result) {
+        bool NobatWcfService.INobatDarmanService.EndsetReadMsg(System.IAsyncResult result) {
             return base.Channel.EndsetReadMsg(result);
         }
         
         private System.IAsyncResult OnBeginsetReadMsg(object[] inValues, System.AsyncCallback callback, object asyncState) {
             long id = ((long)(inValues[0]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginsetReadMsg(id, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginsetReadMsg(id, callback, asyncState);
         }
         
         private object[] OnEndsetReadMsg(System.IAsyncResult result) {
-            bool retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndsetReadMsg(result);
+            bool retVal = ((NobatWcfService.INobatDarmanService)(this)).EndsetReadMsg(result);
             return new object[] {
                     retVal};
         }
@@ -358,7 +358,7 @@ namespace NDarman.NobatWcfService {
         private void OnsetReadMsgCompleted(object state) {
             if ((this.setReadMsgCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.setReadMsgCompleted(this, new NDarman.NobatWcfService.setReadMsgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.setReadMsgCompleted(this, new NobatWcfService.setReadMsgCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -381,23 +381,23 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginCheckMobileWithNtId(string mobile, string ntid, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginCheckMobileWithNtId(string mobile, string ntid, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginCheckMobileWithNtId(mobile, ntid, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        string NDarman.NobatWcfService.INobatDarmanService.EndCheckMobileWithNtId(System.IAsyncResult result) {
+        string NobatWcfService.INobatDarmanService.EndCheckMobileWithNtId(System.IAsyncResult result) {
             return base.Channel.EndCheckMobileWithNtId(result);
         }
         
         private System.IAsyncResult OnBeginCheckMobileWithNtId(object[] inValues, System.AsyncCallback callback, object asyncState) {
             string mobile = ((string)(inValues[0]));
             string ntid = ((string)(inValues[1]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginCheckMobileWithNtId(mobile, ntid, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginCheckMobileWithNtId(mobile, ntid, callback, asyncState);
         }
         
         private object[] OnEndCheckMobileWithNtId(System.IAsyncResult result) {
-            string retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndCheckMobileWithNtId(result);
+            string retVal = ((NobatWcfService.INobatDarmanService)(this)).EndCheckMobileWithNtId(result);
             return new object[] {
                     retVal};
         }
@@ -405,7 +405,7 @@ namespace NDarman.NobatWcfService {
         private void OnCheckMobileWithNtIdCompleted(object state) {
             if ((this.CheckMobileWithNtIdCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.CheckMobileWithNtIdCompleted(this, new NDarman.NobatWcfService.CheckMobileWithNtIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.CheckMobileWithNtIdCompleted(this, new NobatWcfService.CheckMobileWithNtIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -429,21 +429,21 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginSetNotificationToFirebase(System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginSetNotificationToFirebase(System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginSetNotificationToFirebase(callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        bool NDarman.NobatWcfService.INobatDarmanService.EndSetNotificationToFirebase(System.IAsyncResult result) {
+        bool NobatWcfService.INobatDarmanService.EndSetNotificationToFirebase(System.IAsyncResult result) {
             return base.Channel.EndSetNotificationToFirebase(result);
         }
         
         private System.IAsyncResult OnBeginSetNotificationToFirebase(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginSetNotificationToFirebase(callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginSetNotificationToFirebase(callback, asyncState);
         }
         
         private object[] OnEndSetNotificationToFirebase(System.IAsyncResult result) {
-            bool retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndSetNotificationToFirebase(result);
+            bool retVal = ((NobatWcfService.INobatDarmanService)(this)).EndSetNotificationToFirebase(result);
             return new object[] {
                     retVal};
         }
@@ -451,7 +451,7 @@ namespace NDarman.NobatWcfService {
         private void OnSetNotificationToFirebaseCompleted(object state) {
             if ((this.SetNotificationToFirebaseCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.SetNotificationToFirebaseCompleted(this, new NDarman.NobatWcfService.SetNotificationToFirebaseCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.SetNotificationToFirebaseCompleted(this, new NobatWcfService.SetNotificationToFirebaseCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -473,12 +473,12 @@ namespace NDarman.NobatWcfService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult NDarman.NobatWcfService.INobatDarmanService.BeginUpdateMobileTokenId(string ntId, string tokenId, string serial, string model, string brand, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult NobatWcfService.INobatDarmanService.BeginUpdateMobileTokenId(string ntId, string tokenId, string serial, string model, string brand, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginUpdateMobileTokenId(ntId, tokenId, serial, model, brand, callback, asyncState);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        string NDarman.NobatWcfService.INobatDarmanService.EndUpdateMobileTokenId(System.IAsyncResult result) {
+        string NobatWcfService.INobatDarmanService.EndUpdateMobileTokenId(System.IAsyncResult result) {
             return base.Channel.EndUpdateMobileTokenId(result);
         }
         
@@ -488,11 +488,11 @@ namespace NDarman.NobatWcfService {
             string serial = ((string)(inValues[2]));
             string model = ((string)(inValues[3]));
             string brand = ((string)(inValues[4]));
-            return ((NDarman.NobatWcfService.INobatDarmanService)(this)).BeginUpdateMobileTokenId(ntId, tokenId, serial, model, brand, callback, asyncState);
+            return ((NobatWcfService.INobatDarmanService)(this)).BeginUpdateMobileTokenId(ntId, tokenId, serial, model, brand, callback, asyncState);
         }
         
         private object[] OnEndUpdateMobileTokenId(System.IAsyncResult result) {
-            string retVal = ((NDarman.NobatWcfService.INobatDarmanService)(this)).EndUpdateMobileTokenId(result);
+            string retVal = ((NobatWcfService.INobatDarmanService)(this)).EndUpdateMobileTokenId(result);
             return new object[] {
                     retVal};
         }
@@ -500,7 +500,7 @@ namespace NDarman.NobatWcfService {
         private void OnUpdateMobileTokenIdCompleted(object state) {
             if ((this.UpdateMobileTokenIdCompleted != null)) {
                 System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs e = ((System.ServiceModel.ClientBase<INobatDarmanService>.InvokeAsyncCompletedEventArgs)(state));
-                this.UpdateMobileTokenIdCompleted(this, new NDarman.NobatWcfService.UpdateMobileTokenIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.UpdateMobileTokenIdCompleted(this, new NobatWcfService.UpdateMobileTokenIdCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
     }

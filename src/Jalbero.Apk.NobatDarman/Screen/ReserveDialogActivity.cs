@@ -6,18 +6,11 @@ using System;
 using Android.OS;
 using Android.Runtime;
 using Android.App;
-using static NobatWcfService.BasicData;
 using Jalbero.Apk.NobatDarman.Class;
-using static NobatWcfService.NobatDarmanService;
 using Android.Views.Animations;
-using static NobatWcfService.ServiceOrders;
 using Java.Lang;
 using Android.Provider;
 using Android.Graphics;
-using Jalbero.Apk.NobatDarman.Java;
-using static NobatWcfService.AppointmentService;
-using Jalbero.Apk.NobatDarman.Other;
-using static NobatWcfService.ChatService;
 using Newtonsoft.Json;
 
 namespace Jalbero.Apk.NobatDarman

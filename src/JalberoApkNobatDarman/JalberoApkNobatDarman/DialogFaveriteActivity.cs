@@ -21,7 +21,7 @@ namespace Jalbero.Apk.NobatDarman
 		static string _natinalNumber;
 		static string _parntNatinalNumber;
 		View view;
-		public static readonly EndpointAddress EndPoint = new EndpointAddress("http://203.0.113.10:2254/NobatDarmanService.svc");
+		public static readonly EndpointAddress EndPoint = new EndpointAddress(Constants.Address("http://203.0.113.10:2254/NobatDarmanService.svc"));
 		public NobatDarmanServiceClient _client;
         public static DialogFaveriteActivity NewInstance(Bundle bundle, Context pagecontext, string natinalNumber,string prnNum)
         {

@@ -1,17 +1,8 @@
-using FFImageLoading;
-using FFImageLoading.Cache;
-using FFImageLoading.Work;
-using Microsoft.AspNet.SignalR.Client;
-using NobatDarman.Models;
-using NobatDarman.ViewModels;
 using NobatWcfService;
-using Refractored.Controls;
 using System;
-using System.Runtime.Serialization.Json;
 using System.ServiceModel;
-using Xamarin.Forms;
 
-namespace NobatDarman.ViewModels
+namespace NobatWcfService
 {
     public partial class NobatDarmanServiceClient : global::System.ServiceModel.ClientBase<INobatDarmanService>, INobatDarmanService
     {

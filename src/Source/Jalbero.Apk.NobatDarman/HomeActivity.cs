@@ -17,9 +17,7 @@ using Newtonsoft.Json;
 using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataHelper;
 using Jalbero.Apk.NobatDarman.DataModel;
-using Jalbero.Apk.NobatDarman.NobatWcfService;
-using Jalbero.Apk.NobatDarman.Test;
-using Jalbero.Apk.NobatDarman.WebService;
+using NobatWcfService;
 using System;
 using System.Collections.Generic;
 
@@ -133,7 +131,7 @@ namespace Jalbero.Apk.NobatDarman
         {
             Dictionary<string, string> queryString = new Dictionary<string, string>();
             queryString["username"] = _natinalCode;
-            var url = "http://203.0.113.10:3030";
+            var url = Constants.Address("http://203.0.113.10:3030");
             hubconection = new HubConnection( url, queryString);
 
             if (chatproxy == null)

@@ -73,6 +73,7 @@ public class BookletServiceSoapClient : ClientBase<BookletServiceSoap>, BookletS
 	{
 	}
 
+#if !NETCOREAPP
 	public BookletServiceSoapClient(string endpointConfigurationName) : 
 			base(endpointConfigurationName)
 	{
@@ -87,6 +88,7 @@ public class BookletServiceSoapClient : ClientBase<BookletServiceSoap>, BookletS
 			base(endpointConfigurationName, remoteAddress)
 	{
 	}
+#endif
 
 	public BookletServiceSoapClient(System.ServiceModel.Channels.Binding binding, EndpointAddress remoteAddress) : 
 			base(binding, remoteAddress)

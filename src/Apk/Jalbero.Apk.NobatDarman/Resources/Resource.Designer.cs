@@ -1500,6 +1500,886 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int withText = 2131558468;
 			
 			public const int wrap_content = 2131558454;
+			
+			public const int BtnCanselOrderUse = 2131559200;
+			
+			public const int BtnSaveOrderUse = 2131559201;
+			
+			public const int FileSumBtnRes = 2131559202;
+			
+			public const int ImageGrid = 2131559203;
+			
+			public const int MyReminderTodayListView = 2131559204;
+			
+			public const int NobtId = 2131559205;
+			
+			public const int PatientAge = 2131559206;
+			
+			public const int PatientName = 2131559207;
+			
+			public const int PatientNatCode = 2131559208;
+			
+			public const int Reminder_My_Program_List_Item_imgLogo = 2131559209;
+			
+			public const int ReservationdbTxtviewrow_con = 2131559210;
+			
+			public const int TextView1 = 2131559211;
+			
+			public const int TxtSrlDoc = 2131559212;
+			
+			public const int appointmemberCode = 2131559213;
+			
+			public const int appointmemberName = 2131559214;
+			
+			public const int appointmemberRow = 2131559215;
+			
+			public const int autoCompleteNationalCode = 2131559216;
+			
+			public const int btSubmitReportReminder = 2131559217;
+			
+			public const int btn10 = 2131559218;
+			
+			public const int btn6 = 2131559219;
+			
+			public const int btn7 = 2131559220;
+			
+			public const int btn8 = 2131559221;
+			
+			public const int btn9 = 2131559222;
+			
+			public const int btnAddOrder = 2131559223;
+			
+			public const int btnAdmission = 2131559224;
+			
+			public const int btnAppointment = 2131559225;
+			
+			public const int btnAttachFile = 2131559226;
+			
+			public const int btnBack = 2131559227;
+			
+			public const int btnBackContent = 2131559228;
+			
+			public const int btnCInsertMembers = 2131559229;
+			
+			public const int btnCancel = 2131559230;
+			
+			public const int btnCancelPopUp = 2131559231;
+			
+			public const int btnCancel_setting = 2131559232;
+			
+			public const int btnCancelmgm = 2131559233;
+			
+			public const int btnDelete1 = 2131559234;
+			
+			public const int btnDelete2 = 2131559235;
+			
+			public const int btnDelete3 = 2131559236;
+			
+			public const int btnDelete4 = 2131559237;
+			
+			public const int btnDelete5 = 2131559238;
+			
+			public const int btnDone = 2131559239;
+			
+			public const int btnFeedType = 2131559240;
+			
+			public const int btnFileSummeryReq = 2131559241;
+			
+			public const int btnFind = 2131559242;
+			
+			public const int btnFirstMeetingPopUp = 2131559243;
+			
+			public const int btnHeartbeatcancel = 2131559244;
+			
+			public const int btnLoadAptPahi = 2131559245;
+			
+			public const int btnOk = 2131559246;
+			
+			public const int btnParaclinicRequest = 2131559247;
+			
+			public const int btnRecordVideo = 2131559248;
+			
+			public const int btnRecordVoice = 2131559249;
+			
+			public const int btnReportCancelDrug = 2131559250;
+			
+			public const int btnSaveReportDrug = 2131559251;
+			
+			public const int btnSave_setting = 2131559252;
+			
+			public const int btnSecondMeetingPopUp = 2131559253;
+			
+			public const int btnShowReservate = 2131559254;
+			
+			public const int btnStat = 2131559255;
+			
+			public const int btnSugarBloodBefor = 2131559256;
+			
+			public const int btnTakeImage = 2131559257;
+			
+			public const int btnViewParacReq = 2131559258;
+			
+			public const int btn_Chat_attach = 2131559259;
+			
+			public const int btn_Chat_send = 2131559260;
+			
+			public const int btn_chat = 2131559261;
+			
+			public const int btn_sabtNam = 2131559262;
+			
+			public const int btn_sendTlp = 2131559263;
+			
+			public const int btnsave = 2131559264;
+			
+			public const int chkFriday = 2131559265;
+			
+			public const int chkMonday = 2131559266;
+			
+			public const int chkRing1 = 2131559267;
+			
+			public const int chkRing2 = 2131559268;
+			
+			public const int chkRing3 = 2131559269;
+			
+			public const int chkSaterday = 2131559270;
+			
+			public const int chkSunday = 2131559271;
+			
+			public const int chkThursday = 2131559272;
+			
+			public const int chkTuesday = 2131559273;
+			
+			public const int chkwednesday = 2131559274;
+			
+			public const int closeitme = 2131559275;
+			
+			public const int contentRow = 2131559276;
+			
+			public const int dayText = 2131559277;
+			
+			public const int delete = 2131559278;
+			
+			public const int dissmis = 2131559279;
+			
+			public const int drNatinalCode = 2131559280;
+			
+			public const int emptyView = 2131559281;
+			
+			public const int errorTxt = 2131559282;
+			
+			public const int gridview = 2131559283;
+			
+			public const int gview = 2131559284;
+			
+			public const int hello = 2131559285;
+			
+			public const int hintNatinalCodeTxt = 2131559286;
+			
+			public const int imgDatil = 2131559287;
+			
+			public const int imgFile1 = 2131559288;
+			
+			public const int imgFile2 = 2131559289;
+			
+			public const int imgFile3 = 2131559290;
+			
+			public const int imgFile4 = 2131559291;
+			
+			public const int imgFile5 = 2131559292;
+			
+			public const int img_Chat_Ntid = 2131559293;
+			
+			public const int imgprofile = 2131559294;
+			
+			public const int item_da = 2131559295;
+			
+			public const int item_dd = 2131559296;
+			
+			public const int item_doc = 2131559297;
+			
+			public const int item_dose = 2131559298;
+			
+			public const int item_inspric = 2131559299;
+			
+			public const int item_insu = 2131559300;
+			
+			public const int item_name = 2131559301;
+			
+			public const int item_numbers = 2131559302;
+			
+			public const int item_paiName = 2131559303;
+			
+			public const int item_price = 2131559304;
+			
+			public const int layout1 = 2131559305;
+			
+			public const int layout2 = 2131559306;
+			
+			public const int layout3 = 2131559307;
+			
+			public const int layout4 = 2131559308;
+			
+			public const int layout5 = 2131559309;
+			
+			public const int layoutBinary = 2131559310;
+			
+			public const int layoutOpinion = 2131559311;
+			
+			public const int layoutOther = 2131559312;
+			
+			public const int lblError = 2131559313;
+			
+			public const int lblFamily2 = 2131559314;
+			
+			public const int lblName2 = 2131559315;
+			
+			public const int lblReminder = 2131559316;
+			
+			public const int lbl_birth = 2131559317;
+			
+			public const int lbl_natinalNo = 2131559318;
+			
+			public const int linear2 = 2131559319;
+			
+			public const int linear3 = 2131559320;
+			
+			public const int linearInfo = 2131559321;
+			
+			public const int linearLayoutDelbtn = 2131559322;
+			
+			public const int linearVoice = 2131559323;
+			
+			public const int listAppointment = 2131559324;
+			
+			public const int listAptPatienOnline = 2131559325;
+			
+			public const int listFile = 2131559326;
+			
+			public const int listView1 = 2131559327;
+			
+			public const int listViewMembers = 2131559328;
+			
+			public const int listview = 2131559329;
+			
+			public const int ll_chat = 2131559330;
+			
+			public const int lstMyProgramReminder = 2131559331;
+			
+			public const int lstReprotReminder = 2131559332;
+			
+			public const int myVideoView = 2131559333;
+			
+			public const int mylistview = 2131559334;
+			
+			public const int namstxPationOnlineitemFamily = 2131559335;
+			
+			public const int nationtexid = 2131559336;
+			
+			public const int newsImageView = 2131559337;
+			
+			public const int nextPage_btn = 2131559338;
+			
+			public const int notif_body = 2131559339;
+			
+			public const int notif_date = 2131559340;
+			
+			public const int notif_id = 2131559341;
+			
+			public const int notif_subject = 2131559342;
+			
+			public const int notificat_delete_btn = 2131559343;
+			
+			public const int notification_delet_btn = 2131559344;
+			
+			public const int notification_list_back_msg = 2131559345;
+			
+			public const int notification_returm = 2131559346;
+			
+			public const int ntlIdSpinner = 2131559347;
+			
+			public const int ntoast_container = 2131559348;
+			
+			public const int ntxAddBloodEt_bloopress = 2131559349;
+			
+			public const int ntxAddbpBtnReminder_ = 2131559350;
+			
+			public const int ntxAtndOrCncRowTxt = 2131559351;
+			
+			public const int ntxCanceladdbpBtnReminder = 2131559352;
+			
+			public const int ntxPationOnlineitemName = 2131559353;
+			
+			public const int ntxt_Reminder_My_Program_List_Item = 2131559354;
+			
+			public const int ntxt_Reminder_My_Program_List_Item_Description = 2131559355;
+			
+			public const int ntxt_Reminder_My_Program_List_Item_title = 2131559356;
+			
+			public const int pauseBtn = 2131559357;
+			
+			public const int pb_deletemember = 2131559358;
+			
+			public const int pf_Edit = 2131559359;
+			
+			public const int pf_Show_More = 2131559360;
+			
+			public const int pf_cancel = 2131559361;
+			
+			public const int pf_medicalcentre = 2131559362;
+			
+			public const int pf_ntId = 2131559363;
+			
+			public const int pf_request_date = 2131559364;
+			
+			public const int pf_satus = 2131559365;
+			
+			public const int pf_services = 2131559366;
+			
+			public const int playBtn = 2131559367;
+			
+			public const int prevPage_btn = 2131559368;
+			
+			public const int radioDaily = 2131559369;
+			
+			public const int radioGroupType = 2131559370;
+			
+			public const int radioXMinute = 2131559371;
+			
+			public const int ratingBar = 2131559372;
+			
+			public const int rd_Onlines = 2131559373;
+			
+			public const int rd_last = 2131559374;
+			
+			public const int recyclerView = 2131559375;
+			
+			public const int reqNote = 2131559376;
+			
+			public const int reqNote_t = 2131559377;
+			
+			public const int request_paraclinic_btn_choose_image = 2131559378;
+			
+			public const int request_paraclinic_btn_favrite = 2131559379;
+			
+			public const int request_paraclinic_btn_submit = 2131559380;
+			
+			public const int request_paraclinic_drop_down_medical_center = 2131559381;
+			
+			public const int request_paraclinic_drop_down_provinces = 2131559382;
+			
+			public const int request_paraclinic_drop_down_service = 2131559383;
+			
+			public const int request_paraclinic_grid_view = 2131559384;
+			
+			public const int request_paraclinic_txt_description = 2131559385;
+			
+			public const int request_paraclinic_txt_error = 2131559386;
+			
+			public const int request_paraclinic_txt_nationcod = 2131559387;
+			
+			public const int responsed_image = 2131559388;
+			
+			public const int spFeedDate = 2131559389;
+			
+			public const int spFeedHsptName = 2131559390;
+			
+			public const int spFeedType = 2131559391;
+			
+			public const int spGender = 2131559392;
+			
+			public const int spPhysician = 2131559393;
+			
+			public const int spPlace = 2131559394;
+			
+			public const int spProvince1 = 2131559395;
+			
+			public const int speciality_name_txt = 2131559396;
+			
+			public const int spinner = 2131559397;
+			
+			public const int spinnerItemText = 2131559398;
+			
+			public const int spinnerText = 2131559399;
+			
+			public const int spinnertamin = 2131559400;
+			
+			public const int spnMedicalCenter = 2131559401;
+			
+			public const int spnProvince = 2131559402;
+			
+			public const int spnRelative = 2131559403;
+			
+			public const int spnrelative = 2131559404;
+			
+			public const int sptxt = 2131559405;
+			
+			public const int tblmembers = 2131559406;
+			
+			public const int tbx_birth = 2131559407;
+			
+			public const int tbx_natinalNo = 2131559408;
+			
+			public const int text1 = 2131559409;
+			
+			public const int textDct = 2131559410;
+			
+			public const int textView802 = 2131559411;
+			
+			public const int textView803 = 2131559412;
+			
+			public const int textView804 = 2131559413;
+			
+			public const int textView805 = 2131559414;
+			
+			public const int textView806 = 2131559415;
+			
+			public const int textView807 = 2131559416;
+			
+			public const int textView808 = 2131559417;
+			
+			public const int textView809 = 2131559418;
+			
+			public const int textView810 = 2131559419;
+			
+			public const int textView811 = 2131559420;
+			
+			public const int textView812 = 2131559421;
+			
+			public const int textViewAppointDate = 2131559422;
+			
+			public const int textViewAptD = 2131559423;
+			
+			public const int textViewEnumTitle = 2131559424;
+			
+			public const int textViewHspl = 2131559425;
+			
+			public const int textViewId = 2131559426;
+			
+			public const int textViewNtlId = 2131559427;
+			
+			public const int textViewReqD = 2131559428;
+			
+			public const int textViewReqNote = 2131559429;
+			
+			public const int textViewSrv = 2131559430;
+			
+			public const int txReset = 2131559431;
+			
+			public const int txtCError = 2131559432;
+			
+			public const int txtCFamily = 2131559433;
+			
+			public const int txtCNatinalCode = 2131559434;
+			
+			public const int txtCNname = 2131559435;
+			
+			public const int txtCmnt = 2131559436;
+			
+			public const int txtCodeMli = 2131559437;
+			
+			public const int txtDateBirth = 2131559438;
+			
+			public const int txtDisage = 2131559439;
+			
+			public const int txtDosageReportDrug = 2131559440;
+			
+			public const int txtDosageReportDrug2 = 2131559441;
+			
+			public const int txtErrormessage = 2131559442;
+			
+			public const int txtFamilyError = 2131559443;
+			
+			public const int txtFatherName = 2131559444;
+			
+			public const int txtLastName = 2131559445;
+			
+			public const int txtMassage = 2131559446;
+			
+			public const int txtMesure = 2131559447;
+			
+			public const int txtMyAppAppointmentListRowNezam = 2131559448;
+			
+			public const int txtMyAppAppointmentListRowShift = 2131559449;
+			
+			public const int txtMyAppAppointmentListRowSkill = 2131559450;
+			
+			public const int txtMyAppAppointmentListRowTime = 2131559451;
+			
+			public const int txtMyAppAppointmentListRowTitle = 2131559452;
+			
+			public const int txtNameError = 2131559453;
+			
+			public const int txtNatinalCodeError = 2131559454;
+			
+			public const int txtNatinalNumber = 2131559455;
+			
+			public const int txtNoteReminder = 2131559456;
+			
+			public const int txtReportDrugTime = 2131559457;
+			
+			public const int txtTheTitleOfThisPage = 2131559458;
+			
+			public const int txtUnit1 = 2131559459;
+			
+			public const int txtVasjNumber = 2131559460;
+			
+			public const int txtView = 2131559461;
+			
+			public const int txtXHour = 2131559462;
+			
+			public const int txtXMinutes = 2131559463;
+			
+			public const int txt_Chat_Ntid = 2131559464;
+			
+			public const int txt_Chat_Old = 2131559465;
+			
+			public const int txt_Chat_Text = 2131559466;
+			
+			public const int txt_Chat_name = 2131559467;
+			
+			public const int txt_ksk_code = 2131559468;
+			
+			public const int txt_list_item_DoctorTurn_bmrstan = 2131559469;
+			
+			public const int txt_list_item_DoctorTurn_date = 2131559470;
+			
+			public const int txt_list_item_DoctorTurn_nskh = 2131559471;
+			
+			public const int txt_list_item_DoctorTurn_ntrNo = 2131559472;
+			
+			public const int txt_list_item_DoctorTurn_vght = 2131559473;
+			
+			public const int txt_time_reminder = 2131559474;
+			
+			public const int txtname = 2131559475;
+			
+			public const int txtosage = 2131559476;
+			
+			public const int undo = 2131559477;
+			
+			public const int viewpager = 2131559478;
+			
+			public const int webView2 = 2131559479;
+			
+			public const int errorCodeMli = 2131559480;
+			
+			public const int errorDateBirth = 2131559481;
+			
+			public const int errorEmail = 2131559482;
+			
+			public const int errorFatherName = 2131559483;
+			
+			public const int errorLastName = 2131559484;
+			
+			public const int errorname = 2131559485;
+			
+			public const int lblCodeMli = 2131559486;
+			
+			public const int lblDateBirth = 2131559487;
+			
+			public const int lblFatherName = 2131559488;
+			
+			public const int lblLastName = 2131559489;
+			
+			public const int lblname = 2131559490;
+		}
+		
+		public partial class Animation {
+			
+			public const int abc_fade_in = 2130968576;
+			
+			public const int fade_out = 2130968577;
+			
+			public const int fadein = 2130968578;
+			
+			public const int right_to_left = 2130968579;
+			
+			public const int rotate = 2130968580;
+			
+			public const int rotateen = 2130968581;
+			
+			public const int shake = 2130968582;
+			
+			public const int zoomin = 2130968583;
+		}
+		
+		public partial class Color {
+			
+			public const int colorSelect = 2131427328;
+			
+			public const int listRowEven = 2131427329;
+			
+			public const int listRowOdd = 2131427330;
+		}
+		
+		public partial class Drawable {
+			
+			public const int app_icon_sf_100 = 2130837504;
+			
+			public const int baseline_check_black_48 = 2130837505;
+			
+			public const int calculator = 2130837506;
+			
+			public const int cardioleft = 2130837507;
+			
+			public const int chat_contact_icon = 2130837508;
+			
+			public const int confirm = 2130837509;
+			
+			public const int dna = 2130837510;
+			
+			public const int document_zip = 2130837511;
+			
+			public const int email = 2130837512;
+			
+			public const int error = 2130837513;
+			
+			public const int Glucometer = 2130837514;
+			
+			public const int HeartBeat = 2130837515;
+			
+			public const int ic_error_red = 2130837516;
+			
+			public const int ic_file = 2130837517;
+			
+			public const int ic_music_file = 2130837518;
+			
+			public const int ic_notification = 2130837519;
+			
+			public const int ic_settings_applications_black_48dp = 2130837520;
+			
+			public const int ic_video_file = 2130837521;
+			
+			public const int icon = 2130837522;
+			
+			public const int llogo1 = 2130837523;
+			
+			public const int logo = 2130837524;
+			
+			public const int logo_main = 2130837525;
+			
+			public const int manometr = 2130837526;
+			
+			public const int message = 2130837527;
+			
+			public const int messages_icon = 2130837528;
+			
+			public const int NewBabyScale = 2130837529;
+			
+			public const int no_profile = 2130837530;
+			
+			public const int patient = 2130837531;
+			
+			public const int pdf = 2130837532;
+			
+			public const int person_icon = 2130837533;
+			
+			public const int pill = 2130837534;
+			
+			public const int presure = 2130837535;
+			
+			public const int roundbutton = 2130837536;
+			
+			public const int rounded_corner = 2130837537;
+			
+			public const int Running = 2130837538;
+			
+			public const int sound = 2130837539;
+			
+			public const int sport = 2130837540;
+			
+			public const int Steteshop = 2130837541;
+			
+			public const int video = 2130837542;
+			
+			public const int weight = 2130837543;
+		}
+		
+		public partial class Layout {
+			
+			public const int activity_register = 2130903040;
+			
+			public const int Appo1 = 2130903041;
+			
+			public const int AppointmentMemberList = 2130903042;
+			
+			public const int appointmentTimeList = 2130903043;
+			
+			public const int attached_image_dialog_fragment = 2130903044;
+			
+			public const int BloodSugarPopup = 2130903045;
+			
+			public const int chat2 = 2130903046;
+			
+			public const int custome_simple_spinner_item = 2130903047;
+			
+			public const int DayListItem = 2130903048;
+			
+			public const int DetailSummry = 2130903049;
+			
+			public const int DetailSummryDN = 2130903050;
+			
+			public const int dialog_date = 2130903051;
+			
+			public const int dialogFaverite = 2130903052;
+			
+			public const int DialogOrderUse = 2130903053;
+			
+			public const int dialogrial_editBloodPressture = 2130903054;
+			
+			public const int DisageListPage1 = 2130903055;
+			
+			public const int docasktrkh = 2130903056;
+			
+			public const int DoctorOnlineVisitList = 2130903057;
+			
+			public const int DoctorTurnLayout = 2130903058;
+			
+			public const int DoctorTurnLayout2 = 2130903059;
+			
+			public const int drAdvice = 2130903060;
+			
+			public const int DrBasTrkh = 2130903061;
+			
+			public const int DrSttNskh = 2130903062;
+			
+			public const int DrugSelectedLayout_Reminder = 2130903063;
+			
+			public const int feedbackQus = 2130903064;
+			
+			public const int FeedBackType = 2130903065;
+			
+			public const int FileSummery = 2130903066;
+			
+			public const int FileSummeryBritevelSearchActivity = 2130903067;
+			
+			public const int FileSummeryDetail = 2130903068;
+			
+			public const int FileSummeryHeader = 2130903069;
+			
+			public const int FileSummeryHospitalizationActivity = 2130903070;
+			
+			public const int FileSummeryHysDetailActivity = 2130903071;
+			
+			public const int fragment_card = 2130903072;
+			
+			public const int fragment_ImageVieweverDialog = 2130903073;
+			
+			public const int HelpCenterActivity = 2130903074;
+			
+			public const int HomeCustomize = 2130903075;
+			
+			public const int HomeCustomize2 = 2130903076;
+			
+			public const int internet_dialog = 2130903077;
+			
+			public const int IntroducingMembers = 2130903078;
+			
+			public const int ListVeiwFS = 2130903079;
+			
+			public const int Main = 2130903080;
+			
+			public const int messageDialogActivity = 2130903081;
+			
+			public const int my_spinner_item = 2130903082;
+			
+			public const int MyAppAppointmentListRow = 2130903083;
+			
+			public const int MyReminderToday = 2130903084;
+			
+			public const int notification_gridview = 2130903085;
+			
+			public const int notification_list = 2130903086;
+			
+			public const int NotificationItem = 2130903087;
+			
+			public const int paraclinicHeader = 2130903088;
+			
+			public const int ParaclinicRequest = 2130903089;
+			
+			public const int ParaclinicRequestDetails = 2130903090;
+			
+			public const int ParaclinicRequestFollowUp = 2130903091;
+			
+			public const int paraclinicRequests_list_item = 2130903092;
+			
+			public const int ParaclinicResultActivity = 2130903093;
+			
+			public const int pationOnlineDetails = 2130903094;
+			
+			public const int PationOnlineListViewItem = 2130903095;
+			
+			public const int PlusMyProgramLayout = 2130903096;
+			
+			public const int Reminder_MainReminder = 2130903097;
+			
+			public const int Reminder_My_Program_List_Item = 2130903098;
+			
+			public const int Reminder_My_Reminder_Today_List_Item = 2130903099;
+			
+			public const int Reminder_SelectMedical = 2130903100;
+			
+			public const int ReminderAdded = 2130903101;
+			
+			public const int ReminderContent = 2130903102;
+			
+			public const int ReportReminder = 2130903103;
+			
+			public const int reservationlist_custom_view = 2130903104;
+			
+			public const int ReservationOnline = 2130903105;
+			
+			public const int ReservationRptLayout = 2130903106;
+			
+			public const int ReserveDialogActivity = 2130903107;
+			
+			public const int SendOrderActivity = 2130903108;
+			
+			public const int SettingActivity_Reminder = 2130903109;
+			
+			public const int SpinnderItem = 2130903110;
+			
+			public const int Spinner = 2130903111;
+			
+			public const int spinner_edttxt = 2130903112;
+			
+			public const int spinner_item = 2130903113;
+			
+			public const int spinner_textview = 2130903114;
+			
+			public const int SpinnerItem = 2130903115;
+			
+			public const int StartContentReminder_Activity = 2130903116;
+			
+			public const int StartMyProgramActivity_Reminder = 2130903117;
+			
+			public const int stickyField = 2130903118;
+			
+			public const int submitReportDrug_Layout = 2130903119;
+			
+			public const int support_simple_spinner_dropdown_item = 2130903120;
+			
+			public const int toastnotication = 2130903121;
+		}
+		
+		public partial class Raw {
+			
+			public const int audiomamoseady = 2131099648;
+			
+			public const int audionesiahr = 2131099649;
+			
+			public const int Audiotaminmobile = 2131099650;
+			
+			public const int ring = 2131099651;
+		}
+		
+		public partial class String {
+			
+			public const int gcm_defaultSenderId = 2131361792;
+			
+			public const int notification_id = 2131361793;
+			
+			public const int shared_path = 2131361794;
 		}
 	}
 }

@@ -197,8 +197,7 @@ namespace para_web_serv.DTO {
 }
 
 
-[System.Diagnostics.DebuggerStepThroughAttribute()]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+namespace NobatWcfService {
 public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<INobatDarmanService>, INobatDarmanService {
     
     private partial class NobatDarmanServiceClientChannel : System.ServiceModel.ClientBase<INobatDarmanService>.ChannelBase<INobatDarmanService>, INobatDarmanService {
@@ -807,4 +806,5 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<I
             return ((bool)(base.EndInvoke("SetParaRequest", _args, result)));
         }
     }
+}
 }

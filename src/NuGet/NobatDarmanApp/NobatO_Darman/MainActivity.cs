@@ -33,6 +33,7 @@ using Plugin.FilePicker.Abstractions;
 using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataHelper;
 using Jalbero.Apk.NobatDarman.DataModel;
+using NobatWcfService;
 using Console = System.Console;
 using Exception = System.Exception;
 using IOException = System.IO.IOException;
@@ -57,7 +58,7 @@ namespace Jalbero.Apk.NobatDarman
             downloadManager.IsVisibleInDownloadsUi = true;
         }
 
-        public static readonly EndpointAddress EndPoint = new EndpointAddress("http://203.0.113.10:2254/NobatDarmanService.svc");
+        public static readonly EndpointAddress EndPoint = new EndpointAddress(Constants.Address("http://203.0.113.10:2254/NobatDarmanService.svc"));
 
         bool isShow = false;
         bool isShowBirth = false;
@@ -393,7 +394,7 @@ namespace Jalbero.Apk.NobatDarman
             return isconnected;
         }
 
-        public bool IsValidNatinalCode(string natinalCode)
+        public static bool IsValidNatinalCode(string natinalCode)
         {
 
            
@@ -625,7 +626,7 @@ namespace Jalbero.Apk.NobatDarman
 
             foreach (var item in tokenList)
             {
-                WebRequest tRequest = WebRequest.Create("https://fcm.googleapis.com/fcm/send");
+                WebRequest tRequest = WebRequest.Create(Constants.Address("https://fcm.googleapis.com/fcm/send"));
                 tRequest.Method = "post";
                 tRequest.ContentType = "application/json";
 
@@ -1061,7 +1062,7 @@ namespace Jalbero.Apk.NobatDarman
 
         }
 
-        private static BasicHttpBinding CreateBasicHttp()
+        internal static BasicHttpBinding CreateBasicHttp()
         {
             var binding = new BasicHttpBinding
             {

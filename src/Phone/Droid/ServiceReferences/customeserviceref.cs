@@ -1,4 +1,5 @@
-public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService>, Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService {
+namespace NobatWcfService {
+public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<NobatWcfService.INobatDarmanService>, NobatWcfService.INobatDarmanService {
     
     public void GetHsyipdDtlAsync(long id, object userState) {
         if ((this.onBeginGetHsyipdDtlDelegate == null)) {
@@ -15,22 +16,22 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGethsyipdDlyNskh(string ntlId, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGethsyipdDlyNskh(string ntlId, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGethsyipdDlyNskh(ntlId, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.SttPrs[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGethsyipdDlyNskh(System.IAsyncResult result) {
+    NobatWcfService.SttPrs[] NobatWcfService.INobatDarmanService.EndGethsyipdDlyNskh(System.IAsyncResult result) {
         return base.Channel.EndGethsyipdDlyNskh(result);
     }
     
     private System.IAsyncResult OnBeginGethsyipdDlyNskh(object[] inValues, System.AsyncCallback callback, object asyncState) {
         string ntlId = ((string)(inValues[0]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGethsyipdDlyNskh(ntlId, callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGethsyipdDlyNskh(ntlId, callback, asyncState);
     }
     
     private object[] OnEndGethsyipdDlyNskh(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.SttPrs[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGethsyipdDlyNskh(result);
+        NobatWcfService.SttPrs[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGethsyipdDlyNskh(result);
         return new object[] {
                 retVal};
     }
@@ -61,22 +62,22 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGethsyipdcnclt(string ntlId, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGethsyipdcnclt(string ntlId, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGethsyipdcnclt(ntlId, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.Advice[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGethsyipdcnclt(System.IAsyncResult result) {
+    NobatWcfService.Advice[] NobatWcfService.INobatDarmanService.EndGethsyipdcnclt(System.IAsyncResult result) {
         return base.Channel.EndGethsyipdcnclt(result);
     }
     
     private System.IAsyncResult OnBeginGethsyipdcnclt(object[] inValues, System.AsyncCallback callback, object asyncState) {
         string ntlId = ((string)(inValues[0]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGethsyipdcnclt(ntlId, callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGethsyipdcnclt(ntlId, callback, asyncState);
     }
     
     private object[] OnEndGethsyipdcnclt(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.Advice[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGethsyipdcnclt(result);
+        NobatWcfService.Advice[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGethsyipdcnclt(result);
         return new object[] {
                 retVal};
     }
@@ -107,23 +108,23 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGethsyipdBasTrkh(string ntlId, string typ, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGethsyipdBasTrkh(string ntlId, string typ, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGethsyipdBasTrkh(ntlId, typ, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.Advice[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGethsyipdBasTrkh(System.IAsyncResult result) {
+    NobatWcfService.Advice[] NobatWcfService.INobatDarmanService.EndGethsyipdBasTrkh(System.IAsyncResult result) {
         return base.Channel.EndGethsyipdBasTrkh(result);
     }
     
     private System.IAsyncResult OnBeginGethsyipdBasTrkh(object[] inValues, System.AsyncCallback callback, object asyncState) {
         string ntlId = ((string)(inValues[0]));
         string typ = ((string)(inValues[1]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGethsyipdBasTrkh(ntlId, typ, callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGethsyipdBasTrkh(ntlId, typ, callback, asyncState);
     }
     
     private object[] OnEndGethsyipdBasTrkh(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.Advice[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGethsyipdBasTrkh(result);
+        NobatWcfService.Advice[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGethsyipdBasTrkh(result);
         return new object[] {
                 retVal};
     }
@@ -155,21 +156,21 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGetFeedBackSuggGrp(System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetFeedBackSuggGrp(System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGetFeedBackSuggGrp(callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.SuggGrp[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGetFeedBackSuggGrp(System.IAsyncResult result) {
+    NobatWcfService.SuggGrp[] NobatWcfService.INobatDarmanService.EndGetFeedBackSuggGrp(System.IAsyncResult result) {
         return base.Channel.EndGetFeedBackSuggGrp(result);
     }
     
     private System.IAsyncResult OnBeginGetFeedBackSuggGrp(object[] inValues, System.AsyncCallback callback, object asyncState) {
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGetFeedBackSuggGrp(callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGetFeedBackSuggGrp(callback, asyncState);
     }
     
     private object[] OnEndGetFeedBackSuggGrp(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.SuggGrp[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGetFeedBackSuggGrp(result);
+        NobatWcfService.SuggGrp[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetFeedBackSuggGrp(result);
         return new object[] {
                 retVal};
     }
@@ -199,23 +200,23 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGetMedicalCenterForSugg(string ntlId, string type, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetMedicalCenterForSugg(string ntlId, string type, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGetMedicalCenterForSugg(ntlId, type, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.SuggDate[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGetMedicalCenterForSugg(System.IAsyncResult result) {
+    NobatWcfService.SuggDate[] NobatWcfService.INobatDarmanService.EndGetMedicalCenterForSugg(System.IAsyncResult result) {
         return base.Channel.EndGetMedicalCenterForSugg(result);
     }
     
     private System.IAsyncResult OnBeginGetMedicalCenterForSugg(object[] inValues, System.AsyncCallback callback, object asyncState) {
         string ntlId = ((string)(inValues[0]));
         string type = ((string)(inValues[1]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGetMedicalCenterForSugg(ntlId, type, callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGetMedicalCenterForSugg(ntlId, type, callback, asyncState);
     }
     
     private object[] OnEndGetMedicalCenterForSugg(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.SuggDate[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGetMedicalCenterForSugg(result);
+        NobatWcfService.SuggDate[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetMedicalCenterForSugg(result);
         return new object[] {
                 retVal};
     }
@@ -247,12 +248,12 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGetDateSugg(string ntlId, int type, long hspId, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetDateSugg(string ntlId, int type, long hspId, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGetDateSugg(ntlId, type, hspId, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.SuggDate[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGetDateSugg(System.IAsyncResult result) {
+    NobatWcfService.SuggDate[] NobatWcfService.INobatDarmanService.EndGetDateSugg(System.IAsyncResult result) {
         return base.Channel.EndGetDateSugg(result);
     }
     
@@ -260,11 +261,11 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
         string ntlId = ((string)(inValues[0]));
         int type = ((int)(inValues[1]));
         long hspId = ((long)(inValues[2]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGetDateSugg(ntlId, type, hspId, callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGetDateSugg(ntlId, type, hspId, callback, asyncState);
     }
     
     private object[] OnEndGetDateSugg(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.SuggDate[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGetDateSugg(result);
+        NobatWcfService.SuggDate[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetDateSugg(result);
         return new object[] {
                 retVal};
     }
@@ -297,22 +298,22 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGetSuggAnrs(long sugGrpId, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetSuggAnrs(long sugGrpId, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGetSuggAnrs(sugGrpId, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.SuggAnr[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGetSuggAnrs(System.IAsyncResult result) {
+    NobatWcfService.SuggAnr[] NobatWcfService.INobatDarmanService.EndGetSuggAnrs(System.IAsyncResult result) {
         return base.Channel.EndGetSuggAnrs(result);
     }
     
     private System.IAsyncResult OnBeginGetSuggAnrs(object[] inValues, System.AsyncCallback callback, object asyncState) {
         long sugGrpId = ((long)(inValues[0]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGetSuggAnrs(sugGrpId, callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGetSuggAnrs(sugGrpId, callback, asyncState);
     }
     
     private object[] OnEndGetSuggAnrs(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.SuggAnr[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGetSuggAnrs(result);
+        NobatWcfService.SuggAnr[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetSuggAnrs(result);
         return new object[] {
                 retVal};
     }
@@ -343,22 +344,22 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginGetSuggAnrTyp(long id, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginGetSuggAnrTyp(long id, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginGetSuggAnrTyp(id, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    Nobat.Clinic.Client.Droid.NobatWcfService.SuggAnrDtl[] Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndGetSuggAnrTyp(System.IAsyncResult result) {
+    NobatWcfService.SuggAnrDtl[] NobatWcfService.INobatDarmanService.EndGetSuggAnrTyp(System.IAsyncResult result) {
         return base.Channel.EndGetSuggAnrTyp(result);
     }
     
     private System.IAsyncResult OnBeginGetSuggAnrTyp(object[] inValues, System.AsyncCallback callback, object asyncState) {
         long id = ((long)(inValues[0]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginGetSuggAnrTyp(id, callback, asyncState);
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginGetSuggAnrTyp(id, callback, asyncState);
     }
     
     private object[] OnEndGetSuggAnrTyp(System.IAsyncResult result) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.SuggAnrDtl[] retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndGetSuggAnrTyp(result);
+        NobatWcfService.SuggAnrDtl[] retVal = ((NobatWcfService.INobatDarmanService)(this)).EndGetSuggAnrTyp(result);
         return new object[] {
                 retVal};
     }
@@ -389,23 +390,23 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginSaveSuggestionAnr(Nobat.Clinic.Client.Droid.NobatWcfService.Suggestion sug, Nobat.Clinic.Client.Droid.NobatWcfService.SuggestionDtl[] sugDtlList, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginSaveSuggestionAnr(NobatWcfService.Suggestion sug, NobatWcfService.SuggestionDtl[] sugDtlList, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginSaveSuggestionAnr(sug, sugDtlList, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    double Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndSaveSuggestionAnr(System.IAsyncResult result) {
+    double NobatWcfService.INobatDarmanService.EndSaveSuggestionAnr(System.IAsyncResult result) {
         return base.Channel.EndSaveSuggestionAnr(result);
     }
     
     private System.IAsyncResult OnBeginSaveSuggestionAnr(object[] inValues, System.AsyncCallback callback, object asyncState) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.Suggestion sug = ((Nobat.Clinic.Client.Droid.NobatWcfService.Suggestion)(inValues[0]));
-        Nobat.Clinic.Client.Droid.NobatWcfService.SuggestionDtl[] sugDtlList = ((Nobat.Clinic.Client.Droid.NobatWcfService.SuggestionDtl[])(inValues[1]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginSaveSuggestionAnr(sug, sugDtlList, callback, asyncState);
+        NobatWcfService.Suggestion sug = ((NobatWcfService.Suggestion)(inValues[0]));
+        NobatWcfService.SuggestionDtl[] sugDtlList = ((NobatWcfService.SuggestionDtl[])(inValues[1]));
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginSaveSuggestionAnr(sug, sugDtlList, callback, asyncState);
     }
     
     private object[] OnEndSaveSuggestionAnr(System.IAsyncResult result) {
-        double retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndSaveSuggestionAnr(result);
+        double retVal = ((NobatWcfService.INobatDarmanService)(this)).EndSaveSuggestionAnr(result);
         return new object[] {
                 retVal};
     }
@@ -417,11 +418,11 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
         }
     }
     
-    public void SaveSuggestionAnrAsync(Nobat.Clinic.Client.Droid.NobatWcfService.Suggestion sug, Nobat.Clinic.Client.Droid.NobatWcfService.SuggestionDtl[] sugDtlList) {
+    public void SaveSuggestionAnrAsync(NobatWcfService.Suggestion sug, NobatWcfService.SuggestionDtl[] sugDtlList) {
         this.SaveSuggestionAnrAsync(sug, sugDtlList, null);
     }
     
-    public void SaveSuggestionAnrAsync(Nobat.Clinic.Client.Droid.NobatWcfService.Suggestion sug, Nobat.Clinic.Client.Droid.NobatWcfService.SuggestionDtl[] sugDtlList, object userState) {
+    public void SaveSuggestionAnrAsync(NobatWcfService.Suggestion sug, NobatWcfService.SuggestionDtl[] sugDtlList, object userState) {
         if ((this.onBeginSaveSuggestionAnrDelegate == null)) {
             this.onBeginSaveSuggestionAnrDelegate = new BeginOperationDelegate(this.OnBeginSaveSuggestionAnr);
         }
@@ -437,23 +438,23 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    System.IAsyncResult Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.BeginSetOnlineRequest(Nobat.Clinic.Client.Droid.NobatWcfService.onlineRequestDto req, Nobat.Clinic.Client.Droid.NobatWcfService.onlineReqFile[] attachfiles, System.AsyncCallback callback, object asyncState) {
+    System.IAsyncResult NobatWcfService.INobatDarmanService.BeginSetOnlineRequest(NobatWcfService.onlineRequestDto req, NobatWcfService.onlineReqFile[] attachfiles, System.AsyncCallback callback, object asyncState) {
         return base.Channel.BeginSetOnlineRequest(req, attachfiles, callback, asyncState);
     }
     
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-    bool Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService.EndSetOnlineRequest(System.IAsyncResult result) {
+    bool NobatWcfService.INobatDarmanService.EndSetOnlineRequest(System.IAsyncResult result) {
         return base.Channel.EndSetOnlineRequest(result);
     }
     
     private System.IAsyncResult OnBeginSetOnlineRequest(object[] inValues, System.AsyncCallback callback, object asyncState) {
-        Nobat.Clinic.Client.Droid.NobatWcfService.onlineRequestDto req = ((Nobat.Clinic.Client.Droid.NobatWcfService.onlineRequestDto)(inValues[0]));
-        Nobat.Clinic.Client.Droid.NobatWcfService.onlineReqFile[] attachfiles = ((Nobat.Clinic.Client.Droid.NobatWcfService.onlineReqFile[])(inValues[1]));
-        return ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).BeginSetOnlineRequest(req, attachfiles, callback, asyncState);
+        NobatWcfService.onlineRequestDto req = ((NobatWcfService.onlineRequestDto)(inValues[0]));
+        NobatWcfService.onlineReqFile[] attachfiles = ((NobatWcfService.onlineReqFile[])(inValues[1]));
+        return ((NobatWcfService.INobatDarmanService)(this)).BeginSetOnlineRequest(req, attachfiles, callback, asyncState);
     }
     
     private object[] OnEndSetOnlineRequest(System.IAsyncResult result) {
-        bool retVal = ((Nobat.Clinic.Client.Droid.NobatWcfService.INobatDarmanService)(this)).EndSetOnlineRequest(result);
+        bool retVal = ((NobatWcfService.INobatDarmanService)(this)).EndSetOnlineRequest(result);
         return new object[] {
                 retVal};
     }
@@ -465,7 +466,8 @@ public partial class NobatDarmanServiceClient : System.ServiceModel.ClientBase<N
         }
     }
     
-    public void SetOnlineRequestAsync(Nobat.Clinic.Client.Droid.NobatWcfService.onlineRequestDto req, Nobat.Clinic.Client.Droid.NobatWcfService.onlineReqFile[] attachfiles) {
+    public void SetOnlineRequestAsync(NobatWcfService.onlineRequestDto req, NobatWcfService.onlineReqFile[] attachfiles) {
         this.SetOnlineRequestAsync(req, attachfiles, null);
     }
+}
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.ServiceModel;
-using NobatWcfService;
+namespace NobatWcfService {
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [ServiceContract(ConfigurationName = "INobatDarmanService")]
@@ -319,4 +319,5 @@ public interface INobatDarmanService
     bool EndSetParaRequest(IAsyncResult result);
 
     #endregion
+}
 }

@@ -40,7 +40,7 @@ namespace Jalbero.Apk.NobatDarman
         pntApp pntApp;
         BookletServiceSoapClient _clientE;
         Android.App.ProgressDialog mDialog;
-        public static readonly System.ServiceModel.EndpointAddress EndPoinBooklet = new System.ServiceModel.EndpointAddress("http://booklet-service.example/BookletService.asmx ");
+        public static readonly System.ServiceModel.EndpointAddress EndPoinBooklet = new System.ServiceModel.EndpointAddress(Constants.Address("http://booklet-service.example/BookletService.asmx "));
 
         protected override void OnCreate(Bundle savedInstanceState)
         {

@@ -1,0 +1,35 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Jalbero.Apk.NobatDarman.Class
+{
+    /// <summary>
+    /// رمزنگاری متن پیام (عکس Decrypt256 در MyFirebaseMessagingService)
+    /// </summary>
+    public static class EncryptText
+    {
+        const string AesIV256 = @"AES_IV_PLACEHLDR";
+        const string AesKey256 = @"AES_KEY_PLACEHOLDER_32_BYTES____";
+
+        public static string Encrypt256(string text)
+        {
+            AesCryptoServiceProvider cipher = new AesCryptoServiceProvider();
+            cipher.BlockSize = 128;
+            cipher.KeySize = 256;
+
+            cipher.IV = Encoding.UTF8.GetBytes(AesIV256);
+            cipher.Key = Encoding.UTF8.GetBytes(AesKey256);
+
+            cipher.Mode = CipherMode.CBC;
+            cipher.Padding = PaddingMode.PKCS7;
+            byte[] clearBytes = Encoding.Unicode.GetBytes(text);
+
+            using (ICryptoTransform encryptor = cipher.CreateEncryptor())
+            {
+                byte[] encryptedBytes = encryptor.TransformFinalBlock(clearBytes, 0, clearBytes.Length);
+                return Convert.ToBase64String(encryptedBytes);
+            }
+        }
+    }
+}

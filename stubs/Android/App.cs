@@ -1,0 +1,450 @@
+// Stand-in for Mono.Android (Xamarin.Android): Android.App — application, activities and their back stack, services, attributes
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.App
+{
+    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+    public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public bool MainLauncher { get; set; }
+        public string Icon { get; set; }
+        public string Theme { get; set; }
+        public string Name { get; set; }
+        public bool NoHistory { get; set; }
+        public bool Exported { get; set; }
+        public ScreenOrientation ScreenOrientation { get; set; }
+        public ConfigChanges ConfigurationChanges { get; set; }
+        public LaunchMode LaunchMode { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ServiceAttribute : Attribute
+    {
+        public string Name { get; set; }
+        public bool Exported { get; set; }
+        public bool Enabled { get; set; }
+        public string Permission { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Icon { get; set; }
+        public string Theme { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions) { Actions = actions; }
+        public string[] Actions { get; }
+    }
+
+    /// <summary>The application: one per process; the app's [Application] subclass when it has one.</summary>
+    public class Application : ContextWrapper
+    {
+        internal static Application Instance { get; private set; }
+        public static Context Context => Instance ??= new Application();
+
+        public Application() { }
+        public Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
+        public virtual void OnCreate() { }
+
+        internal static void Create()
+        {
+            var type = AppResources.App?.GetTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract && t.GetCustomAttribute<ApplicationAttribute>() != null);
+            if (type == null) { Instance ??= new Application(); return; }
+            if (Instance?.GetType() == type) return;
+            var ctor = type.GetConstructor(Type.EmptyTypes);
+            Instance = ctor != null ? (Application)ctor.Invoke(null)
+                : (Application)Activator.CreateInstance(type, IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            Host.Safe(Instance.OnCreate);
+        }
+    }
+
+    public class Activity : ContextWrapper
+    {
+        internal enum State { New, Created, Started, Resumed, Paused, Stopped, Destroyed }
+        internal State state;
+        internal Activity caller;
+        internal int requestCode = -1;
+        internal object resultTarget;
+        internal Result resultCode = Result.Canceled;
+        internal Intent resultData;
+        internal FrameLayout ContentRoot;
+        internal Menu OptionsMenu;
+        Intent intent;
+        string title;
+        FragmentManager fragmentManager;
+        Window window;
+
+        public Activity() { }
+
+        public Intent Intent { get => intent; set => intent = value; }
+        public Application Application => Application.Instance;
+        public bool IsFinishing { get; internal set; }
+        public bool IsDestroyed => state == State.Destroyed;
+        public FragmentManager FragmentManager => fragmentManager ??= new FragmentManager(this);
+        public LayoutInflater LayoutInflater => new LayoutInflater(this);
+        public MenuInflater MenuInflater => new MenuInflater(this);
+        public Window Window => window ??= new Window(this);
+        public IWindowManager WindowManager => Window.WindowManager;
+        public View CurrentFocus => ContentRoot?.FindFocus();
+        public ActionBar ActionBar => null;
+        public ComponentName ComponentName => new ComponentName(this, GetType());
+        public virtual ComponentName CallingActivity => caller == null ? null : new ComponentName(caller, caller.GetType());
+
+        public string Title { get => TitleText; set => title = value; }
+        public Java.Lang.ICharSequence TitleFormatted { get => new Java.Lang.String(TitleText); set => title = value?.ToString(); }
+        public void SetTitle(int titleId) => title = GetString(titleId);
+        internal virtual string TitleText => title ?? LabelOf(GetType());
+
+        internal static string LabelOf(Type t)
+        {
+            var label = t.GetCustomAttribute<ActivityAttribute>()?.Label;
+            try { return label == null ? AppResources.Label : AppResources.Resolve(label); } catch { return label; }
+        }
+
+        // ---- lifecycle, called by the stand-in's activity stack ----------------------------------
+        protected internal virtual void OnCreate(Bundle savedInstanceState) { }
+        protected internal virtual void OnPostCreate(Bundle savedInstanceState) { }
+        protected internal virtual void OnStart() { }
+        protected internal virtual void OnRestart() { }
+        protected internal virtual void OnResume() { }
+        protected internal virtual void OnPostResume() { }
+        protected internal virtual void OnPause() { }
+        protected internal virtual void OnStop() { }
+        protected internal virtual void OnDestroy() { }
+        protected internal virtual void OnNewIntent(Intent intent) { }
+        protected internal virtual void OnSaveInstanceState(Bundle outState) { }
+        protected internal virtual void OnRestoreInstanceState(Bundle savedInstanceState) { }
+        protected internal virtual void OnActivityResult(int requestCode, [Android.Runtime.GeneratedEnum] Result resultCode, Intent data) { }
+        protected virtual void OnUserLeaveHint() { }
+        public virtual void OnConfigurationChanged(Content.Res.Configuration newConfig) { }
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [Android.Runtime.GeneratedEnum] Permission[] grantResults) { }
+        public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
+        public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+
+        /// <summary>Default back: pop a fragment back stack entry, else finish.</summary>
+        public virtual void OnBackPressed()
+        {
+            if (fragmentManager != null && fragmentManager.PopBackStackImmediate()) return;
+            if (this is Support.V4.App.FragmentActivity fa && fa.SupportFragmentManager.PopBackStackImmediate()) return;
+            Finish();
+        }
+
+        internal IEnumerable<Runtime.FragmentManagerCore> FragmentManagers()
+        {
+            if (fragmentManager != null) yield return fragmentManager;
+            if (this is Support.V4.App.FragmentActivity fa && fa.HasSupportManager) yield return fa.SupportFragmentManager;
+        }
+
+        // ---- content ---------------------------------------------------------------------------
+        FrameLayout Root()
+        {
+            if (ContentRoot == null) ContentRoot = new FrameLayout(this) { Id = Android.Resource.Id.Content };
+            return ContentRoot;
+        }
+        public virtual void SetContentView(int layoutResID)
+        {
+            var root = Root();
+            root.RemoveAllViews();
+            LayoutInflater.Inflate(layoutResID, root, true);
+        }
+        public virtual void SetContentView(View view)
+        {
+            var root = Root();
+            root.RemoveAllViews();
+            root.AddView(view);
+        }
+        public virtual void SetContentView(View view, ViewGroup.LayoutParams @params) => SetContentView(view);
+        public View FindViewById(int id) => ContentRoot?.FindViewById(id);
+        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
+
+        public void RunOnUiThread(Action action) => UiContext.Run(action);
+        public void RunOnUiThread(Java.Lang.IRunnable action) => UiContext.Run(action.Run);
+
+        // ---- moving between activities -------------------------------------------------------------
+        public virtual void StartActivityForResult(Intent intent, int requestCode) => ActivityStack.Launch(intent, this, requestCode);
+        public void StartActivityForResult(Type activityType, int requestCode) => StartActivityForResult(new Intent(this, activityType), requestCode);
+        public void SetResult(Result resultCode) { this.resultCode = resultCode; resultData = null; }
+        public void SetResult(Result resultCode, Intent data) { this.resultCode = resultCode; resultData = data; }
+        public virtual void Finish() => ActivityStack.Finish(this);
+        public void FinishAffinity() => ActivityStack.FinishAll();
+        public void InvalidateOptionsMenu() => ActivityStack.BuildMenu(this);
+
+        public void RequestPermissions(string[] permissions, int requestCode) =>
+            UiContext.Instance.Post(_ => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray()), null);
+    }
+
+    /// <summary>The activity back stack: launches, finishes and the lifecycle calls in Android's order.</summary>
+    internal static class ActivityStack
+    {
+        static readonly List<Activity> stack = new List<Activity>();
+
+        internal static Activity Top { get { lock (stack) return stack.LastOrDefault(); } }
+        internal static IReadOnlyList<Activity> Snapshot() { lock (stack) return stack.ToList(); }
+
+        static Type Target(Intent intent)
+        {
+            if (intent.Component?.Type != null) return intent.Component.Type;
+            if (intent.Action == null || AppResources.App == null) return null;
+            // an implicit intent an app activity declares it handles
+            return AppResources.App.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
+                && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action) && intent.Action != Intent.ActionMain));
+        }
+
+        internal static void Launch(Intent intent, Activity caller, int requestCode, object resultTarget = null)
+        {
+            var type = Target(intent);
+            if (type == null || !typeof(Activity).IsAssignableFrom(type))
+            {
+                lock (Host.SystemIntents) Host.SystemIntents.Add(intent);
+                return;
+            }
+            UiContext.Instance.Post(_ => Start(type, new Intent(intent), requestCode >= 0 ? caller : null, requestCode, resultTarget), null);
+        }
+
+        static void Start(Type type, Intent intent, Activity caller, int requestCode, object resultTarget)
+        {
+            var flags = intent.Flags;
+            if (flags.HasFlag(ActivityFlags.ClearTask) && flags.HasFlag(ActivityFlags.NewTask))
+                DestroyAll();
+            else if (flags.HasFlag(ActivityFlags.ClearTop) || flags.HasFlag(ActivityFlags.SingleTop))
+            {
+                var list = Snapshot().ToList();
+                var existing = list.LastOrDefault(a => a.GetType() == type);
+                bool singleTop = flags.HasFlag(ActivityFlags.SingleTop) || type.GetCustomAttribute<ActivityAttribute>()?.LaunchMode == LaunchMode.SingleTop;
+                if (existing != null && (flags.HasFlag(ActivityFlags.ClearTop) || existing == list.Last()))
+                {
+                    foreach (var a in list.Skip(list.IndexOf(existing) + 1).Reverse()) Destroy(a, false);
+                    if (singleTop)
+                    {
+                        existing.Intent = intent;
+                        Host.Safe(() => existing.OnNewIntent(intent));
+                        Resume(existing);
+                        return;
+                    }
+                    Destroy(existing, false);
+                }
+            }
+
+            var below = Top;
+            if (below != null && below.state == Activity.State.Resumed) Pause(below);
+
+            Activity activity;
+            try { activity = (Activity)Activator.CreateInstance(type); }
+            catch (Exception e) { Host.Fail(e); return; }
+            activity.Intent = intent;
+            activity.caller = caller;
+            activity.requestCode = requestCode;
+            activity.resultTarget = resultTarget;
+            lock (stack) stack.Add(activity);
+            Host.Safe(() => activity.OnCreate(null));
+            activity.state = Activity.State.Created;
+            Host.Safe(() => activity.OnPostCreate(null));
+            if (!activity.IsFinishing) BuildMenu(activity);
+            StartAndResume(activity, false);
+
+            if (below != null && below.state == Activity.State.Paused && Top != below)
+            {
+                Host.Safe(() => below.OnSaveInstanceState(new Bundle()));
+                Stop(below);
+                if (below.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true || below.Intent?.Flags.HasFlag(ActivityFlags.NoHistory) == true)
+                    Destroy(below, false);
+            }
+        }
+
+        internal static void BuildMenu(Activity a)
+        {
+            var menu = new Menu(a);
+            bool show = true;
+            Host.Safe(() => show = a.OnCreateOptionsMenu(menu));
+            if (show) Host.Safe(() => a.OnPrepareOptionsMenu(menu));
+            a.OptionsMenu = show ? menu : null;
+        }
+
+        static void StartAndResume(Activity a, bool restart)
+        {
+            if (a.IsFinishing || a.state == Activity.State.Destroyed) return;
+            if (restart) Host.Safe(a.OnRestart);
+            Host.Safe(a.OnStart);
+            a.state = Activity.State.Started;
+            foreach (var m in a.FragmentManagers()) m.Dispatch(Runtime.FragmentCore.Step.Start);
+            Resume(a);
+        }
+
+        static void Resume(Activity a)
+        {
+            if (a.IsFinishing || a.state == Activity.State.Destroyed) return;
+            Host.Safe(a.OnResume);
+            Host.Safe(a.OnPostResume);
+            a.state = Activity.State.Resumed;
+            foreach (var m in a.FragmentManagers()) m.Dispatch(Runtime.FragmentCore.Step.Resume);
+        }
+
+        static void Pause(Activity a)
+        {
+            foreach (var m in a.FragmentManagers()) m.Dispatch(Runtime.FragmentCore.Step.Pause);
+            Host.Safe(a.OnPause);
+            a.state = Activity.State.Paused;
+        }
+
+        static void Stop(Activity a)
+        {
+            foreach (var m in a.FragmentManagers()) m.Dispatch(Runtime.FragmentCore.Step.Stop);
+            Host.Safe(a.OnStop);
+            a.state = Activity.State.Stopped;
+        }
+
+        internal static void Finish(Activity a)
+        {
+            if (a.IsFinishing) return;
+            a.IsFinishing = true;
+            UiContext.Instance.Post(_ => Destroy(a, true), null);
+        }
+
+        internal static void FinishAll()
+        {
+            foreach (var a in Snapshot()) Finish(a);
+        }
+
+        internal static void DestroyAll()
+        {
+            var all = Snapshot();
+            foreach (var a in all) a.IsFinishing = true;
+            foreach (var a in all.Reverse()) Destroy(a, false);
+        }
+
+        /// <summary>Takes an activity off the stack: pause, result to its caller, resume of the one below, stop, destroy.</summary>
+        static void Destroy(Activity a, bool deliverResult)
+        {
+            a.IsFinishing = true;
+            int index;
+            lock (stack) index = stack.IndexOf(a);
+            if (index < 0 || a.state == Activity.State.Destroyed) return;
+            bool wasTop = a == Top;
+            if (a.state == Activity.State.Resumed) Pause(a);
+            lock (stack) stack.Remove(a);
+            var next = Top;
+            if (deliverResult && a.caller != null && a.requestCode >= 0 && Snapshot().Contains(a.caller))
+            {
+                var caller = a.caller;
+                if (a.resultTarget is Runtime.FragmentCore f)
+                    Host.Safe(() => f.OnActivityResult(a.requestCode, a.resultCode, a.resultData));
+                else
+                    Host.Safe(() => caller.OnActivityResult(a.requestCode, a.resultCode, a.resultData));
+            }
+            if (wasTop && next != null && next.state != Activity.State.Resumed && !next.IsFinishing)
+            {
+                if (next.state == Activity.State.Stopped) StartAndResume(next, true);
+                else Resume(next);
+            }
+            if (a.state != Activity.State.Stopped) Stop(a);
+            foreach (var d in Host.OpenDialogs) if (DialogControl.OwnerOf(d) == a) Host.Safe(() => DialogControl.Dismiss(d));
+            foreach (var m in a.FragmentManagers()) m.DestroyAll();
+            Host.Safe(a.OnDestroy);
+            a.state = Activity.State.Destroyed;
+        }
+    }
+
+    public abstract class Service : ContextWrapper
+    {
+        public virtual void OnCreate() { }
+        [return: Android.Runtime.GeneratedEnum]
+        public virtual StartCommandResult OnStartCommand(Intent intent, [Android.Runtime.GeneratedEnum] StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
+        public abstract Android.OS.IBinder OnBind(Intent intent);
+        public virtual void OnDestroy() { }
+        public void StopSelf() => ServiceRunner.StopInstance(this);
+    }
+
+    public enum StartCommandResult { ContinuationMask = 15, NotSticky = 2, RedeliverIntent = 3, Sticky = 1, StickyCompatibility = 0 }
+    [Flags] public enum StartCommandFlags { Redelivery = 1, Retry = 2 }
+
+    /// <summary>Services and broadcast receivers: started on the UI thread as Android starts them.</summary>
+    internal static class ServiceRunner
+    {
+        static readonly Dictionary<Type, Service> running = new Dictionary<Type, Service>();
+        static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> registered = new List<(BroadcastReceiver, IntentFilter)>();
+        static int startId;
+
+        internal static void Start(Intent intent)
+        {
+            var type = intent.Component?.Type;
+            if (type == null || !typeof(Service).IsAssignableFrom(type)) { lock (Host.SystemIntents) Host.SystemIntents.Add(intent); return; }
+            UiContext.Instance.Post(_ =>
+            {
+                if (!running.TryGetValue(type, out var s))
+                {
+                    s = running[type] = (Service)Activator.CreateInstance(type, true);
+                    Host.Safe(s.OnCreate);
+                }
+                Host.Safe(() => s.OnStartCommand(intent, 0, ++startId));
+            }, null);
+        }
+
+        internal static bool Stop(Intent intent)
+        {
+            var type = intent.Component?.Type;
+            if (type == null || !running.TryGetValue(type, out var s)) return false;
+            StopInstance(s);
+            return true;
+        }
+
+        internal static void StopInstance(Service s)
+        {
+            if (running.Remove(s.GetType())) Host.Safe(s.OnDestroy);
+        }
+
+        internal static void Register(BroadcastReceiver r, IntentFilter f) { lock (registered) registered.Add((r, f)); }
+        internal static void Unregister(BroadcastReceiver r) { lock (registered) registered.RemoveAll(x => x.receiver == r); }
+
+        /// <summary>Delivers the intent to the receiver class it names, or to the receivers registered or declared for its action.</summary>
+        internal static void Broadcast(Intent intent)
+        {
+            var receivers = new List<BroadcastReceiver>();
+            var type = intent.Component?.Type;
+            if (type != null && typeof(BroadcastReceiver).IsAssignableFrom(type))
+                receivers.Add((BroadcastReceiver)Activator.CreateInstance(type, true));
+            else if (intent.Action != null)
+            {
+                lock (registered) receivers.AddRange(registered.Where(x => x.filter.HasAction(intent.Action)).Select(x => x.receiver));
+                if (AppResources.App != null)
+                    foreach (var t in AppResources.App.GetTypes().Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && !t.IsAbstract
+                             && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action))))
+                        receivers.Add((BroadcastReceiver)Activator.CreateInstance(t, true));
+            }
+            if (receivers.Count == 0) { lock (Host.SystemIntents) Host.SystemIntents.Add(intent); return; }
+            foreach (var r in receivers)
+                UiContext.Instance.Post(_ => Host.Safe(() => r.OnReceive(Application.Context, intent)), null);
+        }
+    }
+
+    public class ActionBar : Java.Lang.Object
+    {
+        public virtual void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
+        public virtual void SetHomeButtonEnabled(bool enabled) { }
+        public virtual void Hide() { }
+        public virtual void Show() { }
+        public virtual string Title { get; set; }
+    }
+}
+
+namespace Android.Runtime
+{
+    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+}

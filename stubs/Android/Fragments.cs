@@ -1,0 +1,367 @@
+// Stand-in for Mono.Android (Xamarin.Android): Android.App fragments and dialog fragments (the support library's share the same core)
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+
+namespace Android.Runtime
+{
+    /// <summary>What Android.App.Fragment and Android.Support.V4.App.Fragment share: arguments, lifecycle, view, and showing as a dialog.</summary>
+    public abstract class FragmentCore : Java.Lang.Object, IDialogInterfaceOnDismissListener, IDialogInterfaceOnCancelListener
+    {
+        internal enum Step { Start, Resume, Pause, Stop }
+        internal Activity host;
+        internal FragmentManagerCore manager;
+        internal View view;
+        internal int containerId;
+        internal string tag;
+        internal bool added, started, resumed, hidden;
+        internal int backStackId = -1;
+        internal Dialog dialog;
+        bool dismissed;
+
+        public Bundle Arguments { get; set; }
+        public View View => view;
+        public string Tag => tag;
+        public int Id => containerId;
+        public bool IsAdded => added;
+        public bool IsVisible => added && !hidden && view != null;
+        public bool IsRemoving { get; internal set; }
+        public Context Context => host;
+        public Content.Res.Resources Resources => Content.Res.Resources.Instance;
+        public virtual bool UserVisibleHint { get; set; } = true;
+        public LayoutInflater LayoutInflater => new LayoutInflater(host);
+        public string GetString(int resId) => Resources.GetString(resId);
+        public void StartActivity(Intent intent) => host.StartActivity(intent);
+        public void StartActivityForResult(Intent intent, int requestCode) => ActivityStack.Launch(intent, host, requestCode, this);
+
+        public virtual void OnAttach(Context context) { }
+        public virtual void OnAttach(Activity activity) { }
+        public virtual void OnCreate(Bundle savedInstanceState) { }
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
+        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
+        public virtual void OnStart() { }
+        public virtual void OnResume() { }
+        public virtual void OnPause() { }
+        public virtual void OnStop() { }
+        public virtual void OnDestroyView() { }
+        public virtual void OnDestroy() { }
+        public virtual void OnDetach() { }
+        public virtual void OnHiddenChanged(bool hidden) { }
+        public virtual void OnSaveInstanceState(Bundle outState) { }
+        public virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Content.PM.Permission[] grantResults) { }
+
+        // ---- as a dialog (DialogFragment) ------------------------------------------------------------
+        internal virtual bool ShowsAsDialog => false;
+        internal virtual bool CancelableCore => true;
+        internal virtual Dialog CreateDialogCore(Bundle savedInstanceState) => null;
+        internal virtual void OnDismissCore(IDialogInterface d) { }
+        internal virtual void OnCancelCore(IDialogInterface d) { }
+        void IDialogInterfaceOnDismissListener.OnDismiss(IDialogInterface d) => DismissCore();
+        void IDialogInterfaceOnCancelListener.OnCancel(IDialogInterface d) => OnCancelCore(d);
+        internal bool IsShowing => Host.IsOpen(this);
+
+        /// <summary>Closes the dialog: OnDismiss, then the fragment is removed (and its back stack entry dropped).</summary>
+        internal void DismissCore()
+        {
+            if (dismissed) return;
+            dismissed = true;
+            Host.RemoveDialog(this);
+            dialog?.CloseSilently();
+            Host.Safe(() => OnDismissCore((IDialogInterface)dialog ?? new DialogHandle(this)));
+            manager?.RemoveNow(this);
+        }
+
+        internal void CancelCore()
+        {
+            if (!CancelableCore) return;
+            Host.Safe(() => OnCancelCore((IDialogInterface)dialog ?? new DialogHandle(this)));
+            DismissCore();
+        }
+
+        sealed class DialogHandle : Java.Lang.Object, IDialogInterface
+        {
+            readonly FragmentCore f;
+            public DialogHandle(FragmentCore f) { this.f = f; }
+            public void Cancel() => f.CancelCore();
+            public void Dismiss() => f.DismissCore();
+        }
+
+        // ---- driven by the manager -----------------------------------------------------------------
+        internal void Create(Activity activity, FragmentManagerCore fm, int container, string fragmentTag)
+        {
+            host = activity; manager = fm; containerId = container; tag = fragmentTag ?? tag; added = true; dismissed = false; IsRemoving = false;
+            Host.Safe(() => OnAttach((Context)activity));
+            Host.Safe(() => OnAttach(activity));
+            Host.Safe(() => OnCreate(null));
+            var inflater = new LayoutInflater(activity);
+            if (ShowsAsDialog)
+            {
+                Host.Safe(() => dialog = CreateDialogCore(null));
+                if (dialog == null) dialog = new Dialog(activity);
+                dialog.ownerFragment = this;
+                Host.Safe(() => view = OnCreateView(inflater, null, null));
+                if (view != null) dialog.SetContentView(view);
+                if (view != null) Host.Safe(() => OnViewCreated(view, null));
+                Host.Safe(() => OnActivityCreated(null));
+                if (!dismissed) Host.AddDialog(this);
+            }
+            else
+            {
+                var container2 = container != 0 ? activity.FindViewById(container) as ViewGroup : null;
+                Host.Safe(() => view = OnCreateView(inflater, container2, null));
+                if (view != null && container2 != null && view.Parent == null) container2.AddView(view);
+                if (view != null) Host.Safe(() => OnViewCreated(view, null));
+                Host.Safe(() => OnActivityCreated(null));
+            }
+            if (activity.state >= Activity.State.Started && activity.state <= Activity.State.Paused) Move(Step.Start);
+            if (activity.state == Activity.State.Resumed) { Move(Step.Start); Move(Step.Resume); }
+        }
+
+        /// <summary>Creates the view of a page in a pager (FragmentPagerAdapter).</summary>
+        internal void CreateInPager(Activity activity, FragmentManagerCore fm, ViewGroup pager)
+        {
+            host = activity; manager = fm; added = true;
+            fm?.Track(this);
+            Host.Safe(() => OnAttach((Context)activity));
+            Host.Safe(() => OnAttach(activity));
+            Host.Safe(() => OnCreate(null));
+            Host.Safe(() => view = OnCreateView(new LayoutInflater(activity), pager, null));
+            if (view != null) Host.Safe(() => OnViewCreated(view, null));
+            Host.Safe(() => OnActivityCreated(null));
+            if (activity != null && activity.state == Activity.State.Resumed) { Move(Step.Start); Move(Step.Resume); }
+        }
+
+        internal void Move(Step step)
+        {
+            switch (step)
+            {
+                case Step.Start: if (!started) { started = true; Host.Safe(OnStart); } break;
+                case Step.Resume: if (started && !resumed) { resumed = true; Host.Safe(OnResume); } break;
+                case Step.Pause: if (resumed) { resumed = false; Host.Safe(OnPause); } break;
+                case Step.Stop: if (started) { Move(Step.Pause); started = false; Host.Safe(OnStop); } break;
+            }
+        }
+
+        internal void Destroy()
+        {
+            if (!added) return;
+            IsRemoving = true;
+            Move(Step.Stop);
+            if (ShowsAsDialog && !dismissed) { dismissed = true; Host.RemoveDialog(this); dialog?.CloseSilently(); Host.Safe(() => OnDismissCore((IDialogInterface)dialog ?? new DialogHandle(this))); }
+            Host.Safe(OnDestroyView);
+            if (view?.Parent is ViewGroup parent && !ShowsAsDialog) parent.RemoveView(view);
+            view = null;
+            Host.Safe(OnDestroy);
+            Host.Safe(OnDetach);
+            added = false;
+        }
+    }
+
+    /// <summary>What both fragment managers share: the added fragments, transactions and the back stack.</summary>
+    public abstract class FragmentManagerCore : Java.Lang.Object
+    {
+        internal readonly Activity activity;
+        internal readonly List<FragmentCore> fragments = new List<FragmentCore>();
+        readonly List<(int id, string name, List<Op> ops)> backStack = new List<(int, string, List<Op>)>();
+        int nextBackStackId;
+
+        internal FragmentManagerCore(Activity activity) { this.activity = activity; }
+
+        internal enum Kind { Add, Remove, Show, Hide }
+        internal sealed class Op
+        {
+            public Kind Kind; public FragmentCore Fragment; public int Container; public string Tag;
+        }
+
+        public int BackStackEntryCount => backStack.Count;
+        internal FragmentCore FindByTag(string tag) => fragments.LastOrDefault(f => f.tag == tag && tag != null);
+        internal FragmentCore FindById(int id) => fragments.LastOrDefault(f => f.containerId == id);
+        internal void Track(FragmentCore f) { if (!fragments.Contains(f)) fragments.Add(f); }
+
+        internal int Run(List<Op> ops, bool toBackStack, string name, bool now)
+        {
+            int id = toBackStack ? nextBackStackId++ : -1;
+            void Execute()
+            {
+                var done = new List<Op>();
+                foreach (var op in ops)
+                {
+                    switch (op.Kind)
+                    {
+                        case Kind.Add:
+                            if (op.Tag == "\0replace")
+                                foreach (var old in fragments.Where(f => f.containerId == op.Container && f != op.Fragment).ToList())
+                                {
+                                    Remove(old);
+                                    done.Add(new Op { Kind = Kind.Remove, Fragment = old, Container = old.containerId, Tag = old.tag });
+                                }
+                            var tag = op.Tag == "\0replace" ? null : op.Tag;
+                            if (fragments.Contains(op.Fragment)) break;
+                            fragments.Add(op.Fragment);
+                            op.Fragment.backStackId = id;
+                            op.Fragment.Create(activity, this, op.Container, tag);
+                            done.Add(new Op { Kind = Kind.Add, Fragment = op.Fragment, Container = op.Container, Tag = tag });
+                            break;
+                        case Kind.Remove:
+                            if (!fragments.Contains(op.Fragment)) break;
+                            Remove(op.Fragment);
+                            done.Add(op);
+                            break;
+                        case Kind.Show:
+                        case Kind.Hide:
+                            op.Fragment.hidden = op.Kind == Kind.Hide;
+                            if (op.Fragment.view != null) op.Fragment.view.Visibility = op.Fragment.hidden ? ViewStates.Gone : ViewStates.Visible;
+                            Host.Safe(() => op.Fragment.OnHiddenChanged(op.Fragment.hidden));
+                            done.Add(op);
+                            break;
+                    }
+                }
+                if (toBackStack) backStack.Add((id, name, done));
+            }
+            if (now) Execute(); else UiContext.Instance.Post(_ => Execute(), null);
+            return id;
+        }
+
+        void Remove(FragmentCore f)
+        {
+            fragments.Remove(f);
+            f.Destroy();
+        }
+
+        /// <summary>A dismissed dialog fragment leaves: removed now, and its back stack entry dropped.</summary>
+        internal void RemoveNow(FragmentCore f)
+        {
+            if (fragments.Remove(f)) f.Destroy();
+            if (f.backStackId >= 0) backStack.RemoveAll(e => e.id == f.backStackId);
+        }
+
+        internal bool PopNow()
+        {
+            if (backStack.Count == 0) return false;
+            var entry = backStack[backStack.Count - 1];
+            backStack.RemoveAt(backStack.Count - 1);
+            foreach (var op in Enumerable.Reverse(entry.ops))
+            {
+                switch (op.Kind)
+                {
+                    case Kind.Add: Remove(op.Fragment); break;
+                    case Kind.Remove: fragments.Add(op.Fragment); op.Fragment.Create(activity, this, op.Container, op.Tag); break;
+                    case Kind.Show: case Kind.Hide:
+                        op.Fragment.hidden = op.Kind == Kind.Show;
+                        if (op.Fragment.view != null) op.Fragment.view.Visibility = op.Fragment.hidden ? ViewStates.Gone : ViewStates.Visible;
+                        break;
+                }
+            }
+            return true;
+        }
+
+        public bool PopBackStackImmediate() => PopNow();
+        public void PopBackStack() => UiContext.Instance.Post(_ => PopNow(), null);
+        public bool ExecutePendingTransactions() => true;
+
+        internal void Dispatch(FragmentCore.Step step)
+        {
+            foreach (var f in fragments.ToList()) f.Move(step);
+        }
+
+        internal void DestroyAll()
+        {
+            foreach (var f in fragments.AsEnumerable().Reverse().ToList()) Remove(f);
+            backStack.Clear();
+        }
+    }
+
+    /// <summary>What both fragment transactions share: a list of operations run on Commit.</summary>
+    public abstract class FragmentTransactionCore : Java.Lang.Object
+    {
+        internal readonly FragmentManagerCore manager;
+        internal readonly List<FragmentManagerCore.Op> ops = new List<FragmentManagerCore.Op>();
+        internal bool toBackStack;
+        internal string backStackName;
+        bool committed;
+
+        internal FragmentTransactionCore(FragmentManagerCore manager) { this.manager = manager; }
+
+        internal void Op(FragmentManagerCore.Kind kind, FragmentCore f, int container, string tag) =>
+            ops.Add(new FragmentManagerCore.Op { Kind = kind, Fragment = f, Container = container, Tag = tag });
+
+        internal int Run(bool now)
+        {
+            if (committed) throw new Java.Lang.RuntimeException("commit already called");
+            committed = true;
+            return manager.Run(ops, toBackStack, backStackName, now);
+        }
+
+        public int Commit() => Run(false);
+        public int CommitAllowingStateLoss() => Run(false);
+        public void CommitNow() => Run(true);
+        public bool IsEmpty => ops.Count == 0;
+    }
+}
+
+namespace Android.App
+{
+    public enum DialogFragmentStyle { Normal = 0, NoTitle = 1, NoFrame = 2, NoInput = 3 }
+
+    public class Fragment : Runtime.FragmentCore
+    {
+        public Activity Activity => host;
+        public FragmentManager FragmentManager => (FragmentManager)manager;
+        public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager(host);
+        FragmentManager childManager;
+    }
+
+    public class FragmentManager : Runtime.FragmentManagerCore
+    {
+        internal FragmentManager(Activity activity) : base(activity) { }
+        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+        public Fragment FindFragmentByTag(string tag) => (Fragment)FindByTag(tag);
+    }
+
+    public class FragmentTransaction : Runtime.FragmentTransactionCore
+    {
+        internal FragmentTransaction(FragmentManager manager) : base(manager) { }
+        public FragmentTransaction Add(Fragment fragment, string tag) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, 0, tag); return this; }
+        public FragmentTransaction Add(int containerViewId, Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, null); return this; }
+        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, tag); return this; }
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
+        {
+            Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, "\0replace");
+            if (tag != null) fragment.tag = tag;
+            return this;
+        }
+        public FragmentTransaction Remove(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Remove, fragment, 0, null); return this; }
+        public FragmentTransaction Show(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Show, fragment, 0, null); return this; }
+        public FragmentTransaction Hide(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Hide, fragment, 0, null); return this; }
+        public FragmentTransaction AddToBackStack(string name) { toBackStack = true; backStackName = name; return this; }
+    }
+
+    public class DialogFragment : Fragment
+    {
+        public Dialog Dialog => dialog;
+        public bool Cancelable { get; set; } = true;
+        public bool ShowsDialog { get; set; } = true;
+        public int Theme { get; private set; }
+        internal override bool ShowsAsDialog => ShowsDialog;
+        internal override bool CancelableCore => Cancelable;
+        internal override Dialog CreateDialogCore(Bundle savedInstanceState) => OnCreateDialog(savedInstanceState);
+        internal override void OnDismissCore(IDialogInterface d) => OnDismiss(d);
+        internal override void OnCancelCore(IDialogInterface d) => OnCancel(d);
+
+        public void SetStyle(DialogFragmentStyle style, int theme) { Theme = theme; }
+        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
+        public virtual void OnDismiss(IDialogInterface dialog) { }
+        public virtual void OnCancel(IDialogInterface dialog) { }
+        public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
+        public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
+        public virtual void Dismiss() => UiContext.Run(DismissCore);
+        public virtual void DismissAllowingStateLoss() => Dismiss();
+    }
+}

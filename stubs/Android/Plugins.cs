@@ -1,0 +1,276 @@
+// Stand-in for the Android-only plugins and controls no registry serves: Xam.Plugin.Media, Xamarin.Plugin.FilePicker, Xam.Plugins.DownloadManager, Plugin.AudioRecorder, Xamarin.FFImageLoading, Refractored.Controls.CircleImageView, PagerSlidingTabStrip (com.refractored), Xamarin.Forms (Forms.Init), Xamarin.Essentials
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
+
+namespace Plugin.Media.Abstractions
+{
+    public class MediaFile : IDisposable
+    {
+        public MediaFile(string path) { Path = path; }
+        public string Path { get; }
+        public Stream GetStream() => File.OpenRead(Path);
+        public void Dispose() { }
+    }
+    public class PickMediaOptions { }
+    public class StoreCameraMediaOptions
+    {
+        public string Directory { get; set; }
+        public string Name { get; set; }
+    }
+    public interface IMedia
+    {
+        bool IsPickPhotoSupported { get; }
+        bool IsTakePhotoSupported { get; }
+        Task<bool> Initialize();
+        Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
+        Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
+    }
+}
+
+namespace Plugin.Media
+{
+    using Plugin.Media.Abstractions;
+
+    /// <summary>The photo the user picks or takes is the next of Host.FilesToPick (none: cancelled).</summary>
+    public static class CrossMedia
+    {
+        public static IMedia Current { get; } = new Impl();
+        sealed class Impl : IMedia
+        {
+            public bool IsPickPhotoSupported => true;
+            public bool IsTakePhotoSupported => true;
+            public Task<bool> Initialize() => Task.FromResult(true);
+            public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Task.FromResult(Host.NextFileToPick() is string p ? new MediaFile(p) : null);
+            public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => PickPhotoAsync();
+        }
+    }
+}
+
+namespace Plugin.FilePicker.Abstractions
+{
+    public class FileData : IDisposable
+    {
+        public FileData(string filePath, string fileName, Func<Stream> streamGetter) { FilePath = filePath; FileName = fileName; getter = streamGetter; }
+        readonly Func<Stream> getter;
+        public string FilePath { get; }
+        public string FileName { get; }
+        public Stream GetStream() => getter();
+        public void Dispose() { }
+    }
+    public interface IFilePicker
+    {
+        Task<FileData> PickFile(string[] allowedTypes = null);
+    }
+}
+
+namespace Plugin.FilePicker
+{
+    using Plugin.FilePicker.Abstractions;
+
+    /// <summary>The file the user picks is the next of Host.FilesToPick (none: cancelled).</summary>
+    public static class CrossFilePicker
+    {
+        public static IFilePicker Current { get; } = new Impl();
+        sealed class Impl : IFilePicker
+        {
+            public Task<FileData> PickFile(string[] allowedTypes = null)
+            {
+                var path = Host.NextFileToPick();
+                return Task.FromResult(path == null ? null : new FileData(path, Path.GetFileName(path), () => File.OpenRead(path)));
+            }
+        }
+    }
+}
+
+namespace Plugin.DownloadManager.Abstractions
+{
+    public interface IDownloadFile
+    {
+        string Url { get; }
+        IDictionary<string, string> Headers { get; }
+    }
+    public interface IDownloadManager
+    {
+        IEnumerable<IDownloadFile> Queue { get; }
+        IDownloadFile CreateDownloadFile(string url);
+        void Start(IDownloadFile file, bool mobileNetworkAllowed = true);
+        Func<IDownloadFile, string> PathNameForDownloadedFile { get; set; }
+    }
+}
+
+namespace Plugin.DownloadManager
+{
+    using Plugin.DownloadManager.Abstractions;
+
+    /// <summary>Downloads nothing: a started download is kept in Queue.</summary>
+    public class DownloadManagerImplementation : IDownloadManager
+    {
+        readonly List<IDownloadFile> queue = new List<IDownloadFile>();
+        public bool IsVisibleInDownloadsUi { get; set; }
+        public IEnumerable<IDownloadFile> Queue => queue;
+        public Func<IDownloadFile, string> PathNameForDownloadedFile { get; set; }
+        public IDownloadFile CreateDownloadFile(string url) => new File { Url = url };
+        public void Start(IDownloadFile file, bool mobileNetworkAllowed = true) => queue.Add(file);
+        sealed class File : IDownloadFile
+        {
+            public string Url { get; set; }
+            public IDictionary<string, string> Headers { get; } = new Dictionary<string, string>();
+        }
+    }
+
+    public static class CrossDownloadManager
+    {
+        public static IDownloadManager Current { get; } = new DownloadManagerImplementation();
+    }
+}
+
+namespace Plugin.AudioRecorder
+{
+    /// <summary>Plays nothing: what it would play is added to Host.Played.</summary>
+    public class AudioPlayer
+    {
+        public bool IsPlaying { get; private set; }
+        public void Play(string pathToAudioFile)
+        {
+            IsPlaying = true;
+            lock (Host.Played) Host.Played.Add(pathToAudioFile);
+        }
+        public void Pause() => IsPlaying = false;
+        public void Stop() => IsPlaying = false;
+    }
+
+}
+
+namespace FFImageLoading.Views
+{
+    public class ImageViewAsync : ImageView
+    {
+        public ImageViewAsync(Context context) : base(context) { }
+        public ImageViewAsync(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+    }
+}
+
+namespace FFImageLoading.Work
+{
+    /// <summary>A load that shows the file's path in the image view at once.</summary>
+    public class TaskParameter
+    {
+        readonly string source;
+        internal TaskParameter(string source) { this.source = source; }
+        public TaskParameter Retry(int repeat = 0, int millisecondDelay = 0) => this;
+        public TaskParameter DownSample(int width = 0, int height = 0, bool allowUpscale = false) => this;
+        public void Into(ImageView imageView) => imageView.SetImageURI(Android.Net.Uri.Parse(source));
+    }
+}
+
+namespace FFImageLoading
+{
+    using FFImageLoading.Work;
+
+    public class ImageService
+    {
+        public static ImageService Instance { get; } = new ImageService();
+        public TaskParameter LoadFile(string filepath) => new TaskParameter(filepath);
+        public TaskParameter LoadUrl(string url) => new TaskParameter(url);
+    }
+}
+
+namespace FFImageLoading.Transformations
+{
+    public class CircleTransformation { }
+}
+
+namespace Refractored.Controls
+{
+    public class CircleImageView : ImageView
+    {
+        public CircleImageView(Context context) : base(context) { }
+        public CircleImageView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
+    }
+}
+
+namespace com.refractored
+{
+    public interface IOnTabReselectedListener { void OnTabReselected(int position); }
+
+    /// <summary>Tabs for a ViewPager: one TextView per page title; selecting a tab moves the pager (or re-selects).</summary>
+    public class PagerSlidingTabStrip : HorizontalScrollView, IPickable
+    {
+        Android.Support.V4.View.ViewPager pager;
+        readonly Forward forward;
+        public PagerSlidingTabStrip(Context context) : base(context) { forward = new Forward(this); }
+        public PagerSlidingTabStrip(Context context, Android.Util.IAttributeSet attrs) : this(context) { }
+
+        public IOnTabReselectedListener OnTabReselectedListener { get; set; }
+        public Android.Support.V4.View.ViewPager.IOnPageChangeListener OnPageChangeListener { get; set; }
+
+        public void SetViewPager(Android.Support.V4.View.ViewPager viewPager)
+        {
+            pager = viewPager;
+            if (viewPager.Adapter == null) throw new Java.Lang.RuntimeException("ViewPager does not have adapter instance.");
+            viewPager.RemoveOnPageChangeListener(forward);
+            viewPager.AddOnPageChangeListener(forward);
+            NotifyDataSetChanged();
+        }
+
+        public void NotifyDataSetChanged()
+        {
+            RemoveAllViews();
+            for (int i = 0; i < pager.Adapter.Count; i++)
+            {
+                var pos = i;
+                var tab = new TextView(Context) { Text = pager.Adapter.GetPageTitle(i) ?? "" };
+                tab.Click += (s, e) => Select(pos);
+                AddView(tab);
+            }
+        }
+
+        void Select(int position)
+        {
+            if (pager.CurrentItem == position) OnTabReselectedListener?.OnTabReselected(position);
+            else pager.CurrentItem = position;
+        }
+
+        void IPickable.Pick(string which)
+        {
+            var i = AdapterView.RowIndex(Children, which, null);
+            Select(i);
+        }
+
+        internal override string DescribeText() => pager == null ? null
+            : string.Join(" ", Children.OfType<TextView>().Select((t, i) => i == pager.CurrentItem ? "[" + t.Text + "]" : t.Text));
+
+        sealed class Forward : Java.Lang.Object, Android.Support.V4.View.ViewPager.IOnPageChangeListener
+        {
+            readonly PagerSlidingTabStrip strip;
+            public Forward(PagerSlidingTabStrip s) { strip = s; }
+            public void OnPageScrollStateChanged(int state) => strip.OnPageChangeListener?.OnPageScrollStateChanged(state);
+            public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels) => strip.OnPageChangeListener?.OnPageScrolled(position, positionOffset, positionOffsetPixels);
+            public void OnPageSelected(int position) => strip.OnPageChangeListener?.OnPageSelected(position);
+        }
+    }
+}
+
+namespace Xamarin.Forms
+{
+    public static class Forms
+    {
+        public static bool IsInitialized { get; private set; }
+        public static void Init(Context activity, Android.OS.Bundle bundle) => IsInitialized = true;
+    }
+}
+
+namespace Xamarin.Essentials
+{
+    public static class Platform
+    {
+        public static void Init(Activity activity, Android.OS.Bundle bundle) { }
+    }
+}
