@@ -9,6 +9,7 @@ namespace Jalbero.Apk.NobatDarman
 	using Jalbero.Apk.NobatDarman.DataHelper;
     using Android.Util;
     using System.ServiceModel;
+    using NobatWcfService;
     using Android.Views;
     using System.Linq;
     using Android.Graphics;

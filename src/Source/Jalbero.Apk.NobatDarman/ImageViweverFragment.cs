@@ -7,7 +7,6 @@ using Android.Webkit;
 using System.IO;
 using Plugin.AudioRecorder;
 using Jalbero.Apk.NobatDarman.DataHelper;
-using Jalbero.Apk.NobatDarman.WebService;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using System;
