@@ -355,7 +355,7 @@ namespace Android.App
                 else Resume(next);
             }
             if (a.state != Activity.State.Stopped) Stop(a);
-            foreach (var d in Host.OpenDialogs) if (DialogControl.OwnerOf(d) == a) Host.Safe(() => DialogControl.Dismiss(d));
+            foreach (var d in Host.AllDialogs) if (DialogControl.OwnerOf(d) == a) Host.Safe(() => DialogControl.Dismiss(d));
             foreach (var m in a.FragmentManagers()) m.DestroyAll();
             Host.Safe(a.OnDestroy);
             a.state = Activity.State.Destroyed;

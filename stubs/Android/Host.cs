@@ -197,7 +197,9 @@ namespace Android.App
 
         public static Activity CurrentActivity => ActivityStack.Top;
         public static IReadOnlyList<Activity> Activities => ActivityStack.Snapshot();
-        public static IReadOnlyList<object> OpenDialogs { get { lock (openDialogs) return openDialogs.ToList(); } }
+        /// <summary>The dialogs on screen: those of the activity on top (another activity's dialogs are behind it).</summary>
+        public static IReadOnlyList<object> OpenDialogs { get { var top = CurrentActivity; lock (openDialogs) return openDialogs.Where(d => DialogControl.OwnerOf(d) is var o && (o == null || o == top)).ToList(); } }
+        internal static IReadOnlyList<object> AllDialogs { get { lock (openDialogs) return openDialogs.ToList(); } }
         public static Application Application => Application.Instance;
 
         internal static void Fail(Exception e)
@@ -241,7 +243,7 @@ namespace Android.App
             if (!UiContext.OnUiThread) WaitIdle(5000);
             Run(() =>
             {
-                foreach (var d in OpenDialogs.AsEnumerable().Reverse()) Safe(() => DialogControl.Dismiss(d));
+                foreach (var d in AllDialogs.AsEnumerable().Reverse()) Safe(() => DialogControl.Dismiss(d));
                 ActivityStack.DestroyAll();
                 lock (openDialogs) openDialogs.Clear();
                 Toasts.Clear(); Notifications.Clear(); SystemIntents.Clear(); Played.Clear();

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.Http.Features;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
@@ -58,6 +59,7 @@ namespace Jalbero.Apk.NobatDarman.Server
                 var builder = WebApplication.CreateSlimBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
                 builder.Logging.ClearProviders();
                 builder.Services.Configure<HostOptions>(o => o.ShutdownTimeout = TimeSpan.FromSeconds(3));
+                builder.Services.Configure<FormOptions>(o => o.MultipartBodyLengthLimit = long.MaxValue);
                 if (!console)
                     builder.Services.AddSingleton<IHostLifetime, InProcessLifetime>();
                 builder.WebHost.ConfigureKestrel(o =>
