@@ -13,6 +13,7 @@ namespace Jalbero.Apk.NobatDarman
     using Android.Views;
     using Android.Graphics;
     using System.ServiceModel;
+    using NobatWcfService;
 
     [Activity(Label = "NotificationGridActivity")]
 	public class NotificationGridActivity:BaseActivity

@@ -123,6 +123,7 @@ namespace Jalbero.Apk.NobatDarman
 								txtName.Text = "";
 								txtFamily.Text = "";
 								txt.Text = "";
+								Dismiss();
 							}
 							else
 							{
@@ -135,7 +136,6 @@ namespace Jalbero.Apk.NobatDarman
 						view.FindViewById<TextView>(Resource.Id.lblError).Text=answer;
 						}
 					}
-					Dismiss();
 
 				};
 				

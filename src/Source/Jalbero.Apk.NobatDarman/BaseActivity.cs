@@ -31,6 +31,7 @@ namespace Jalbero.Apk.NobatDarman
                 SetContentView(LayoutResource);
 
             db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
+            _client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
             ntid = Intent.GetStringExtra("ntId");
             mobile = Intent.GetStringExtra("mobile");
             if (Intent.HasExtra("typ"))

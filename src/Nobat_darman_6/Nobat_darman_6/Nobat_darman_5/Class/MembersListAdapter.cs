@@ -71,7 +71,7 @@ namespace Jalbero.Apk.NobatDarman.Class
 
 
                     List<Members> memList = db.GetMembersList();
-                    ListView ltblmewmbers = context.FindViewById<ListView>(Resource.Id.tblmembers);
+                    ListView ltblmewmbers = context.FindViewById<ListView>(Resource.Id.listViewMembers);
 
                     ltblmewmbers.Adapter = new MembersListAdapter(context, memList);
                 };

@@ -1,0 +1,225 @@
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Widget;
+using Jalbero.Apk.NobatDarman.Class;
+using Jalbero.Apk.NobatDarman.DataHelper;
+using Jalbero.Apk.NobatDarman.Server;
+using Xunit;
+
+namespace Jalbero.Apk.NobatDarman.Tests
+{
+    // H3 family members, H4 messages, H5 push messages, H7 attachment viewer
+    public class MessagesTests
+    {
+        const string Ali = "0061234567", AliMobile = "09121234567";
+
+        /// <summary>Ali's device: the app logs him in at start and loads his messages.</summary>
+        static void StartAsAli()
+        {
+            App.StartFresh("HESTA-A1");
+            Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        static void Open<T>() => Host.Run(() =>
+        {
+            var intent = new Intent(Host.CurrentActivity, typeof(T));
+            intent.PutExtra("ntId", Ali);
+            intent.PutExtra("mobile", AliMobile);
+            Host.CurrentActivity.StartActivity(intent);
+        });
+
+        static DataBaseHelper Db => new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
+
+        static int Rows(string list) => Host.Run(() => ((AbsListView)Host.Find(list)).Adapter?.Count ?? 0);
+
+        static void AddMember(string code, string name, string family, string relative = "فرزند")
+        {
+            Host.Pick("spnrelative", relative);
+            Host.Type("txtNatinalCode", code);
+            Host.Type("txtName", name);
+            Host.Type("txtFamily", family);
+            Host.Click("btnCInsertMembers");
+        }
+
+        [Fact]
+        public void MemberIsSavedListedAndSentThenDeleted()
+        {
+            StartAsAli();
+            Open<IntroducingMembersActivity>();
+
+            AddMember("1234567891", "مهسا", "رضایی");
+
+            var saved = Db.GetMembersList().Single();
+            Assert.Equal(("1234567891", "مهسا", "رضایی", 4), (saved.natinalNUmber, saved.name, saved.family, saved.RelativeId));
+            Assert.Contains(ServerHost.State.Members, m => m.parent == Ali && m.member == "1234567891");
+            Assert.Equal(1, Rows("listViewMembers"));
+            Assert.Equal("مهسا رضایی", App.Text("appointmemberName"));
+            Assert.Equal("", App.Text("txtNatinalCode"));
+
+            Host.Click("pb_deletemember");
+
+            Assert.Empty(Db.GetMembersList());
+            Assert.Equal(0, Rows("listViewMembers"));
+            Assert.Empty(Host.Errors);
+        }
+
+        [Fact]
+        public void MemberFormChecksCodeNameFamilyAndDuplicates()
+        {
+            StartAsAli();
+            Open<IntroducingMembersActivity>();
+
+            AddMember("1234567890", "مهسا", "رضایی");
+            Assert.Equal("کد ملی وارد شده معتبر نمی باشد", App.Text("txtNatinalCodeError"));
+            Assert.True(App.Visible("txtNatinalCodeError"));
+
+            AddMember("1234567891", "", "رضایی");
+            Assert.True(App.Visible("txtNameError"));
+
+            AddMember("1234567891", "مهسا", "");
+            Assert.True(App.Visible("txtFamilyError"));
+            Assert.Empty(Db.GetMembersList());
+
+            AddMember("1234567891", "مهسا", "رضایی");
+            AddMember("1234567891", "مینا", "رضایی");
+            Assert.Equal("کد ملی تکراری است", App.Text("txtCError"));
+            Assert.Single(Db.GetMembersList());
+            Assert.Single(ServerHost.State.Members, m => m.member == "1234567891");
+        }
+
+        static void ShowFavoriteDialog(string code) => Host.Run(() =>
+        {
+            var a = Host.CurrentActivity;
+            DialogFaveriteActivity.NewInstance(null, a, code, Ali).Show(a.FragmentManager.BeginTransaction(), "dialog");
+        });
+
+        [Fact]
+        public void FavoriteDialogAddsTheMemberOrShowsTheDuplicate()
+        {
+            StartAsAli();
+            ShowFavoriteDialog("1234567891");
+            Assert.Equal("1234567891", App.Text("txtNatinalNumber"));
+
+            Host.Pick("spnRelative", "همسر");
+            Host.Type("txtName", "مهسا");
+            Host.Type("txtFamily", "رضایی");
+            Host.Click("btnOk");
+
+            Assert.Empty(Host.OpenDialogs);
+            Assert.Equal(3, Db.GetMembersList().Single().RelativeId);
+            Assert.Contains(ServerHost.State.Members, m => m.parent == Ali && m.member == "1234567891");
+
+            ShowFavoriteDialog("1234567891");
+            Host.Type("txtName", "مهسا");
+            Host.Type("txtFamily", "رضایی");
+            Host.Click("btnOk");
+
+            Assert.Equal("کد ملی تکراری است", App.Text("lblError"));
+            Assert.Single(Db.GetMembersList());
+        }
+
+        [Fact]
+        public void MessagesAreListedOpenedMarkedReadAndDeleted()
+        {
+            StartAsAli();
+            Open<NotificationListActivity>();
+
+            Assert.Equal(2, Rows("listView1"));
+            Assert.Equal("یادآوری نوبت", App.Text("notif_subject"));
+
+            Host.Pick("listView1", "0");
+
+            Assert.Contains("راهنمای مراجعه", App.Text("speciality_name_txt"));
+            Assert.Equal(3, ServerHost.State.Messages.Single(m => m.id == 2).m);
+            Assert.Equal(3, Db.GetMessageList().Single(m => m.appMsgNumId == 2).m);
+
+            Host.Click("notification_delet_btn");
+
+            Assert.Empty(Host.OpenDialogs);
+            Assert.Equal(1, Rows("listView1"));
+            Assert.Equal(1, Db.GetMessageList().Single().appMsgNumId);
+        }
+
+        [Fact]
+        public void SeveralMessagesAreSelectedAndDeleted()
+        {
+            StartAsAli();
+            Host.ReceivePush(Push(7, "پیام سوم", "متن"));
+            Open<NotificationListActivity>();
+            Assert.Equal(3, Rows("listView1"));
+            Assert.False(App.Visible("linearLayoutDelbtn"));
+
+            Host.LongClick("listView1:0");
+            Host.LongClick("listView1:2");
+            Host.LongClick("listView1:2");
+            Host.LongClick("listView1:1");
+            Assert.True(App.Visible("linearLayoutDelbtn"));
+
+            Host.Click("notificat_delete_btn");
+
+            Assert.Equal(1, Rows("listView1"));
+            Assert.Equal("خوش آمدید", Db.GetMessageList().Single().subject);
+            Assert.False(App.Visible("linearLayoutDelbtn"));
+        }
+
+        static Dictionary<string, string> Push(long id, string title, string text) => new Dictionary<string, string>
+        {
+            ["title"] = title, ["appMsgNumid"] = id.ToString(), ["body"] = EncryptText.Encrypt256(text)
+        };
+
+        [Fact]
+        public void PushIsStoredAsMessageAndNotifiedAndTokenRefreshIsSent()
+        {
+            StartAsAli();
+
+            Host.ReceivePush(Push(9, "نتیجه آزمایش", "نتیجه آزمایش شما آماده است"));
+            Host.ReceivePush(Push(10, "نوبت", "نوبت شما ثبت شد"));
+
+            var stored = Db.GetMessageList().Single(m => m.appMsgNumId == 9);
+            Assert.Equal(("نتیجه آزمایش", "نتیجه آزمایش شما آماده است"), (stored.subject, stored.text));
+            Assert.Equal("شما2 پیام جدید دارید", Host.Notifications.Last().Title);
+
+            Host.TapNotification();
+            Assert.Contains(Host.Activities, a => a is MainActivity && a.Intent.GetStringExtra("message") == "نتیجه آزمایش شما آماده است");
+
+            var device = ServerHost.State.Devices.Single(d => d.serial == "HESTA-A1");
+            device.token = "expired";
+            Host.RefreshToken();
+            Host.WaitIdle();
+            Assert.Equal(Firebase.Iid.FirebaseInstanceId.Instance.Token, device.token);
+        }
+
+        static void View(Android.Graphics.Drawables.Drawable img, string path, string typ) => Host.Run(() =>
+        {
+            var a = Host.CurrentActivity;
+            ImageViweverFragment.NewInstance(null, a, img, path, typ).Show(a.FragmentManager.BeginTransaction(), "dialog");
+        });
+
+        [Fact]
+        public void AttachmentsAreShownByKind()
+        {
+            StartAsAli();
+
+            View(new Android.Graphics.Drawables.ColorDrawable(Android.Graphics.Color.White), "", ".jpg");
+            Assert.True(App.Visible("newsImageView"));
+            Assert.False(App.Visible("webView2"));
+            Host.Click("btnCancelmgm");
+            Assert.Empty(Host.OpenDialogs);
+
+            View(null, "/sdcard/download/voice.mp3", ".mp3");
+            Host.Click("playBtn");
+            Assert.Contains("/sdcard/download/voice.mp3", Host.Played);
+            Host.Click("btnCancelmgm");
+
+            View(null, "/sdcard/download/clip.mp4", ".mp4");
+            Assert.True(App.Visible("myVideoView"));
+            Assert.Contains("/sdcard/download/clip.mp4", Host.Played);
+            Host.Click("btnCancelmgm");
+
+            View(null, "/sdcard/download/result.pdf", ".pdf");
+            Assert.Equal("file:///android_asset/pdfviewer/index.html?file=%2Fsdcard%2Fdownload%2Fresult.pdf", Host.Run(() => ((Android.Webkit.WebView)Host.Find("webView2")).Url));
+        }
+    }
+}
