@@ -7,7 +7,7 @@ using Android.App;
 
 static class Program
 {
-    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | offline | online | help | quit";
+    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | push <message id> <title>|<text> | token | notification | offline | online | help | quit";
 
     static int Main()
     {
@@ -38,6 +38,9 @@ static class Program
                     case "button": Host.PressDialogButton(Arg(1)); break;
                     case "back": Host.Back(); break;
                     case "alarm": if (!Host.FireAlarm()) Console.WriteLine("no alarm is set"); break;
+                    case "push": Host.ReceivePush(Push(Arg(1), Arg(2))); break;
+                    case "token": Host.RefreshToken(); break;
+                    case "notification": Host.TapNotification(); break;
                     case "offline": Host.Connected = false; break;
                     case "online": Host.Connected = true; break;
                     default: Console.WriteLine(Help); continue;
@@ -51,6 +54,16 @@ static class Program
         }
         Host.Stop();
         return 0;
+    }
+
+    /// <summary>A push as the back end sends it: the data keys MyFirebaseMessagingService reads, the text encrypted.</summary>
+    static System.Collections.Generic.Dictionary<string, string> Push(string id, string titleAndText)
+    {
+        var t = titleAndText.Split('|', 2);
+        return new System.Collections.Generic.Dictionary<string, string>
+        {
+            ["title"] = t[0], ["appMsgNumid"] = id, ["body"] = Jalbero.Apk.NobatDarman.Class.EncryptText.Encrypt256(t.Length > 1 ? t[1] : t[0])
+        };
     }
 
     static void WaitForServer(string host, int port)

@@ -37,6 +37,8 @@ namespace Jalbero.Apk.NobatDarman
             InitializeNobatDarmanSvcClient();
             listMsg = new List<MessageFile>();
             listMsg = db.GetMessageList();
+            NotiAdaptor = new NotificationListAdapter(this, listMsg);
+            gv.Adapter = NotiAdaptor;
 
             var ntid = Intent.GetStringExtra("ntId");
             

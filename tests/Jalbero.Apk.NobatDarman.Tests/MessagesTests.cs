@@ -143,6 +143,19 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
+        public void MessageGridOpensAMessage()
+        {
+            StartAsAli();
+            Open<NotificationGridActivity>();
+            Assert.Equal(2, Rows("gview"));
+
+            Host.Pick("gview", "1");
+
+            Assert.Contains("هستا", App.Text("speciality_name_txt"));
+            Assert.Equal(3, ServerHost.State.Messages.Single(m => m.id == 1).m);
+        }
+
+        [Fact]
         public void SeveralMessagesAreSelectedAndDeleted()
         {
             StartAsAli();
