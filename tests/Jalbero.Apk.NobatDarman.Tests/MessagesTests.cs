@@ -101,6 +101,9 @@ namespace Jalbero.Apk.NobatDarman.Tests
             StartAsAli();
             ShowFavoriteDialog("1234567891");
             Assert.Equal("1234567891", App.Text("txtNatinalNumber"));
+            Host.Click("btnOk");
+            Assert.Single(Host.OpenDialogs);
+            Assert.Empty(Db.GetMembersList());
 
             Host.Pick("spnRelative", "همسر");
             Host.Type("txtName", "مهسا");
@@ -196,6 +199,14 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Host.TapNotification();
             Assert.Contains(Host.Activities, a => a is MainActivity && a.Intent.GetStringExtra("message") == "نتیجه آزمایش شما آماده است");
+
+            App.Restart();
+            var separate = Push(11, "پیام فوری", "متن فوری");
+            separate["notification_type"] = "separate";
+            Host.ReceivePush(separate);
+            Host.ReceivePush(Push(12, "نوبت", "نوبت دوم"));
+            Assert.Equal("پیام فوری", Host.Notifications[0].Title);
+            Assert.Equal("شما1 پیام جدید دارید", Host.Notifications[1].Title);
 
             var device = ServerHost.State.Devices.Single(d => d.serial == "HESTA-A1");
             device.token = "expired";
