@@ -211,12 +211,32 @@ namespace Android.App
         internal static void Launch(Intent intent, Activity caller, int requestCode, object resultTarget = null)
         {
             var type = Target(intent);
+            var picker = intent.Action == Intent.ActionChooser ? intent.Extras?.Get(Intent.ExtraIntent) as Intent : intent;
+            if (type == null && caller != null && requestCode >= 0 && (picker?.Action == Intent.ActionGetContent || picker?.Action == Intent.ActionPick))
+            {
+                UiContext.Instance.Post(_ => Pick(caller, requestCode, resultTarget), null);
+                return;
+            }
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
                 lock (Host.SystemIntents) Host.SystemIntents.Add(intent);
                 return;
             }
             UiContext.Instance.Post(_ => Start(type, new Intent(intent), requestCode >= 0 ? caller : null, requestCode, resultTarget), null);
+        }
+
+        /// <summary>A picker (GET_CONTENT or PICK, or a chooser of one): the user picks the next of Host.FilesToPick (none: cancelled),
+        /// and the caller gets it as a file Uri in OnActivityResult between a pause and a resume.</summary>
+        static void Pick(Activity caller, int requestCode, object resultTarget)
+        {
+            var path = Host.NextFileToPick();
+            var data = path == null ? null : new Intent { Data = Net.Uri.FromFile(new Java.IO.File(path)) };
+            var result = path == null ? Result.Canceled : Result.Ok;
+            bool resumed = caller.state == Activity.State.Resumed;
+            if (resumed) Pause(caller);
+            if (resultTarget is Runtime.FragmentCore f) Host.Safe(() => f.OnActivityResult(requestCode, result, data));
+            else Host.Safe(() => caller.OnActivityResult(requestCode, result, data));
+            if (resumed) Resume(caller);
         }
 
         static void Start(Type type, Intent intent, Activity caller, int requestCode, object resultTarget)

@@ -11,6 +11,7 @@ using Jalbero.Apk.NobatDarman.DataHelper;
 using Jalbero.Apk.NobatDarman.DataModel;
 using System.ServiceModel;
 using System.Linq;
+using NobatWcfService;
 
 namespace Jalbero.Apk.NobatDarman
 {

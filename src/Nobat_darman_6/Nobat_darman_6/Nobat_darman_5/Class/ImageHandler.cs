@@ -150,12 +150,12 @@ namespace Jalbero.Apk.NobatDarman.Class
             {
                 do
                 {
+                    memStream.Position = 0; // need to set this to the 0 so that it will override the existing data
+                    memStream.SetLength(0);
                     image.Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, compression_quality, memStream);
                     if (memStream.Length > required_filesize)//if the size is greater then the required file size
                     {
                         compression_quality -= 10;
-                        memStream.Position = 0; // need to set this to the 0 so that it will override the existing data
-                        memStream.SetLength(0);
                     }
 
                 } while (memStream.Length > required_filesize && compression_quality > 10);

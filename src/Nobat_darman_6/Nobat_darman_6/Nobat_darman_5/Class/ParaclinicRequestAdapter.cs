@@ -11,7 +11,6 @@ using Android.Content;
 using Newtonsoft.Json;
 using Android.App;
 using System.Globalization;
-using Jalbero.Apk.NobatDarman.Views;
 using Android.Net.Wifi;
 
 namespace Jalbero.Apk.NobatDarman.Class
