@@ -14,6 +14,7 @@ using Android.Webkit;
 using Android.Widget;
 using Newtonsoft.Json.Linq;
 using Jalbero.Apk.NobatDarman.Class;
+using NobatWcfService;
 
 namespace Jalbero.Apk.NobatDarman
 {

@@ -33,6 +33,7 @@ namespace Jalbero.Apk.NobatDarman
             db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
             ntid = Intent.GetStringExtra("ntId");
             mobile = Intent.GetStringExtra("mobile");
+            _client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
             if (Intent.HasExtra("typ"))
                 BaseDoctor._typ = Intent.GetIntExtra("typ", 0);
         }

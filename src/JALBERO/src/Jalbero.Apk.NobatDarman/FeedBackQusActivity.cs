@@ -9,7 +9,7 @@ using System;
 using System.Linq;
 using Android.Support.Animation;
 using System.Collections.Generic;
-using Jalbero.Apk.NobatDarman.NobatWcfService;
+using NobatWcfService;
 using Android.Support.Design.Widget;
 using Android.Views;
 using Android.Util;
