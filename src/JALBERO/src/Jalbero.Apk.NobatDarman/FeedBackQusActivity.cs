@@ -329,7 +329,7 @@ namespace Jalbero.Apk.NobatDarman
                                 for (int j = 0; j < rowChilds.ChildCount; j++)
                                 {
                                     var btnChild = rowChilds.GetChildAt(j);
-                                    if (btnChild is Button && Resources.GetResourceName((btnChild as Button).Id).Contains("crBtn"))
+                                    if (btnChild is Button && Resources.GetResourceName((btnChild as Button).Id).Contains("btn"))
                                     {
                                         (btnChild as Button).Visibility = ViewStates.Gone;
                                         (btnChild as Button).Click += OtherButtonClick;

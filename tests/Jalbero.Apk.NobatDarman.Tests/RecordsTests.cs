@@ -1,0 +1,211 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using Android.App;
+using Android.Content;
+using Android.Webkit;
+using Jalbero.Apk.NobatDarman.Server;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Jalbero.Apk.NobatDarman.Tests
+{
+    // R1-R5 medical file summary, R6 feedback questionnaire
+    public class RecordsTests
+    {
+        const string Ali = "0012345679", Reza = "3124567897";
+
+        /// <summary>A fresh app, then the screen started with the extras its caller sends.</summary>
+        static void Open(Type screen, string ntId, string type = null)
+        {
+            App.StartFresh();
+            Host.Run(() =>
+            {
+                var i = new Intent(Host.CurrentActivity, screen);
+                i.PutExtra("ntId", ntId);
+                i.PutExtra("mobile", ServerHost.State.User(ntId).mobile);
+                if (type != null)
+                    i.PutExtra("type", type);
+                Host.CurrentActivity.StartActivity(i);
+            });
+        }
+
+        [Fact]
+        public void OutpatientFileListsVisitsNewestFirstAndOpensPrescriptionAndServiceDetails()
+        {
+            Open(typeof(FileSummeryActivity), Ali);
+            var list = Host.Describe();
+            Assert.True(list.IndexOf("تاریخ: 1402/05/20") < list.IndexOf("تاریخ: 1402/05/14"));
+            Assert.True(list.IndexOf("تاریخ: 1402/05/14") < list.IndexOf("تاریخ: 1401/11/05"));
+
+            Host.Pick("listFile", "نوع خدمت: نسخه دارویی");
+            Assert.Equal("FileSummeryDetailActivity", App.Screen);
+            Assert.Contains("آموکسی سیلین 500 میلی گرم | 20", Host.Describe());
+
+            Host.Back();
+            Host.Pick("listFile", "نوع خدمت: ویزیت سرپایی");
+            Assert.Contains("نوار قلب | 1", Host.Describe());
+            Assert.False(App.Visible("FileSumBtnRes"));
+        }
+
+        [Fact]
+        public void ParaclinicResultIsThePdfTheServerSentShownInTheViewer()
+        {
+            Open(typeof(FileSummeryActivity), Ali);
+            Host.Pick("listFile", "نوع خدمت: آزمایش خون");
+            Host.Click("FileSumBtnRes");
+
+            Assert.Equal("ParaclinicResultActivity", App.Screen);
+            var url = Host.Run(() => ((WebView)Host.Find("webView")).Url);
+            const string viewer = "file:///android_asset/pdfviewer/index.html?file=";
+            Assert.StartsWith(viewer, url);
+            using var http = new HttpClient();
+            var reply = http.PostAsync(Constants.apiAddress + "GetparaKinikresponse?ParaclinicId=9101&ParaclinicTypeId=10006&ID=11&PatientId=1234567", null).Result;
+            var sent = Convert.FromBase64String((string)JObject.Parse(reply.Content.ReadAsStringAsync().Result)["result"]);
+            Assert.Equal(sent, File.ReadAllBytes(url.Substring(viewer.Length)));
+            Assert.Contains("FBS: 92 mg/dL", System.Text.Encoding.ASCII.GetString(sent));
+        }
+
+        [Fact]
+        public void ParaclinicResultNotReadyIsToldAndTheScreenCloses()
+        {
+            Open(typeof(FileSummeryActivity), Ali);
+            ServerHost.State.Files.Single(f => f.srcId == 9101).result.Clear();
+            Host.Pick("listFile", "نوع خدمت: آزمایش خون");
+            Host.Click("FileSumBtnRes");
+
+            Assert.Equal("FileSummeryDetailActivity", App.Screen);
+            Assert.Contains("جواب درخواست شما حاضر نمی باشد!", Host.Toasts);
+        }
+
+        [Fact]
+        public void HospitalizationHistoryOpensAStaysDetails()
+        {
+            Open(typeof(FileSummeryHospitalizationActivity), Ali);
+            Assert.Contains("تاریخ بستری: 1401/11/02", Host.Describe());
+
+            Host.Pick("listView1", "نام پزشک:  دکتر کامران شریفی");
+            Assert.Equal("FileSummeryHysDetailActivity", App.Screen);
+            Assert.Contains("عمل جراحی آپاندکتومی", Host.Describe());
+        }
+
+        [Theory]
+        [InlineData(typeof(FileSummeryActivity))]
+        [InlineData(typeof(FileSummeryHospitalizationActivity))]
+        [InlineData(typeof(DocAdviceActivity))]
+        public void EmptyFileIsToldAndLeadsHome(Type screen)
+        {
+            Open(screen, Reza);
+            Assert.Contains("برای کد ملی شما اطلاعاتی یافت نشد!", Host.Describe());
+
+            Host.PressDialogButton("positive");
+            Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        /// <summary>The search keeps the patient id the hospital found, and shows nothing more.</summary>
+        static long PatientFound() => Host.Run(() => (long)typeof(FileSummeryBritevelSearchActivity)
+            .GetField("pntID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Host.CurrentActivity));
+
+        [Fact]
+        public void SearchListsTheProvincesCentresTakesDatesAndLooksUpThePatient()
+        {
+            Open(typeof(FileSummeryBritevelSearchActivity), Reza);
+            Assert.Contains("بیمارستان شریعتی", Host.Describe());
+
+            Host.Pick("spnProvince", "اصفهان");
+            Host.Pick("spnMedicalCenter", "بیمارستان الزهرا");
+            App.PickDate("txtSD", "1402", "فروردین", "1");
+            App.PickDate("txtED", "1403", "اسفند", "29");
+            Assert.Equal("1402/01/01", App.Text("txtSD"));
+            Assert.Equal("1403/12/29", App.Text("txtED"));
+            Host.Click("btnFind");
+
+            Assert.Equal(1006L, PatientFound());
+            Assert.Empty(Host.Toasts);
+        }
+
+        [Fact]
+        public void SearchWithoutDatesIsRefused()
+        {
+            Open(typeof(FileSummeryBritevelSearchActivity), Reza);
+            Host.Click("btnFind");
+
+            Assert.Contains("خطا در بار گذاری اطلاعات", Host.Toasts);
+            Assert.Equal(0L, PatientFound());
+        }
+
+        [Theory]
+        [InlineData(typeof(DocAdviceActivity), null, "دکتر مریم احمدی | 1401/11/03 | علی رضایی | بخش جراحی عمومی | بیمارستان امام خمینی")]
+        [InlineData(typeof(DocBasActivity), "bas", "1401/11/02 | علی رضایی | بستری و آمادگی جهت عمل جراحی، ناشتا از نیمه شب | بیمارستان امام خمینی")]
+        [InlineData(typeof(DocBasActivity), "trkh", "1401/11/04 | علی رضایی | شرح عمل: آپاندکتومی باز بدون عارضه | بیمارستان امام خمینی")]
+        [InlineData(typeof(DocSttNskhActivity), null, "1402/05 | 0 | 2 | 0 | بیمارستان امام خمینی")]
+        public void DoctorsAdviceOrdersHistoryAndStatisticsAreListed(Type screen, string type, string row)
+        {
+            Open(screen, Ali, type);
+            var list = Host.Describe();
+
+            Assert.Contains("] " + row, list);
+            Assert.Equal(type == "bas", list.Contains("بستری و آمادگی"));
+        }
+
+        static void ChooseVisit()
+        {
+            Open(typeof(FeedBackTypeActivity), Ali);
+            Host.Pick("spFeedType", "نظرسنجی خدمات سرپایی");
+            Host.Pick("spFeedHsptName", "بیمارستان امام خمینی");
+            Host.Pick("spFeedDate", "1402/05/14");
+            Host.Click("btnFeedType");
+        }
+
+        [Fact]
+        public void FeedbackIsAnsweredOneQuestionAtATimeSavedAndScored()
+        {
+            ChooseVisit();
+            Assert.Equal("FeedBackQusActivity", App.Screen);
+            Assert.Equal("لطفا نظر خود را درباره ویزیت سرپایی اعلام نمایید", App.Text("lblTitle"));
+            Assert.Equal("سوال 1 از 4", App.Text("lblNum"));
+
+            Host.Click("btnsogood");
+            Assert.Equal("آیا زمان انتظار برای ویزیت مناسب بود؟", App.Text("lblQus"));
+            Host.Click("btnNo");
+            Host.Click("btnAgree");
+            Assert.Equal("اینترنت", App.Text("btn2"));
+            Host.Click("btn2");
+            Assert.True(App.Visible("btnsave"));
+            Host.Type("txtCmnt", "زمان انتظار طولانی بود");
+            Host.Click("btnsave");
+
+            Assert.Contains("امتیاز شما به این مرکز درمانی 70 از 100 می باشد", Host.Describe());
+            var saved = ServerHost.State.Suggestions.Single();
+            Assert.Equal(new long[] { 11, 32, 22, 42 }, saved.answers);
+            Assert.Equal((9001L, "زمان انتظار طولانی بود"), (saved.appMessageId, saved.cmnt));
+            Host.PressDialogButton("positive");
+            Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        [Fact]
+        public void NoAnswerIsSavedButLeftOutOfTheScore()
+        {
+            ChooseVisit();
+            Host.Click("btnNone");
+            Host.Click("btnYes");
+            Host.Click("btnSoagree");
+            Host.Click("btn1");
+            Host.Click("btnsave");
+
+            Assert.Contains("امتیاز شما به این مرکز درمانی 100 از 100 می باشد", Host.Describe());
+            Assert.Equal(new long[] { 16, 31, 21, 41 }, ServerHost.State.Suggestions.Single().answers);
+        }
+
+        [Fact]
+        public void FeedbackNeedsAQuestionnaireChosen()
+        {
+            Open(typeof(FeedBackTypeActivity), Ali);
+            Host.Click("btnFeedType");
+
+            Assert.Contains("لطفا عنوان نظر سنجی را انتخاب نمایید", Host.Toasts);
+            Assert.Equal("FeedBackTypeActivity", App.Screen);
+        }
+    }
+}
