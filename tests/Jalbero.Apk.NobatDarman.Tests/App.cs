@@ -25,6 +25,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
             if (Directory.Exists(data))
                 Directory.Delete(data, true);
             Directory.CreateDirectory(data);
+            Directory.CreateDirectory(Path.Combine(data, "Documents"));
             Environment.SetEnvironmentVariable("HOME", data);
             Host.DataDir = data;
             Android.OS.Build.Serial = serial;

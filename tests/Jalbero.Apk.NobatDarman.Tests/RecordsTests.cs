@@ -14,7 +14,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
     // R1-R5 medical file summary, R6 feedback questionnaire
     public class RecordsTests
     {
-        const string Ali = "0012345679", Reza = "3124567897";
+        const string Ali = "0061234567", Reza = "3124567897";
 
         /// <summary>A fresh app, then the screen started with the extras its caller sends.</summary>
         static void Open(Type screen, string ntId, string type = null)
@@ -59,9 +59,9 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal("ParaclinicResultActivity", App.Screen);
             var url = Host.Run(() => ((WebView)Host.Find("webView")).Url);
             const string viewer = "file:///android_asset/pdfviewer/index.html?file=";
-            Assert.StartsWith(viewer, url);
+            Assert.StartsWith(viewer + Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Documents"), url);
             using var http = new HttpClient();
-            var reply = http.PostAsync(Constants.apiAddress + "GetparaKinikresponse?ParaclinicId=9101&ParaclinicTypeId=10006&ID=11&PatientId=1234567", null).Result;
+            var reply = http.PostAsync(Constants.apiAddress + "GetparaKinikresponse?ParaclinicId=9101&ParaclinicTypeId=10006&ID=11&PatientId=6123456", null).Result;
             var sent = Convert.FromBase64String((string)JObject.Parse(reply.Content.ReadAsStringAsync().Result)["result"]);
             Assert.Equal(sent, File.ReadAllBytes(url.Substring(viewer.Length)));
             Assert.Contains("FBS: 92 mg/dL", System.Text.Encoding.ASCII.GetString(sent));
