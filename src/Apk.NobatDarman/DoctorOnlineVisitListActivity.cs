@@ -13,8 +13,8 @@ using FFImageLoading;
 using Newtonsoft.Json;
 using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataModel;
-using Jalbero.Apk.NobatDarman.Service;
-using static Jalbero.Apk.NobatDarman.DataModel.AppointmentService;
+using NobatWcfService;
+using AppointmentService;
 
 namespace Jalbero.Apk.NobatDarman
 {

@@ -23,7 +23,6 @@ using ActionMode = Android.Views.ActionMode;
 using AlertDialog = Android.App.AlertDialog;
 using DialogInterface = Android.Content.DialogInterface;
 using View = Android.Views.View;
-using Jalbero.Apk.NobatDarman.NobatSrv;
 using NobatWcfService;
 using AppointmentService;
 using System.Net;

@@ -12,6 +12,7 @@ using Plugin.FilePicker;
 using Java.IO;
 using static Android.Widget.AdapterView;
 using Jalbero.Apk.NobatDarman.DataModel;
+using NobatWcfService;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using Java.Util;

@@ -34,7 +34,7 @@ namespace Jalbero.Apk.NobatDarman
         private string phyName;
         private string clinikName;
         private string formType;
-        private List<TurnInfo> listTime;
+        private List<NobatWcfService.TurnInfo> listTime;
         private List<AppointMentTime> listTurn;
         private AdapterView.ItemClickEventArgs seletedItem;
         private ListView listAppointment;
@@ -494,7 +494,7 @@ namespace Jalbero.Apk.NobatDarman
             }
             else
             {
-                listTime = new List<TurnInfo>();
+                listTime = new List<NobatWcfService.TurnInfo>();
                 foreach (var item in e.Result)
                 {
                     listTime.Add(item);

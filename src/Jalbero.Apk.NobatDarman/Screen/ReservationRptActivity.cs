@@ -5,12 +5,10 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using NobatWcfService;
-using static NobatWcfService.NobatDarmanService;
 using System;
 using System.Collections.Generic;
-using static NobatWcfService.AppointmentService;
+using AppointmentService;
 using Jalbero.Apk.NobatDarman.Class;
-using static NobatWcfService.ChatService;
 using Newtonsoft.Json;
 using System.Linq;
 

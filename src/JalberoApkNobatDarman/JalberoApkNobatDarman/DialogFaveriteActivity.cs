@@ -10,6 +10,7 @@ using Android.Widget;
 using Jalbero.Apk.NobatDarman.DataHelper;
 using Jalbero.Apk.NobatDarman.DataModel;
 using System.ServiceModel;
+using NobatWcfService;
 using System.Linq;
 
 namespace Jalbero.Apk.NobatDarman

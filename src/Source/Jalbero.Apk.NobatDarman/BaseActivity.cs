@@ -4,6 +4,7 @@ using Android.Widget;
 using Microsoft.AspNet.SignalR.Client;
 using NobatWcfService;
 using Jalbero.Apk.NobatDarman.DataHelper;
+using Jalbero.Apk.NobatDarman.DataModel;
 
 namespace Jalbero.Apk.NobatDarman
 {
@@ -14,6 +15,7 @@ namespace Jalbero.Apk.NobatDarman
     {
         public static HubConnection hubconection;
         public static IHubProxy chatproxy;
+        public static reqParaAptDto reqonlineDto;
 
         public NobatDarmanServiceClient _client;
         public DataBaseHelper db;

@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Widget;
 using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataModel;
+using NobatWcfService;
 using System;
 using System.IO;
 using System.Linq;
