@@ -7,7 +7,7 @@ using Android.App;
 
 static class Program
 {
-    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | offline | online | help | quit";
+    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | offline | online | wifi <ssid ...>|off | location on|off | file <path> | help | quit";
 
     static int Main()
     {
@@ -40,6 +40,12 @@ static class Program
                     case "alarm": if (!Host.FireAlarm()) Console.WriteLine("no alarm is set"); break;
                     case "offline": Host.Connected = false; break;
                     case "online": Host.Connected = true; break;
+                    case "wifi":
+                        Android.Net.Wifi.WifiManager.VisibleNetworks.Clear();
+                        if (Arg(1) != "off") Android.Net.Wifi.WifiManager.VisibleNetworks.AddRange((Arg(1) + " " + Arg(2)).Split(' ', StringSplitOptions.RemoveEmptyEntries));
+                        break;
+                    case "location": Android.Gms.Location.LocationServices.Enabled = Arg(1) != "off"; break;
+                    case "file": Host.FilesToPick.Enqueue(line.Trim().Substring(5).Trim()); break;
                     default: Console.WriteLine(Help); continue;
                 }
             }

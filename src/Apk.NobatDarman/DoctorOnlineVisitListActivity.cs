@@ -55,7 +55,7 @@ namespace Jalbero.Apk.NobatDarman
                     mDialog.SetMessage("لطفا منتظر بمانید...");
                     mDialog.SetCancelable(false);
                     mDialog.Show();
-                    _client.GetAptPhyListAsync("0123456789", 1036);
+                    _client.GetAptPhyListAsync(ntid, orgnId);
                 }
             }
             catch (Exception exp)

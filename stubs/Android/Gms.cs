@@ -84,7 +84,7 @@ namespace Android.Gms.Location
         public const int Success = 0, ResolutionRequired = 6, SettingsChangeUnavailable = 8502;
     }
 
-    /// <summary>Location settings are satisfied: the result is Success.</summary>
+    /// <summary>The result of the location settings check: Success, or ResolutionRequired when location is off.</summary>
     public class LocationSettingsResult : Java.Lang.Object, IResult
     {
         public Statuses Status { get; } = new Statuses { };
@@ -99,9 +99,12 @@ namespace Android.Gms.Location
     {
         public static Api API { get; } = new Api();
         public static ISettingsApi SettingsApi { get; } = new Settings();
+        /// <summary>The device's location setting (settable by the launcher and tests): off, the check asks for a resolution.</summary>
+        public static bool Enabled { get; set; } = true;
         sealed class Settings : Java.Lang.Object, ISettingsApi
         {
-            public PendingResult CheckLocationSettings(GoogleApiClient client, LocationSettingsRequest request) => new PendingResult(new LocationSettingsResult());
+            public PendingResult CheckLocationSettings(GoogleApiClient client, LocationSettingsRequest request) =>
+                new PendingResult(new LocationSettingsResult { Status = { StatusCode = Enabled ? LocationSettingsStatusCodes.Success : LocationSettingsStatusCodes.ResolutionRequired } });
         }
     }
 }

@@ -24,6 +24,7 @@ namespace Plugin.Media.Abstractions
         public string Directory { get; set; }
         public string Name { get; set; }
     }
+    public class StoreVideoOptions : StoreCameraMediaOptions { }
     public interface IMedia
     {
         bool IsPickPhotoSupported { get; }
@@ -31,6 +32,7 @@ namespace Plugin.Media.Abstractions
         Task<bool> Initialize();
         Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
         Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
+        Task<MediaFile> TakeVideoAsync(StoreVideoOptions options);
     }
 }
 
@@ -49,6 +51,7 @@ namespace Plugin.Media
             public Task<bool> Initialize() => Task.FromResult(true);
             public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Task.FromResult(Host.NextFileToPick() is string p ? new MediaFile(p) : null);
             public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => PickPhotoAsync();
+            public Task<MediaFile> TakeVideoAsync(StoreVideoOptions options) => PickPhotoAsync();
         }
     }
 }
@@ -146,6 +149,28 @@ namespace Plugin.AudioRecorder
         public void Stop() => IsPlaying = false;
     }
 
+    /// <summary>Records nothing: what the user "says" is the next of Host.FilesToPick, copied to FilePath when recording stops (none: an empty recording).</summary>
+    public class AudioRecorderService
+    {
+        TaskCompletionSource<string> done;
+        public string FilePath { get; set; }
+        public bool IsRecording { get; private set; }
+        public Task<Task<string>> StartRecording()
+        {
+            IsRecording = true;
+            done = new TaskCompletionSource<string>();
+            return Task.FromResult(done.Task);
+        }
+        public Task StopRecording(bool continueProcessing = true)
+        {
+            if (!IsRecording) return Task.CompletedTask;
+            IsRecording = false;
+            var said = Host.NextFileToPick();
+            if (said != null) File.Copy(said, FilePath, true);
+            done.TrySetResult(said == null ? null : FilePath);
+            return Task.CompletedTask;
+        }
+    }
 }
 
 namespace FFImageLoading.Views

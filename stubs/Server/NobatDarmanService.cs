@@ -468,7 +468,7 @@ namespace Jalbero.Apk.NobatDarman.Server
             var d = s.Doctors.FirstOrDefault(x => x.ntlId == ntlId);
             if (d == null)
                 return new AptPhy[0];
-            return s.Reservations.Where(r => r.doctorId == d.id && r.online && !r.cancelled && r.Date >= s.Now.Date && (clinikId <= 0 || r.clinicId == clinikId))
+            return s.Reservations.Where(r => r.doctorId == d.id && r.online && !r.cancelled && r.Date >= s.Now.Date && (clinikId <= 0 || r.clinicId == clinikId || r.orgnId == clinikId))
                 .OrderBy(r => r.Start).Select(r =>
                 {
                     var p = s.Patients.First(x => x.PatientId == r.pntId);

@@ -10,7 +10,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
     // A1 book a turn, A2 the latest turn, A7 kiosk check-in, A3-A6 online visits and chat
     public class VisitsTests
     {
-        static void Open<T>(string ntId = "0012345679", string mobile = "09121234567")
+        static void Open<T>(string ntId = "0061234567", string mobile = "09121234567")
         {
             Host.Run(() =>
             {
@@ -23,8 +23,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
         static void SignedIn()
         {
-            App.StartFresh();
-            App.LogIn("0012345679", "1365", "تیر", "12");
+            App.StartFresh("HESTA-A1");
             Assert.Equal("HomeActivity", App.Screen);
         }
 
@@ -45,7 +44,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         {
             SignedIn();
 
-            ChooseDoctor("0012345679");
+            ChooseDoctor("0061234567");
             Assert.Equal("AppointmentTimeListActivity", App.Screen);
             Assert.Contains("تعداد نوبت باقی مانده 16", Host.Describe());
             Host.Pick("listAppointment", "0");
@@ -55,7 +54,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal("شماره نوبت:1برای شما رزرو گردید.", App.Text("TextView1"));
             Assert.Equal("محدوده ساعت نوبت شما : 16:00", App.Text("TxtSrlDoc"));
             var booked = ServerHost.State.Reservations.Last();
-            Assert.Equal(("0012345679", 502, 1), (booked.ntlId, booked.doctorId, booked.number));
+            Assert.Equal(("0061234567", 502, 1), (booked.ntlId, booked.doctorId, booked.number));
 
             // the time taken is no longer free: the member gets the next one
             Host.Click("closeitme");
@@ -71,15 +70,15 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void ASecondTurnForTheSameCodeIsRefused()
         {
             SignedIn();
-            ChooseDoctor("0012345679");
+            ChooseDoctor("0061234567");
             Host.Pick("listAppointment", "0");
             Host.Click("btnSave");
 
-            ChooseDoctor("0012345679");
+            ChooseDoctor("0061234567");
 
             Assert.Equal("AppointmentActivity", App.Screen);
             Assert.Contains(" برای این کد ملی قبلا نوبت ذخیره شده است امکان گرفتن نوبت مجداد وجود ندارد", Host.Toasts);
-            Assert.Single(ServerHost.State.Reservations, r => r.ntlId == "0012345679" && r.Date > DateTime.Today);
+            Assert.Single(ServerHost.State.Reservations, r => r.ntlId == "0061234567" && r.Date > DateTime.Today);
         }
 
         [Fact]
@@ -87,7 +86,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         {
             SignedIn();
             ServerHost.State.Doctors.Single(d => d.id == 502).Hours.Single(h => h.clinicId == 101).capacity = 1;
-            ChooseDoctor("0012345679");
+            ChooseDoctor("0061234567");
             Host.Pick("listAppointment", "0");
             Host.Click("btnSave");
 
@@ -125,6 +124,50 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Click("btnNobat");
             Assert.Equal("AppointmentActivity", App.Screen);
             Assert.Contains("کد ملی وارد شده معتبر نمی باشد", Host.Toasts);
+        }
+            [Fact]
+        public void TheLatestTurnIsTheOneJustBooked()
+        {
+            SignedIn();
+            ChooseDoctor("0061234567");
+            Host.Pick("listAppointment", "0");
+            Host.Click("btnSave");
+            Host.Click("closeitme");
+
+            Open<ReservationRptActivity>();
+            Host.Pick("spProvince1", "تهران");
+            Host.Click("btnShowReservate");
+
+            Assert.Contains("در ساعت '16:00 در  بیمارستان امام خمینی در  درمانگاه داخلی وقت رزرو نموده اید پزشک شما  دکتر رضا حسینی می باشد وشماره نوبت شما  '1 می باشد.", Host.Describe());
+        }
+
+        static void Kiosk(params string[] networks)
+        {
+            Android.Net.Wifi.WifiManager.VisibleNetworks.Clear();
+            Android.Net.Wifi.WifiManager.VisibleNetworks.AddRange(networks);
+            Open<AppointmentAdmission>();
+            Host.Pick("spinnertamin", "0061234567");
+            Host.Type("txt_ksk_code", "12");
+            Host.Click("btnAddOrder");
+        }
+
+        [Fact]
+        public void CheckInAtTheKiosk()
+        {
+            SignedIn();
+            Kiosk("HomeNet", "sataksk");
+            Host.PressDialogButton("positive");
+            Assert.Equal("NotificationListActivity", App.Screen);
+            Assert.True(ServerHost.State.Reservations.Single(r => r.id == 1).admitted);
+        }
+
+        [Fact]
+        public void NoKioskFoundIsNotCheckedIn()
+        {
+            SignedIn();
+            Kiosk("HomeNet");
+            Assert.Contains("دوباره سعی کنید!", Host.Toasts);
+            Assert.False(ServerHost.State.Reservations.Single(r => r.id == 1).admitted);
         }
     }
 }

@@ -2207,6 +2207,8 @@ namespace Jalbero.Apk.NobatDarman {
 			
 			public const int attached_image_dialog_fragment = 2130903044;
 			
+			public const int audio_recorder = 2130903171;
+			
 			public const int BloodSugarPopup = 2130903045;
 			
 			public const int chat2 = 2130903046;
@@ -2338,6 +2340,8 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int SettingActivity_Reminder = 2130903109;
 			
 			public const int SpinnderItem = 2130903110;
+			
+			public const int video_recorder = 2130903172;
 			
 			public const int Spinner = 2130903111;
 			
