@@ -98,6 +98,15 @@ namespace Jalbero.Apk.NobatDarman.Server
             return "success";
         }
 
+        public string DeactiveUserAccount(string natinalCode, string serial, string model, string brand)
+        {
+            var device = s.Devices.FirstOrDefault(x => x.serial == serial && x.ntlId == natinalCode && x.active);
+            if (device == null)
+                return "notFound";
+            device.active = false;
+            return "success";
+        }
+
         public string[] GetMobileToken(string natinalCode, string serial, string model, string brand)
         {
             return s.Devices.Where(x => x.ntlId == natinalCode && x.active && x.serial != serial && !string.IsNullOrEmpty(x.token)).Select(x => x.token).ToArray();

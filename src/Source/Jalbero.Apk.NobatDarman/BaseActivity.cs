@@ -1,8 +1,11 @@
+using Android.Content;
 using Android.OS;
 using Android.Support.V7.App;
+using Android.Views;
 using Android.Widget;
 using Microsoft.AspNet.SignalR.Client;
 using NobatWcfService;
+using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataHelper;
 
 namespace Jalbero.Apk.NobatDarman
@@ -40,6 +43,58 @@ namespace Jalbero.Apk.NobatDarman
         public bool IsValidNatinalCode(string natinalCode)
         {
             return MainActivity.IsValidNatinalCode(natinalCode);
+        }
+
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            MenuInflater.Inflate(Resource.Menu.home_menu, menu);
+            return true;
+        }
+
+        /// <summary>
+        /// منوی صفحات: ویرایش اطلاعات، غیر فعال سازی و خروج از حساب کاربری
+        /// </summary>
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            switch (item.ItemId)
+            {
+                case Resource.Id.btnEdit:
+                    var edit = new Intent(this, typeof(RegisterActivity));
+                    edit.PutExtra("ntId", ntid);
+                    edit.PutExtra("mobile", mobile);
+                    edit.PutExtra("isEdit", "true");
+                    StartActivity(edit);
+                    return true;
+                case Resource.Id.btnDeActive:
+                    var client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
+                    client.DeactiveUserAccountCompleted += (s, e) =>
+                    {
+                        if (e.Error != null || e.Cancelled || e.Result != "success")
+                        {
+                            ToastNotification.ToastNoti(this, "خطا در غیر فعال سازی کاربر");
+                            return;
+                        }
+                        SignOut();
+                    };
+                    client.DeactiveUserAccountAsync(ntid, MainActivity.ser, MainActivity.model, MainActivity.brand);
+                    return true;
+                case Resource.Id.btnSignOut:
+                    SignOut();
+                    return true;
+            }
+            return base.OnOptionsItemSelected(item);
+        }
+
+        /// <summary>
+        /// خروج از حساب کاربری: در اجرای بعدی فرم ورود نمایش داده می شود
+        /// </summary>
+        void SignOut()
+        {
+            db.UpdateState(true);
+            var login = new Intent(this, typeof(MainActivity));
+            login.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
+            StartActivity(login);
+            Finish();
         }
     }
 }

@@ -2112,6 +2112,11 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int listRowOdd = 2131427330;
 		}
 		
+		public partial class Menu {
+			
+			public const int home_menu = 2131623936;
+		}
+		
 		public partial class Drawable {
 			
 			public const int app_icon_sf_100 = 2130837504;

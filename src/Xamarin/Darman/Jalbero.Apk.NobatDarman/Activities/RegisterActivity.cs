@@ -543,7 +543,7 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 else
                 {
-                    String message = @" این " + mobile + " شماره موبایل متعلق به این کد ملی " + ntid + " نمی باشد ";
+                    String message = @" این " + pntApp.mobile + " شماره موبایل متعلق به این کد ملی " + ntid + " نمی باشد ";
                     Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this);
                     builder.SetMessage(message);
                     builder.SetIcon(Resource.Drawable.logo);
@@ -672,6 +672,7 @@ namespace Jalbero.Apk.NobatDarman
                     ToastNotification.ToastNoti(this, msg);
                 }
                 mDialog.Dismiss();
+                if (isEditmode == "false") return; // ثبت نام: ورود پس از checkRegisterInfo2
                 var toHomeAct = new Intent(this, typeof(HomeActivity));
                 toHomeAct.PutExtra("ntId", ntId);
                 toHomeAct.PutExtra("mobile", FindViewById<EditText>(Resource.Id.txtMobileNum).Text);

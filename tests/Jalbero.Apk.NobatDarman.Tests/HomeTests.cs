@@ -1,0 +1,217 @@
+using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using Android.App;
+using Jalbero.Apk.NobatDarman.Server;
+using Xunit;
+
+namespace Jalbero.Apk.NobatDarman.Tests
+{
+    // L3 activation on a new device, L4 registration, L5 profile
+    public class AccountTests
+    {
+        /// <summary>The code in the last push sent to the old device, read as that device reads it.</summary>
+        static string PushedCode()
+        {
+            var body = ServerHost.State.FcmMessages.Last().body;
+            using var aes = Aes.Create();
+            aes.Key = Encoding.UTF8.GetBytes("AES_KEY_PLACEHOLDER_32_BYTES____");
+            aes.IV = Encoding.UTF8.GetBytes("AES_IV_PLACEHLDR");
+            var b = Convert.FromBase64String(body);
+            var text = Encoding.Unicode.GetString(aes.CreateDecryptor().TransformFinalBlock(b, 0, b.Length));
+            return new string(text.Where(char.IsDigit).ToArray());
+        }
+
+        /// <summary>The text field of the top dialog (it has no id), as the screen lists it.</summary>
+        internal static string DialogInput()
+        {
+            var screen = Host.Describe();
+            var dialog = screen.Substring(screen.LastIndexOf("dialog:"));
+            return System.Text.RegularExpressions.Regex.Match(dialog, @"@\d+(?= EditText)").Value;
+        }
+
+        [Fact]
+        public void NewDeviceIsActivatedWithTheCodePushedToTheOldOne()
+        {
+            App.StartFresh();
+
+            App.LogIn("0442987651", "1360", "دی", "30");
+
+            var push = ServerHost.State.FcmMessages.Single();
+            Assert.Equal("fcm-token-hossein-h2", push.to);
+            Assert.Equal("کد تایید", push.title);
+            Host.Type(DialogInput(), PushedCode());
+            Host.PressDialogButton("positive");
+
+            Assert.Equal("HomeActivity", App.Screen);
+            var devices = ServerHost.State.Devices.Where(d => d.ntlId == "0442987651").ToList();
+            Assert.True(devices.Single(d => d.serial == "HESTA-NEW").active);
+            Assert.DoesNotContain(devices, d => d.serial != "HESTA-NEW" && d.active);
+        }
+
+        [Fact]
+        public void WrongActivationCodeIsRefusedAndAskedAgain()
+        {
+            App.StartFresh();
+            App.LogIn("0442987651", "1360", "دی", "30");
+
+            Host.Type(DialogInput(), PushedCode() == "1234" ? "4321" : "1234");
+            Host.PressDialogButton("positive");
+
+            Assert.Contains("کد وارد شده اشتباه است ، دوباره سعی کنید!", Host.Toasts);
+            Assert.Contains("ثبت کد فعال سازی", Host.Describe());
+            Assert.Equal("MainActivity", App.Screen);
+            Assert.DoesNotContain(ServerHost.State.Devices, d => d.serial == "HESTA-NEW");
+        }
+
+        [Fact]
+        public void WithoutTokensTheUserConfirmsTheActivation()
+        {
+            App.StartFresh();
+            ServerHost.State.Devices.Single(d => d.serial == "HESTA-H2").token = null;
+
+            App.LogIn("0442987651", "1360", "دی", "30");
+            Assert.Empty(ServerHost.State.FcmMessages);
+            Assert.Contains("آیا مایل به فعال سازی این کاربر میباشید؟", Host.Describe());
+            Host.PressDialogButton("positive");
+
+            Assert.Equal("HomeActivity", App.Screen);
+            Assert.False(ServerHost.State.Devices.Single(d => d.serial == "HESTA-H2").active);
+        }
+
+        static void OpenRegistration()
+        {
+            App.StartFresh();
+            App.LogIn("1273456785", "1370", "فروردین", "25");
+            Host.Type("txtPhoneNum", "03132221100");
+            Host.Type("txtMobileNum", "09351112233");
+            Host.Type("txtEmail", "z@example.com");
+        }
+
+        [Fact]
+        public void NewUserRegistersWithTheSmsCodeAndIsLoggedIn()
+        {
+            OpenRegistration();
+            Assert.Equal("محمدی", App.Text("txtLastName"));
+            Assert.Equal("حسن", App.Text("txtFatherName"));
+            Assert.Equal("زن", Host.Run(() => ((Android.Widget.Spinner)Host.Find("spGender")).SelectedItem.ToString()));
+            Host.Pick("spInsurance", "بیمه سلامت");
+
+            Host.Click("btn_sabtNam");
+            var sms = ServerHost.State.SmsMessages.Single();
+            Assert.Equal("09351112233", sms.mobile);
+            Host.Type(DialogInput(), sms.code.ToString());
+            Host.PressDialogButton("positive");
+
+            Assert.Equal("HomeActivity", App.Screen);
+            Assert.Single(Host.Activities.OfType<HomeActivity>());
+            var user = ServerHost.State.User("1273456785");
+            Assert.Equal("محمدی", user.family);
+            Assert.Equal(2, user.insuranceType);
+            Assert.Equal("HESTA-NEW", ServerHost.State.Devices.Single(d => d.ntlId == "1273456785").serial);
+        }
+
+        [Fact]
+        public void RegistrationFormIsCheckedBeforeAnythingIsSent()
+        {
+            OpenRegistration();
+
+            Host.Type("txtEmail", "");
+            Host.Click("btn_sabtNam");
+            Assert.True(App.Visible("errorEmail"));
+
+            Host.Type("txtEmail", "z@example.com");
+            Host.Type("txtMobileNum", "0935111");
+            Host.Click("btn_sabtNam");
+            Assert.Equal("طول شماره نمی تواند کمتر از 11 باشد", Host.Run(() => ((Android.Widget.EditText)Host.Find("txtMobileNum")).Error));
+
+            Host.Type("txtMobileNum", "19351112233");
+            Host.Click("btn_sabtNam");
+            Assert.Equal("شماره با صفر باید شروع شود", Host.Run(() => ((Android.Widget.EditText)Host.Find("txtMobileNum")).Error));
+
+            Assert.Empty(ServerHost.State.SmsMessages);
+            Assert.Equal("RegisterActivity", App.Screen);
+        }
+
+        [Fact]
+        public void AnotherPersonsMobileAndAWrongSmsCodeAreRefused()
+        {
+            OpenRegistration();
+            Host.Type("txtMobileNum", "09121234567");
+            Host.Click("btn_sabtNam");
+            Assert.Contains("این 09121234567 شماره موبایل متعلق به این کد ملی 1273456785 نمی باشد", Host.Describe());
+            Host.PressDialogButton("positive");
+
+            Host.Type("txtMobileNum", "09351112233");
+            Host.Click("btn_sabtNam");
+            var code = ServerHost.State.SmsMessages.Single().code;
+            Host.Type(DialogInput(), (code + 1).ToString());
+            Host.PressDialogButton("positive");
+
+            Assert.Contains("کد وارد شده اشتباه است ، دوباره سعی کنید!", Host.Toasts);
+            Assert.Null(ServerHost.State.User("1273456785"));
+            Assert.Equal("RegisterActivity", App.Screen);
+        }
+
+        [Fact]
+        public void ProfileIsFilledFromTheServerChangedAndSaved()
+        {
+            App.StartFresh();
+            App.LogIn("0012345679", "1365", "تیر", "12");
+
+            Host.Click("btnEdit");
+            Assert.Equal("RegisterActivity", App.Screen);
+            Assert.Equal("ذخیره", App.Text("btn_sabtNam"));
+            Assert.Equal("رضایی", App.Text("txtLastName"));
+            Assert.Equal("ali.rezaei@example.com", App.Text("txtEmail"));
+            Host.Type("txtEmail", "ali@example.com");
+            Host.Pick("spInsurance", "نیروهای مسلح");
+            Host.Click("btn_sabtNam");
+
+            Assert.Equal("HomeActivity", App.Screen);
+            Assert.Empty(ServerHost.State.SmsMessages);
+            var user = ServerHost.State.User("0012345679");
+            Assert.Equal("ali@example.com", user.email);
+            Assert.Equal(3, user.insuranceType);
+            Assert.Equal("رضایی", user.family);
+        }
+    }
+
+    // L6 sign out, the menu, H1 home, H6 help, H8 no connection
+    public class HomeTests
+    {
+        [Fact]
+        public void SignOutShowsTheLoginFormNowAndAtTheNextStart()
+        {
+            App.StartFresh();
+            App.LogIn("0012345679", "1365", "تیر", "12");
+
+            Host.Click("btnSignOut");
+            Assert.Equal("MainActivity", App.Screen);
+            Assert.True(App.Visible("tbx_natinalNo"));
+            Assert.Single(Host.Activities);
+
+            App.Restart();
+            Assert.Equal("MainActivity", App.Screen);
+            Assert.DoesNotContain(Host.OpenDialogs, d => d is ProgressDialog);
+
+            App.LogIn("0012345679", "1365", "تیر", "12");
+            Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        [Fact]
+        public void DeactivatedDeviceCannotLogInAgain()
+        {
+            App.StartFresh();
+            App.LogIn("0012345679", "1365", "تیر", "12");
+
+            Host.Click("btnDeActive");
+            Assert.Equal("MainActivity", App.Screen);
+            Assert.False(ServerHost.State.Devices.Single(d => d.serial == "HESTA-NEW").active);
+
+            App.LogIn("0012345679", "1365", "تیر", "12");
+            Assert.Contains("اطلاعات کاربر برای این گوشی غیر فعال شد است", Host.Describe());
+        }
+    }
+}
