@@ -2112,6 +2112,11 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int listRowOdd = 2131427330;
 		}
 		
+		public partial class Menu {
+			
+			public const int home_menu = 2131623936;
+		}
+		
 		public partial class Drawable {
 			
 			public const int app_icon_sf_100 = 2130837504;
@@ -2206,6 +2211,8 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int appointmentTimeList = 2130903043;
 			
 			public const int attached_image_dialog_fragment = 2130903044;
+			
+			public const int audio_recorder = 2130903171;
 			
 			public const int BloodSugarPopup = 2130903045;
 			
@@ -2338,6 +2345,8 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int SettingActivity_Reminder = 2130903109;
 			
 			public const int SpinnderItem = 2130903110;
+			
+			public const int video_recorder = 2130903172;
 			
 			public const int Spinner = 2130903111;
 			
