@@ -36,7 +36,6 @@ namespace Jalbero.Apk.NobatDarman
                 SetContentView(LayoutResource);
 
             db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
-            _client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
             ntid = Intent.GetStringExtra("ntId");
             mobile = Intent.GetStringExtra("mobile");
             _client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
