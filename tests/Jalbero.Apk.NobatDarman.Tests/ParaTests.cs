@@ -16,7 +16,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
     // P1 new request, P2 follow-up, P3 details, P4 edit and remove an image, P5 cancel
     public class ParaTests : IDisposable
     {
-        const string Ali = "0012345679", Sara = "2298765431";
+        const string Ali = "0061234567", Sara = "2298765431";
 
         public void Dispose() => Assert.Empty(Host.Errors);
 
@@ -54,10 +54,10 @@ namespace Jalbero.Apk.NobatDarman.Tests
         static void ClickInRow(int row, string id) => Host.Run(() =>
             ((ViewGroup)Host.Find("recyclerView")).GetChildAt(row).FindViewById(typeof(Resource.Id).GetField(id).GetValue(null) is int n ? n : 0).PerformClick());
 
-        /// <summary>A PNG whose header says width x height, padded to the given length.</summary>
+        /// <summary>A PNG on the phone whose header says width x height, padded to the given length.</summary>
         static string Photo(int width, int height, long length)
         {
-            var path = Path.Combine(Path.GetTempPath(), "hesta-photo-" + Guid.NewGuid() + ".png");
+            var path = Path.Combine(Directory.CreateDirectory(Path.Combine(Host.DataDir, "DCIM")).FullName, Guid.NewGuid() + ".png");
             using (var f = File.Create(path))
             {
                 f.Write(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G', 13, 10, 26, 10, 0, 0, 0, 13, (byte)'I', (byte)'H', (byte)'D', (byte)'R' });
