@@ -57,6 +57,7 @@ namespace Jalbero.Apk.NobatDarman
             var attachbtn = FindViewById<Button>(Resource.Id.btn_Chat_attach);
             sendbtn.Click += SendClick;
             attachbtn.Click += AttachClick;
+            setChatSetting2();
 
         }
 
@@ -73,7 +74,6 @@ namespace Jalbero.Apk.NobatDarman
                 intent.SetType("image/*");
                 intent.SetAction(Intent.ActionGetContent);
                 StartActivityForResult(Intent.CreateChooser(intent, "Select photo"), 500);
-                await chatproxy.Invoke("SendMessage", "File", BackGround, UserName, who);
             }
             catch (Exception)
             {
@@ -103,6 +103,7 @@ namespace Jalbero.Apk.NobatDarman
             {
                 RunOnUiThread(() =>
                 {
+                    selfSend = user == UserName;
                     if (!selfSend)
                     {
                         Intent pushNotificationIntent = new Intent(this, (typeof(MainActivity)));
@@ -270,6 +271,7 @@ namespace Jalbero.Apk.NobatDarman
             {
                 Android.Net.Uri uri = Android.Net.Uri.FromFile(new Java.IO.File(image_path));
                 uris.Add(uri);
+                chatproxy.Invoke("SendMessage", "File", BackGround, UserName, who, chatBase.reqId);
                 if (image_adapter == null)
                 {
                     image_adapter = new ImageAdapter(this, uris);

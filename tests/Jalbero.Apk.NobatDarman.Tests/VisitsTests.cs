@@ -3,6 +3,7 @@ using System.Linq;
 using Android.App;
 using Android.Content;
 using Jalbero.Apk.NobatDarman.Server;
+using Microsoft.AspNet.SignalR.Client;
 using Xunit;
 
 namespace Jalbero.Apk.NobatDarman.Tests
@@ -23,6 +24,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
         static void SignedIn()
         {
+            BaseActivity.chatproxy = null;
             App.StartFresh("HESTA-A1");
             Assert.Equal("HomeActivity", App.Screen);
         }
@@ -168,6 +170,166 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Kiosk("HomeNet");
             Assert.Contains("دوباره سعی کنید!", Host.Toasts);
             Assert.False(ServerHost.State.Reservations.Single(r => r.id == 1).admitted);
+        }
+            static string NewFile(string name, int size)
+        {
+            var path = System.IO.Path.Combine(Host.DataDir, name);
+            System.IO.File.WriteAllBytes(path, Enumerable.Range(0, size).Select(i => (byte)i).ToArray());
+            return path;
+        }
+
+        /// <summary>ReservationOnlineActivity as far as دکتر مریم احمدی of the online heart clinic.</summary>
+        static void ChooseOnlineDoctor()
+        {
+            Open<ReservationOnlineActivity>();
+            Host.Pick("spProvince", "تهران");
+            Host.Pick("spMedicalCenter", "بیمارستان امام خمینی");
+            Host.Pick("spClinik", "ویزیت آنلاین قلب و عروق");
+            Host.Pick("spDoctor", "دکتر مریم احمدی");
+        }
+
+        [Fact]
+        public void RequestAnOnlineVisitWithFiles()
+        {
+            SignedIn();
+            ChooseOnlineDoctor();
+            Host.FilesToPick.Enqueue(NewFile("ecg.png", 3000));
+            Host.Click("btnAttachFile");
+            Host.FilesToPick.Enqueue(NewFile("report.pdf", 5000));
+            Host.Click("btnAttachFile");
+            Host.Type("reqNote", "تپش قلب هنگام فعالیت");
+            Host.Click("btnAppointment");
+
+            Assert.Equal("AppointmentTimeListActivity", App.Screen);
+            Host.Pick("listAppointment", "1");
+            Host.Click("btnSave");
+
+            var booked = ServerHost.State.Reservations.Last();
+            Assert.Contains($"شماره نوبت {booked.number} برای شما ذخیره گردید  پزشک در تاریخ {ServerState.Persian(booked.Date)} در محدوده ساعت {booked.Start:HH:mm} با شما تماس گرفته خواهد شد.", Host.Describe());
+            var request = ServerHost.State.OnlineRequests.Last();
+            Assert.Equal((booked.id, "تپش قلب هنگام فعالیت"), (request.reservationId, request.reqNote));
+            Assert.Equal(new[] { "ecg.png", "report.pdf" }, request.files.Select(f => f.name));
+            Assert.Equal(5000, Convert.FromBase64String(request.files[1].data).Length);
+            Host.PressDialogButton("positive");
+            Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        [Fact]
+        public void AtMostFiveFilesAreAttached()
+        {
+            SignedIn();
+            ChooseOnlineDoctor();
+            for (int i = 1; i <= 5; i++)
+            {
+                Host.FilesToPick.Enqueue(NewFile("page" + i + ".jpg", 100));
+                Host.Click("btnAttachFile");
+            }
+
+            Assert.True(App.Visible("layout5"));
+            Assert.False(Host.Find("btnAttachFile").Enabled);
+
+            Host.Click("btnDelete2");
+            Host.PressDialogButton("positive");
+            Assert.False(App.Visible("layout2"));
+            Assert.True(Host.Find("btnAttachFile").Enabled);
+        }
+
+        [Fact]
+        public void ACodeWithAnOpenOnlineVisitIsRefused()
+        {
+            SignedIn();
+            ChooseOnlineDoctor();
+            Host.Type("drNatinalCode", "2298765431");
+
+            Assert.StartsWith("برای این کد ملی یک درخواست ویزیت آنلاین در تاریخ", App.Text("errorTxt"));
+            Assert.False(Host.Find("btnAppointment").Enabled);
+        }
+
+        /// <summary>The doctor's phone: a second connection to the chat hub, keeping what reaches it.</summary>
+        sealed class OtherSide : IDisposable
+        {
+            readonly HubConnection connection;
+            public readonly IHubProxy Proxy;
+            public readonly System.Collections.Concurrent.ConcurrentQueue<(string message, string user, int reqId)> Got = new System.Collections.Concurrent.ConcurrentQueue<(string, string, int)>();
+
+            public OtherSide(string ntId)
+            {
+                connection = new HubConnection("http://127.0.0.1:3030", new System.Collections.Generic.Dictionary<string, string> { ["username"] = ntId });
+                Proxy = connection.CreateHubProxy("ChatHub");
+                Proxy.On<string, int, string, string, int>("UpdateChatMessage", (m, tag, user, who, reqId) => Got.Enqueue((m, user, reqId)));
+                connection.Start().Wait();
+            }
+
+            public void Dispose() => connection.Stop();
+        }
+
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                System.Threading.Thread.Sleep(50);
+            Host.WaitIdle();
+        }
+
+        [Fact]
+        public void SeeYourOnlineVisitsAndOpenTheChat()
+        {
+            SignedIn();
+            Open<ReservationRptActivity>();
+            Host.Check("rd_Onlines", true);
+            Host.Pick("spProvince1", "تهران");
+            Host.Click("btnShowReservate");
+
+            Assert.Contains("در  ویزیت آنلاین قلب و عروق وقت رزرو نموده اید پزشک شما  دکتر مریم احمدی", Host.Describe());
+            Host.Pick("mylistview", "0");
+
+            Assert.Equal("ChatActivity", App.Screen);
+            Assert.Equal("نام:دکتر مریم احمدی", App.Text("txt_Chat_name"));
+            Assert.Equal("کد ملی : 0123456789", App.Text("txt_Chat_Ntid"));
+        }
+
+        [Fact]
+        public void ChatWithTheDoctor()
+        {
+            SignedIn();
+            using (var doctor = new OtherSide("0123456789"))
+            {
+                Host.Run(() =>
+                {
+                    var intent = new Intent(Host.CurrentActivity, typeof(ChatActivity));
+                    intent.PutExtra("ntId", "0061234567");
+                    intent.PutExtra("chatInfoBase", "{\"ntlId\":\"0123456789\",\"name\":\"دکتر مریم احمدی\",\"background\":1,\"reqId\":1}");
+                    Host.CurrentActivity.StartActivity(intent);
+                });
+                Host.Type("txt_Chat_Text", "سلام خانم دکتر");
+                Host.Click("btn_Chat_send");
+                Until(() => doctor.Got.Count > 0);
+                doctor.Proxy.Invoke("SendMessage", "سلام، نتیجه آزمایش را بفرستید", 10, "0123456789", "0061234567", 1).Wait();
+                Until(() => Host.Describe().Contains("نتیجه آزمایش"));
+
+                Host.FilesToPick.Enqueue(Png("ecg.png"));
+                Host.Click("btn_Chat_attach");
+                Until(() => doctor.Got.Count > 2);
+
+                Assert.Equal(new[] { ("سلام خانم دکتر", "0061234567", 1), ("File", "0061234567", 1) }, doctor.Got.Where(m => m.user == "0061234567"));
+                Assert.Equal(new[] { "سلام خانم دکتر", "سلام، نتیجه آزمایش را بفرستید", "0061234567", null },
+                    Host.Run(() =>
+                    {
+                        var chat = (Android.Widget.LinearLayout)Host.Find("ll_chat");
+                        return Enumerable.Range(0, chat.ChildCount).Select(i => (chat.GetChildAt(i) as Android.Widget.TextView)?.Text).ToArray();
+                    }));
+                using (var db = new SQLite.SQLiteConnection(DataHelper.FileAccessHelper.GetLocalFilePath("Britevel.db")))
+                {
+                    var received = db.Table<DataModel.ChatHistory>().ToList().Single(h => h.isRecive);
+                    Assert.Equal((1, "سلام، نتیجه آزمایش را بفرستید"), (received.reqId, received.message));
+                }
+            }
+        }
+
+        static string Png(string name)
+        {
+            var path = System.IO.Path.Combine(Host.DataDir, name);
+            System.IO.File.WriteAllBytes(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAgAAAAICAIAAABLbSncAAAAEUlEQVR4nGN4tkUDK2IYWhIAJNxwge/HPP4AAAAASUVORK5CYII="));
+            return path;
         }
     }
 }
