@@ -308,10 +308,10 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
                 Host.FilesToPick.Enqueue(Png("ecg.png"));
                 Host.Click("btn_Chat_attach");
-                Until(() => doctor.Got.Count > 2);
+                Until(() => doctor.Got.Count > 2 && Host.Run(() => ((Android.Widget.LinearLayout)Host.Find("ll_chat")).ChildCount) == 4);
 
                 Assert.Equal(new[] { ("سلام خانم دکتر", "0061234567", 1), ("File", "0061234567", 1) }, doctor.Got.Where(m => m.user == "0061234567"));
-                Assert.Equal(new[] { "سلام خانم دکتر", "سلام، نتیجه آزمایش را بفرستید", "0061234567", null },
+                Assert.Equal(new[] { "سلام خانم دکتر", "سلام، نتیجه آزمایش را بفرستید", null, "0061234567" },
                     Host.Run(() =>
                     {
                         var chat = (Android.Widget.LinearLayout)Host.Find("ll_chat");
