@@ -170,7 +170,7 @@ namespace Android.App
     {
         static string dataDir;
         static readonly List<object> openDialogs = new List<object>();
-        static int toastsShown, errorsShown, notificationsShown;
+        static int toastsShown, errorsShown, notificationsShown, intentsShown;
 
         /// <summary>Where shared preferences and app files are kept; default: the user's documents folder.</summary>
         public static string DataDir
@@ -248,7 +248,7 @@ namespace Android.App
                 lock (openDialogs) openDialogs.Clear();
                 Toasts.Clear(); Notifications.Clear(); SystemIntents.Clear(); Played.Clear();
                 lock (Errors) Errors.Clear();
-                toastsShown = errorsShown = notificationsShown = 0;
+                toastsShown = errorsShown = notificationsShown = intentsShown = 0;
                 AlarmManager.Alarms.Clear();
                 PendingIntent.Reset();
                 SharedPreferencesStore.Reset();
@@ -471,6 +471,9 @@ namespace Android.App
             List<Notification> notes;
             lock (Notifications) { notificationsShown = Math.Min(notificationsShown, Notifications.Count); notes = Notifications.Skip(notificationsShown).ToList(); notificationsShown = Notifications.Count; }
             foreach (var n in notes) sb.Append("notification: ").AppendLine(n.ToString().Replace("\n", " "));
+            List<Intent> intents;
+            lock (SystemIntents) { intentsShown = Math.Min(intentsShown, SystemIntents.Count); intents = SystemIntents.Skip(intentsShown).ToList(); intentsShown = SystemIntents.Count; }
+            foreach (var i in intents) sb.Append("system: ").AppendLine(i.ToString());
             List<Exception> errors;
             lock (Errors) { errors = Errors.Skip(errorsShown).ToList(); errorsShown = Errors.Count; }
             foreach (var e in errors) sb.Append("error: ").Append(e.GetType().Name).Append(": ").AppendLine(e.Message)

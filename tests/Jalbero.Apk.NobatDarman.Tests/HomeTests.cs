@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
+using Android.Content;
 using Android.App;
 using Jalbero.Apk.NobatDarman.Server;
 using Xunit;
@@ -157,8 +159,8 @@ namespace Jalbero.Apk.NobatDarman.Tests
         [Fact]
         public void ProfileIsFilledFromTheServerChangedAndSaved()
         {
-            App.StartFresh();
-            App.LogIn("0012345679", "1365", "تیر", "12");
+            App.StartFresh("HESTA-A1");
+            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Click("btnEdit");
             Assert.Equal("RegisterActivity", App.Screen);
@@ -171,7 +173,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Assert.Equal("HomeActivity", App.Screen);
             Assert.Empty(ServerHost.State.SmsMessages);
-            var user = ServerHost.State.User("0012345679");
+            var user = ServerHost.State.User("0061234567");
             Assert.Equal("ali@example.com", user.email);
             Assert.Equal(3, user.insuranceType);
             Assert.Equal("رضایی", user.family);
@@ -184,8 +186,8 @@ namespace Jalbero.Apk.NobatDarman.Tests
         [Fact]
         public void SignOutShowsTheLoginFormNowAndAtTheNextStart()
         {
-            App.StartFresh();
-            App.LogIn("0012345679", "1365", "تیر", "12");
+            App.StartFresh("HESTA-A1");
+            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Click("btnSignOut");
             Assert.Equal("MainActivity", App.Screen);
@@ -196,22 +198,104 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal("MainActivity", App.Screen);
             Assert.DoesNotContain(Host.OpenDialogs, d => d is ProgressDialog);
 
-            App.LogIn("0012345679", "1365", "تیر", "12");
+            App.LogIn("0061234567", "1365", "تیر", "12");
             Assert.Equal("HomeActivity", App.Screen);
         }
 
         [Fact]
         public void DeactivatedDeviceCannotLogInAgain()
         {
-            App.StartFresh();
-            App.LogIn("0012345679", "1365", "تیر", "12");
+            App.StartFresh("HESTA-A1");
+            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Click("btnDeActive");
             Assert.Equal("MainActivity", App.Screen);
-            Assert.False(ServerHost.State.Devices.Single(d => d.serial == "HESTA-NEW").active);
+            Assert.False(ServerHost.State.Devices.Single(d => d.serial == "HESTA-A1").active);
 
-            App.LogIn("0012345679", "1365", "تیر", "12");
+            App.LogIn("0061234567", "1365", "تیر", "12");
             Assert.Contains("اطلاعات کاربر برای این گوشی غیر فعال شد است", Host.Describe());
+        }
+
+        [Fact]
+        public void PatientHomeShowsItsTabTheMessageCountAndOpensTheChatConnection()
+        {
+            App.StartFresh("HESTA-A1");
+            App.LogIn("0061234567", "1365", "تیر", "12");
+
+            Assert.Equal("HomeActivity", App.Screen);
+            Assert.Contains("viewpager ViewPager (page 1 of 1: صفحه اصلی)", Host.Describe());
+            Assert.Equal("2", App.Text("txtNotification"));
+            Assert.False(App.Visible("table_pc"));
+            Assert.True(SpinWait.SpinUntil(() => BaseActivity.hubconection?.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected, 5000));
+        }
+
+        [Fact]
+        public void DoctorHomeHasTheDoctorsTab()
+        {
+            App.StartFresh("HESTA-D1");
+
+            Assert.Equal("HomeActivity", App.Screen);
+            Host.Pick("tabs", "صفحه پزشک");
+            Assert.Contains("(page 2 of 2: صفحه پزشک)", Host.Describe());
+            Assert.True(App.Visible("table_pc"));
+        }
+
+        [Fact]
+        public void AfterABookingHomeShowsTheReceipt()
+        {
+            App.StartFresh("HESTA-A1");
+            App.LogIn("0061234567", "1365", "تیر", "12");
+
+            Host.Run(() =>
+            {
+                var intent = new Intent(Host.CurrentActivity, typeof(HomeActivity));
+                intent.PutExtra("ntId", "0061234567");
+                intent.PutExtra("mobile", "09121234567");
+                intent.PutExtra("Number", "4");
+                intent.PutExtra("Time", "16:45");
+                Host.CurrentActivity.StartActivity(intent);
+            });
+
+            Assert.Equal("محدوده ساعت نوبت شما : 16:45", App.Text("TxtSrlDoc"));
+            Assert.Equal("شماره نوبت:4برای شما رزرو گردید.", App.Text("TextView1"));
+            Host.Click("closeitme");
+            Assert.DoesNotContain(Host.OpenDialogs, d => d is ReserveDialogActivity);
+        }
+
+        [Fact]
+        public void HelpGuideOpensItsPdf()
+        {
+            App.StartFresh("HESTA-A1");
+            App.LogIn("0061234567", "1365", "تیر", "12");
+
+            Host.Click("txtIcu");
+            Assert.Equal("HelpCenterActivity", App.Screen);
+            Host.Click("textView807");
+
+            var view = Host.SystemIntents.Single();
+            Assert.Equal(Intent.ActionView, view.Action);
+            Assert.Equal("http://helpdocs.example/HelpPDF/EU-GL-121.pdf", view.Data.ToString());
+        }
+
+        [Fact]
+        public void WithoutConnectionTheDialogShowsAndClosingItDismissesTheProgress()
+        {
+            App.StartFresh();
+            Host.Connected = false;
+            try
+            {
+                App.Restart();
+                Assert.Contains(Host.OpenDialogs, d => d is DialogInternetActivity);
+                Assert.Contains(Host.OpenDialogs, d => d is ProgressDialog);
+
+                Host.Click("btnLogin");
+                Assert.Empty(Host.OpenDialogs);
+                Assert.Equal("MainActivity", App.Screen);
+            }
+            finally
+            {
+                Host.Connected = true;
+            }
         }
     }
 }

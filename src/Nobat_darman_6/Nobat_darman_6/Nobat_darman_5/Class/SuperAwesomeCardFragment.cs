@@ -1,5 +1,11 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Content;
+using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Views;
+using Android.Widget;
 
 namespace Jalbero.Apk.NobatDarman.Class
 {
@@ -20,7 +26,46 @@ namespace Jalbero.Apk.NobatDarman.Class
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            return inflater.Inflate(Resource.Layout.fragment_card, container, false);
+            var view = inflater.Inflate(Resource.Layout.fragment_card, container, false);
+
+            //صفحه پزشک در زبانه دوم
+            view.FindViewById(Resource.Id.rootLayout).Visibility = _position == 1 ? ViewStates.Gone : ViewStates.Visible;
+            view.FindViewById(Resource.Id.table_pc).Visibility = _position == 1 ? ViewStates.Visible : ViewStates.Gone;
+
+            var db = ((BaseActivity)Activity).db;
+            var img = db.GetUserInfoImg()?.Where(a => a.NtlId == _ntId).Select(a => a.Img).LastOrDefault();
+            if (img != null)
+                view.FindViewById<ImageView>(Resource.Id.User_image).SetImageDrawable(Drawable.CreateFromStream(new MemoryStream(img), "pc1"));
+            else
+                view.FindViewById<ImageView>(Resource.Id.User_image).SetImageResource(Resource.Drawable.no_profile);
+
+            var count = db.GetMessageCount();
+            var txtNotification = view.FindViewById<TextView>(Resource.Id.txtNotification);
+            txtNotification.Text = count.ToString();
+            txtNotification.Visibility = count > 0 ? ViewStates.Visible : ViewStates.Invisible;
+
+            //راهنماهای بیمارستان
+            foreach (var id in new[] { Resource.Id.txtBaby, Resource.Id.txtTakeCareBaby, Resource.Id.txtsez, Resource.Id.txtPostpartumCare, Resource.Id.txtLeavBaby,
+                Resource.Id.txtIcu, Resource.Id.txtRad, Resource.Id.txtBeh, Resource.Id.txtRull, Resource.Id.txtTobacco, Resource.Id.txtMobile })
+                Tile(view, id, typeof(HelpCenterActivity));
+
+            return view;
+        }
+
+        /// <summary>
+        /// باز کردن صفحه با کد ملی و موبایل کاربر
+        /// </summary>
+        void Tile(View view, int id, Type screen, string extra = null, string value = null)
+        {
+            view.FindViewById(id).Click += delegate
+            {
+                var intent = new Intent(Activity, screen);
+                intent.PutExtra("ntId", _ntId);
+                intent.PutExtra("mobile", _mobile);
+                if (extra != null)
+                    intent.PutExtra(extra, value);
+                Activity.StartActivity(intent);
+            };
         }
     }
 }
