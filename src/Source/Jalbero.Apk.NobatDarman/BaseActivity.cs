@@ -7,6 +7,7 @@ using Microsoft.AspNet.SignalR.Client;
 using NobatWcfService;
 using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataHelper;
+using Jalbero.Apk.NobatDarman.DataModel;
 
 namespace Jalbero.Apk.NobatDarman
 {
@@ -17,6 +18,7 @@ namespace Jalbero.Apk.NobatDarman
     {
         public static HubConnection hubconection;
         public static IHubProxy chatproxy;
+        public static reqParaAptDto reqonlineDto;
 
         public NobatDarmanServiceClient _client;
         public DataBaseHelper db;
@@ -36,6 +38,7 @@ namespace Jalbero.Apk.NobatDarman
             db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
             ntid = Intent.GetStringExtra("ntId");
             mobile = Intent.GetStringExtra("mobile");
+            _client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
             if (Intent.HasExtra("typ"))
                 BaseDoctor._typ = Intent.GetIntExtra("typ", 0);
         }

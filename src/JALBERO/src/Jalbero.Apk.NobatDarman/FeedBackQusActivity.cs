@@ -9,7 +9,7 @@ using System;
 using System.Linq;
 using Android.Support.Animation;
 using System.Collections.Generic;
-using Jalbero.Apk.NobatDarman.NobatWcfService;
+using NobatWcfService;
 using Android.Support.Design.Widget;
 using Android.Views;
 using Android.Util;
@@ -329,7 +329,7 @@ namespace Jalbero.Apk.NobatDarman
                                 for (int j = 0; j < rowChilds.ChildCount; j++)
                                 {
                                     var btnChild = rowChilds.GetChildAt(j);
-                                    if (btnChild is Button && Resources.GetResourceName((btnChild as Button).Id).Contains("crBtn"))
+                                    if (btnChild is Button && Resources.GetResourceName((btnChild as Button).Id).Contains("btn"))
                                     {
                                         (btnChild as Button).Visibility = ViewStates.Gone;
                                         (btnChild as Button).Click += OtherButtonClick;
