@@ -160,7 +160,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void ProfileIsFilledFromTheServerChangedAndSaved()
         {
             App.StartFresh("HESTA-A1");
-            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Click("btnEdit");
             Assert.Equal("RegisterActivity", App.Screen);
@@ -187,7 +186,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void SignOutShowsTheLoginFormNowAndAtTheNextStart()
         {
             App.StartFresh("HESTA-A1");
-            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Click("btnSignOut");
             Assert.Equal("MainActivity", App.Screen);
@@ -206,7 +204,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void DeactivatedDeviceCannotLogInAgain()
         {
             App.StartFresh("HESTA-A1");
-            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Click("btnDeActive");
             Assert.Equal("MainActivity", App.Screen);
@@ -220,7 +217,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void PatientHomeShowsItsTabTheMessageCountAndOpensTheChatConnection()
         {
             App.StartFresh("HESTA-A1");
-            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Assert.Equal("HomeActivity", App.Screen);
             Assert.Contains("viewpager ViewPager (page 1 of 1: صفحه اصلی)", Host.Describe());
@@ -244,7 +240,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void AfterABookingHomeShowsTheReceipt()
         {
             App.StartFresh("HESTA-A1");
-            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Run(() =>
             {
@@ -266,7 +261,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void HelpGuideOpensItsPdf()
         {
             App.StartFresh("HESTA-A1");
-            App.LogIn("0061234567", "1365", "تیر", "12");
 
             Host.Click("txtIcu");
             Assert.Equal("HelpCenterActivity", App.Screen);
