@@ -15,9 +15,45 @@ using Jalbero.Apk.NobatDarman.DataHelper;
 
 namespace Jalbero.Apk.NobatDarman.Class.Reminder
 {
-    class DialogDayReminder
+    /// <summary>
+    /// انتخاب روز ماه برای تاریخ شروع و پایان یادآور
+    /// </summary>
+    public class DialogFragmentDayREminder : DialogFragment
     {
+        int countDay;
+        string day;
+        public event System.EventHandler<DialogEventArgs> DialogClosed;
 
+        public static DialogFragmentDayREminder NewInstance(Bundle bundle, Context pagecontext, Activity activity, int countDay)
+        {
+            DialogFragmentDayREminder fragment = new DialogFragmentDayREminder();
+            fragment.Arguments = bundle;
+            fragment.countDay = countDay;
+            return fragment;
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            View view = inflater.Inflate(Resource.Layout.DialogDayReminder, container, false);
+            var days = new List<string>();
+            for (int i = 1; i <= countDay; i++)
+                days.Add(i.ToString());
+            var dayList = view.FindViewById<GridView>(Resource.Id.DayList);
+            dayList.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, days);
+            dayList.ItemClick += (s, e) =>
+            {
+                day = days[e.Position];
+                Dismiss();
+            };
+            return view;
+        }
+
+        public override void OnDismiss(IDialogInterface dialog)
+        {
+            base.OnDismiss(dialog);
+            if (day != null && DialogClosed != null)
+                DialogClosed(this, new DialogEventArgs { ReturnValue = true, ReturnStrValue = day });
+        }
     }
 
     /// <summary>

@@ -433,7 +433,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                   AlarmType = x.AlarmType,
                   XHour = x.XHour,
                   XMinutes = x.XMinutes,
-                  interval = x.XHour.CalculateInterval(x.XMinutes, (EnAlarmtype)x.AlarmType)
+                  interval = CommonUtills.CalculateInterval(x.XHour, x.XMinutes, (EnAlarmtype)x.AlarmType)
               }
 
               ).ToList();

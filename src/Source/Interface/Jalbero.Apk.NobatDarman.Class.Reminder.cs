@@ -1,3 +1,7 @@
+// enumReminderType (DialogOrderUse) is EnAlarmtype; FormType and ReminderType are EnTypeUse
+global using enumReminderType = Jalbero.Apk.NobatDarman.Class.Reminder.EnAlarmtype;
+global using FormType = Jalbero.Apk.NobatDarman.Class.Reminder.EnTypeUse;
+global using ReminderType = Jalbero.Apk.NobatDarman.Class.Reminder.EnTypeUse;
 namespace Jalbero.Apk.NobatDarman.Class.Reminder
 {
     public enum EnTypeOfReminder
@@ -31,6 +35,17 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         WeeklyWednesdayXHour = 17,
         WeeklyThuersdayXHour = 18,
         WeeklyFridayXHour = 19,
+        WeeklyThursday = WeeklyThuersday,
+        XHour = HourlyCustom,
+        XMinutes = MinuteslyCustom,
+        Without = WithOutRepeting,
+        SaterdayXhour = WeeklySaterdayXHour,
+        SundayXHour = WeeklySundayXHour,
+        MondayXHour = WeeklyMondayXHour,
+        TuesdayXHour = WeeklyTuesdayXHour,
+        WensdayXHour = WeeklyWednesdayXHour,
+        ThursdayXHour = WeeklyThuersdayXHour,
+        FridayXHour = WeeklyFridayXHour,
     }
     public enum EnTypeUse
     {
@@ -41,6 +56,13 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         HeartBeat=5,
         Weight=6,
         Sport=7,
+        DrugType = Drug,
+        GlucoseType = BloodGlucoseNext,
+        PulseType = BloodGlucoseBefore,
+        BloodPressureType = BloodPressure,
+        HeartBeatType = HeartBeat,
+        WeightType = Weight,
+        SportType = Sport,
     }
     public enum EnShapeOfDrug
     {
@@ -53,5 +75,6 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         Not = 7,
         Syrup = 8,
         Spray = 10,
+        NotSelect = 0,
     }
 }

@@ -2225,6 +2225,14 @@ namespace Jalbero.Apk.NobatDarman {
 			
 			public const int DialogOrderUse = 2130903053;
 			
+			public const int DialogDayReminder = 2130904201;
+			
+			public const int DialogDosagePill = 2130904202;
+			
+			public const int DialogMonthReminder = 2130904203;
+			
+			public const int DialogYearReminder = 2130904204;
+			
 			public const int dialogrial_editBloodPressture = 2130903054;
 			
 			public const int DisageListPage1 = 2130903055;
