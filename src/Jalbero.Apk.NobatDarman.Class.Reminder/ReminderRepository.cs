@@ -182,7 +182,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         {
             using (var conn = new SQLiteConnection(path))
             {
-                var source = conn.Table<ViewModelReminder>().Where(x=>x.EndDate.CompareTo(ExtentionUtils.ConvertDateToString(currentdate))>0
+                var source = conn.Table<ViewModelReminder>().ToList().Where(x=>x.EndDate.CompareTo(ExtentionUtils.ConvertDateToString(currentdate))>0
                 && ((x.DrugOfStock==null)|| x.DrugOfStock>0)
                 ).Select(x=>ConvertFromReminderEntity(x)).ToList();
                 conn.Close();

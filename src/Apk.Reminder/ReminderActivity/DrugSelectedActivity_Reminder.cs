@@ -169,7 +169,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 txtDescription.Text =reminder.Description;
                 txtDosage.Text = Convert.ToString(reminder.Dosage);
                 _dosage = reminder.Dosage;
-                _timeDisplay.Text = Convert.ToString(reminder.Time);
+                _timeDisplay.Text = reminder.Time.ToString(@"hh\:mm");
                 txtDrugStock.Text = Convert.ToString(reminder.DrugOfStock);
 
                 PersianCalendar p = new PersianCalendar();
@@ -600,6 +600,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 reminder.ReminderId = reminderId;
             }
           
+            alarmsbefore?.ForEach(x => CommonUtills.CancelAlarm(x.AlarmId, this));
             new ReminderService().CreateReminder(reminder, alarmsbefore, isEditMode);
           
 

@@ -135,7 +135,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
                 reminder = dbReminder.ListReminderByid(reminderId);
                 txtDescription.Text = reminder.Description;
-                txtTimeHeart.Text = Convert.ToString(reminder.Time);
+                txtTimeHeart.Text = reminder.Time.ToString(@"hh\:mm");
                 string[] enddateSplit = Convert.ToString(reminder.EndDate).Split('/');
                 string endYear = pc.GetYear(reminder.EndDate).ToString();
                 string endMonth = pc.GetMonth(reminder.EndDate).ToString();
@@ -179,7 +179,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             dbReminder = new ReminderRepository(dbPath);
             dbAlarm = new AlarmRepository(dbPath);
-            alarms = new List<Alarm>();
+            if (!isEditMode) alarms = new List<Alarm>();
             imm = (InputMethodManager)GetSystemService(Context.InputMethodService);
 
 
@@ -387,6 +387,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             {
                 reminder.ReminderId = reminderId;
             }
+            alarmsbefore?.ForEach(x => CommonUtills.CancelAlarm(x.AlarmId, this));
             ReminderService.CreateReminder(reminder, alarmsbefore, isEditMode);
             foreach (var item in reminder.Alarms)
             {

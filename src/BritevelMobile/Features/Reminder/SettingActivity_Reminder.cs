@@ -218,6 +218,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void BtnSaveSetting_Click(object sender, EventArgs e)
         {
+            _progress = volumeSeekbar.Progress;
 
             #region  Volume
 

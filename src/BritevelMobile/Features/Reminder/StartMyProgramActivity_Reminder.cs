@@ -4,6 +4,7 @@ using Android.Content;
 using Android.OS;
 using Android.Widget;
 using Jalbero.Apk.NobatDarman.Class.Reminder;
+using Jalbero.Apk.NobatDarman.Class.Reminder.Common;
 using Jalbero.Apk.NobatDarman.DataHelper;
 
 namespace Jalbero.Apk.NobatDarman.ReminderActivity
@@ -73,6 +74,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         private void yesClick(object sender, DialogClickEventArgs e)
         {
 
+            reminder.Alarms.ForEach(x => { CommonUtills.CancelAlarm(x.AlarmId, this); new AlarmRepository().DeleteAlarm(x); });
             dbReminder.DeleteReminder(reminder);
 
             Toast.MakeText(this, " حذف با موفقیت انجام شد", ToastLength.Short).Show();

@@ -4,6 +4,8 @@ using Jalbero.Apk.NobatDarman.Class.Reminder.Service;
 
 namespace Jalbero.Apk.NobatDarman.Class.Reminder
 {
+    [BroadcastReceiver(Enabled = true)]
+    [Android.App.IntentFilter(new[] { Intent.ActionBootCompleted })]
     class MybootReciever : BroadcastReceiver
     {
         public override void OnReceive(Context context, Intent intent)

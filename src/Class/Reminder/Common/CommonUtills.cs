@@ -53,6 +53,12 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
 
         }
 
+        public static void CancelAlarm(int id, Context activity)
+        {
+            AlarmManager manager = (AlarmManager)activity.GetSystemService(Context.AlarmService);
+            manager.Cancel(PendingIntent.GetBroadcast(activity, id, new Intent(activity, typeof(ReminderNotification)), 0));
+        }
+
         public static long? CalculateInterval(string xHour, string xMinutes, EnAlarmtype alarmType)
         {
 

@@ -45,7 +45,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 btnFirstMeetingPopUp.Click += delegate
                 {
                     var intent = new Intent(this, typeof(ReminderSelectMedical));
-                    intent.PutExtra("formTyp", (int)FormType.GlucoseType);
+                    intent.PutExtra("formTyp", (int)FormType.PulseType);
                     StartActivity(intent);
                 };
                 btnSecondMeetingPopUp.Click += delegate

@@ -141,7 +141,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 intent.PutExtra("formTyp", (int)FormType.HeartBeatType);
                 StartActivity(intent);
             }
-            if (reminder.Title == "قند خون")
+            if (reminder.MainTitle == "قند خون")
             {
                 intent.PutExtra("alarmId", alarmId);
                 intent.PutExtra("eventdate",eventdate );

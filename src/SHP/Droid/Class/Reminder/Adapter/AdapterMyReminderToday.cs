@@ -124,7 +124,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 }
             }
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = items.MainTitle;
-            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = items.Title;
+            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = items.Title;
             if (items.USeType == 1)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Newtonsoft.Json;
@@ -32,15 +33,19 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             ReminderService service = new ReminderService();
             Alarm alarmObject = service.GetFullAlarmByAlarmId(alarmId);
             Reminder reminderObject = alarmObject.Reminder;
+            var dueEvent = ReminderService.GetAllAlarmEvent(alarmObject).LastOrDefault(x => x.eventDate <= DateTime.Now);
+            if (dueEvent != null) datetime = ExtentionUtils.ConvertDateToString(dueEvent.eventDate);
             if(reminderObject.EndDate < DateTime.Now)
             {
                 CancelReminder(intent, alarmObject, context);
+                return;
             }
             if (reminderObject.DrugOfStock!= null)
             {
                 if (reminderObject.DrugOfStock == 0)
                 {
                     CancelReminder(intent, alarmObject, context);
+                return;
                 }
                 else
                 {
@@ -72,7 +77,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         void CancelReminder(Intent intent, Alarm alarm, Context context)
         {
             AlarmManager alarmManager = (AlarmManager) context.GetSystemService(Context.AlarmService);
-            PendingIntent operation = PendingIntent.GetService(context, 0, intent, PendingIntentFlags.UpdateCurrent);
+            PendingIntent operation = PendingIntent.GetBroadcast(context, alarm.AlarmId, intent, PendingIntentFlags.UpdateCurrent);
             operation.Cancel();
             alarmManager.Cancel(operation);
         }
