@@ -13,8 +13,8 @@ using FFImageLoading;
 using Newtonsoft.Json;
 using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataModel;
-using Jalbero.Apk.NobatDarman.Service;
-using static Jalbero.Apk.NobatDarman.DataModel.AppointmentService;
+using NobatWcfService;
+using AppointmentService;
 
 namespace Jalbero.Apk.NobatDarman
 {
@@ -55,7 +55,7 @@ namespace Jalbero.Apk.NobatDarman
                     mDialog.SetMessage("لطفا منتظر بمانید...");
                     mDialog.SetCancelable(false);
                     mDialog.Show();
-                    _client.GetAptPhyListAsync("0123456789", 1036);
+                    _client.GetAptPhyListAsync(ntid, orgnId);
                 }
             }
             catch (Exception exp)

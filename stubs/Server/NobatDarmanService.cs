@@ -98,6 +98,15 @@ namespace Jalbero.Apk.NobatDarman.Server
             return "success";
         }
 
+        public string DeactiveUserAccount(string natinalCode, string serial, string model, string brand)
+        {
+            var device = s.Devices.FirstOrDefault(x => x.serial == serial && x.ntlId == natinalCode && x.active);
+            if (device == null)
+                return "notFound";
+            device.active = false;
+            return "success";
+        }
+
         public string[] GetMobileToken(string natinalCode, string serial, string model, string brand)
         {
             return s.Devices.Where(x => x.ntlId == natinalCode && x.active && x.serial != serial && !string.IsNullOrEmpty(x.token)).Select(x => x.token).ToArray();
@@ -468,7 +477,7 @@ namespace Jalbero.Apk.NobatDarman.Server
             var d = s.Doctors.FirstOrDefault(x => x.ntlId == ntlId);
             if (d == null)
                 return new AptPhy[0];
-            return s.Reservations.Where(r => r.doctorId == d.id && r.online && !r.cancelled && r.Date >= s.Now.Date && (clinikId <= 0 || r.clinicId == clinikId))
+            return s.Reservations.Where(r => r.doctorId == d.id && r.online && !r.cancelled && r.Date >= s.Now.Date && (clinikId <= 0 || r.clinicId == clinikId || r.orgnId == clinikId))
                 .OrderBy(r => r.Start).Select(r =>
                 {
                     var p = s.Patients.First(x => x.PatientId == r.pntId);

@@ -10,7 +10,9 @@ using Android.Widget;
 using Jalbero.Apk.NobatDarman.DataHelper;
 using Jalbero.Apk.NobatDarman.DataModel;
 using System.ServiceModel;
+using NobatWcfService;
 using System.Linq;
+using NobatWcfService;
 
 namespace Jalbero.Apk.NobatDarman
 {
