@@ -7,7 +7,7 @@ using Android.App;
 
 static class Program
 {
-    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | offline | online | wifi <ssid ...>|off | location on|off | file <path> | help | quit";
+    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | boot | offline | online | wifi <ssid ...>|off | location on|off | file <path> | help | quit";
 
     static int Main()
     {
@@ -38,6 +38,7 @@ static class Program
                     case "button": Host.PressDialogButton(Arg(1)); break;
                     case "back": Host.Back(); break;
                     case "alarm": if (!Host.FireAlarm()) Console.WriteLine("no alarm is set"); break;
+                    case "boot": AlarmManager.Alarms.Clear(); Host.Run(() => Application.Context.SendBroadcast(new Android.Content.Intent(Android.Content.Intent.ActionBootCompleted))); break;
                     case "offline": Host.Connected = false; break;
                     case "online": Host.Connected = true; break;
                     case "wifi":
