@@ -7,7 +7,7 @@ using Android.App;
 
 static class Program
 {
-    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | push <message id> <title>|<text> | token | notification | offline | online | wifi <ssid ...>|off | location on|off | file <path> | help | quit";
+    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | boot | push <message id> <title>|<text> | token | notification | offline | online | wifi <ssid ...>|off | location on|off | file <path> | help | quit";
 
     static int Main()
     {
@@ -41,6 +41,7 @@ static class Program
                     case "push": Host.ReceivePush(Push(Arg(1), Arg(2))); break;
                     case "token": Host.RefreshToken(); break;
                     case "notification": Host.TapNotification(); break;
+                    case "boot": AlarmManager.Alarms.Clear(); Host.Run(() => Application.Context.SendBroadcast(new Android.Content.Intent(Android.Content.Intent.ActionBootCompleted))); break;
                     case "offline": Host.Connected = false; break;
                     case "online": Host.Connected = true; break;
                     case "wifi":
