@@ -221,6 +221,8 @@ namespace Android.App
         /// <summary>Loads the app's resources and manifest, starts the UI thread (once) and the main launcher activity, then waits until idle.</summary>
         public static void Start(Assembly app)
         {
+            // the app's personal folder (MyDocuments) always exists on a device
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents"));
             UiContext.EnsureStarted();
             Run(() =>
             {
