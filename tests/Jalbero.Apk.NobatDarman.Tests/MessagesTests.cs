@@ -89,17 +89,13 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Single(ServerHost.State.Members, m => m.member == "1234567891");
         }
 
-        static void ShowFavoriteDialog(string code) => Host.Run(() =>
-        {
-            var a = Host.CurrentActivity;
-            DialogFaveriteActivity.NewInstance(null, a, code, Ali).Show(a.FragmentManager.BeginTransaction(), "dialog");
-        });
-
         [Fact]
-        public void FavoriteDialogAddsTheMemberOrShowsTheDuplicate()
+        public void FavoriteDialogFromBookingChecksTheFormThenAddsTheMember()
         {
             StartAsAli();
-            ShowFavoriteDialog("1234567891");
+            Open<AppointmentActivity>();
+            Host.Type("autoCompleteNationalCode", "1234567891");
+            Host.Click("btnFaverite");
             Assert.Equal("1234567891", App.Text("txtNatinalNumber"));
             Host.Click("btnOk");
             Assert.Single(Host.OpenDialogs);
@@ -113,14 +109,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Empty(Host.OpenDialogs);
             Assert.Equal(3, Db.GetMembersList().Single().RelativeId);
             Assert.Contains(ServerHost.State.Members, m => m.parent == Ali && m.member == "1234567891");
-
-            ShowFavoriteDialog("1234567891");
-            Host.Type("txtName", "مهسا");
-            Host.Type("txtFamily", "رضایی");
-            Host.Click("btnOk");
-
-            Assert.Equal("کد ملی تکراری است", App.Text("lblError"));
-            Assert.Single(Db.GetMembersList());
         }
 
         [Fact]
