@@ -8,13 +8,9 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using Android.Content.PM;
 using Jalbero.Apk.NobatDarman.Class;
-using Jalbero.Apk.NobatDarman.Class.Login;
-using Jalbero.Apk.NobatDarman.Class.Diog;
 using Jalbero.Apk.NobatDarman.Class.Reminder;
-using Jalbero.Apk.NobatDarman.Class.Reminder.AlarmReceiver;
 using Jalbero.Apk.NobatDarman.Class.Reminder.Common;
 using Jalbero.Apk.NobatDarman.Class.Reminder.Service;
-using Jalbero.Apk.NobatDarman.Class.Support;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,9 +18,6 @@ using System.Timers;
 using Android.Net;
 using Java.Security;
 using Java.Text;
-using Jalbero.Apk.NobatDarman.ProfileActivity;
-using Jalbero.Apk.NobatDarman.Application;
-using Jalbero.Apk.NobatDarman.Class.Store.Model;
 using Refractored.Controls;
 using FFImageLoading;
 using FFImageLoading.Views;
@@ -176,7 +169,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 txtDescription.Text =reminder.Description;
                 txtDosage.Text = Convert.ToString(reminder.Dosage);
                 _dosage = reminder.Dosage;
-                _timeDisplay.Text = Convert.ToString(reminder.Time);
+                _timeDisplay.Text = reminder.Time.ToString(@"hh\:mm");
                 txtDrugStock.Text = Convert.ToString(reminder.DrugOfStock);
 
                 PersianCalendar p = new PersianCalendar();
@@ -607,6 +600,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 reminder.ReminderId = reminderId;
             }
           
+            alarmsbefore?.ForEach(x => CommonUtills.CancelAlarm(x.AlarmId, this));
             new ReminderService().CreateReminder(reminder, alarmsbefore, isEditMode);
           
 
