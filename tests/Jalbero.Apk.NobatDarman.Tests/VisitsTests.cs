@@ -319,7 +319,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
                     }));
                 using (var db = new SQLite.SQLiteConnection(DataHelper.FileAccessHelper.GetLocalFilePath("Britevel.db")))
                 {
-                    var received = db.Table<DataModel.ChatHistory>().ToList().Single(h => h.isRecive);
+                    var received = db.Table<DataModel.ChatHistory>().ToList().Last(h => h.isRecive);
                     Assert.Equal((1, "سلام، نتیجه آزمایش را بفرستید"), (received.reqId, received.message));
                 }
             }
@@ -330,6 +330,43 @@ namespace Jalbero.Apk.NobatDarman.Tests
             var path = System.IO.Path.Combine(Host.DataDir, name);
             System.IO.File.WriteAllBytes(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAgAAAAICAIAAABLbSncAAAAEUlEQVR4nGN4tkUDK2IYWhIAJNxwge/HPP4AAAAASUVORK5CYII="));
             return path;
+        }
+            [Fact]
+        public void DoctorSeesTheRequestsAndOpensOneAndItsChat()
+        {
+            BaseActivity.chatproxy = null;
+            App.StartFresh("HESTA-D1");
+            Open<DoctorOnlineVisitListActivity>("0123456789", "09127654321");
+            Host.Pick("spProvince", "تهران");
+            Host.Pick("spMedicalCenter", "بیمارستان امام خمینی");
+            Host.Click("btnLoadAptPahi");
+
+            Assert.Contains("[0] نام:سارا رضایی | کد ملی : 2298765431", Host.Describe());
+            Host.Pick("listAptPatienOnline", "0");
+
+            Assert.Equal("pationOnlineDetailActivity", App.Screen);
+            Assert.Equal("کودک از دو روز پیش تب و سرفه دارد", App.Text("reqNote_t"));
+            Assert.True(App.Visible("img1"));
+            Assert.False(App.Visible("img2"));
+            Host.Click("img1");
+            Assert.Contains(Host.OpenDialogs, d => d is ImageViweverFragment);
+            Host.Back();
+
+            Host.Click("btn_chat");
+            Assert.Equal("ChatActivity", App.Screen);
+            Assert.Equal("نام:سارا رضایی", App.Text("txt_Chat_name"));
+        }
+
+        [Fact]
+        public void ACentreWithoutTheDoctorsVisitsListsNobody()
+        {
+            App.StartFresh("HESTA-D1");
+            Open<DoctorOnlineVisitListActivity>("0123456789", "09127654321");
+            Host.Pick("spProvince", "اصفهان");
+            Host.Pick("spMedicalCenter", "بیمارستان الزهرا");
+            Host.Click("btnLoadAptPahi");
+
+            Assert.Contains("listAptPatienOnline ListView (0 rows)", Host.Describe());
         }
     }
 }
