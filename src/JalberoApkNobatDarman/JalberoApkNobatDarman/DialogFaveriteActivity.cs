@@ -124,6 +124,7 @@ namespace Jalbero.Apk.NobatDarman
 								txtName.Text = "";
 								txtFamily.Text = "";
 								txt.Text = "";
+								Dismiss();
 							}
 							else
 							{
@@ -136,7 +137,6 @@ namespace Jalbero.Apk.NobatDarman
 						view.FindViewById<TextView>(Resource.Id.lblError).Text=answer;
 						}
 					}
-					Dismiss();
 
 				};
 				

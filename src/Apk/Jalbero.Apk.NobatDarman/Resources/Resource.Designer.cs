@@ -2112,6 +2112,11 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int listRowOdd = 2131427330;
 		}
 		
+		public partial class Menu {
+			
+			public const int home_menu = 2131623936;
+		}
+		
 		public partial class Drawable {
 			
 			public const int app_icon_sf_100 = 2130837504;
@@ -2226,6 +2231,14 @@ namespace Jalbero.Apk.NobatDarman {
 			public const int dialogFaverite = 2130903052;
 			
 			public const int DialogOrderUse = 2130903053;
+			
+			public const int DialogDayReminder = 2130904201;
+			
+			public const int DialogDosagePill = 2130904202;
+			
+			public const int DialogMonthReminder = 2130904203;
+			
+			public const int DialogYearReminder = 2130904204;
 			
 			public const int dialogrial_editBloodPressture = 2130903054;
 			
