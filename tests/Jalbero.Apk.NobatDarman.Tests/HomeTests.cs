@@ -291,5 +291,55 @@ namespace Jalbero.Apk.NobatDarman.Tests
                 Host.Connected = true;
             }
         }
+
+        /// <summary>Clicks each tile, checks the screen it opens and the extras it sends, and returns home.</summary>
+        static void OpensEach(string home, string ntId, params (string tile, string screen)[] tiles)
+        {
+            foreach (var (tile, screen) in tiles)
+            {
+                Host.Click(tile);
+                Assert.Equal(screen, App.Screen);
+                Assert.Equal(ntId, Host.Run(() => Host.CurrentActivity.Intent.GetStringExtra("ntId")));
+                for (int i = 0; i < 5 && App.Screen != home; i++)
+                    Host.Run(() => Host.CurrentActivity.Finish());
+            }
+        }
+
+        [Fact]
+        public void PatientTilesOpenTheirScreens()
+        {
+            App.StartFresh("HESTA-A1");
+
+            OpensEach("HomeActivity", "0061234567", ("btnReservation", "AppointmentActivity"), ("btnOnlineRep", "ReservationOnlineActivity"), ("btnReservReport", "ReservationRptActivity"),
+                ("btnReceoption", "AppointmentAdmission"), ("btnParaClinic", "ParaclinicRequestActivity"), ("btnParaFollow", "ParaclinicRequestFollowUp"),
+                ("btnFileSummery", "FileSummeryActivity"), ("btnHsyFileSummery", "FileSummeryHospitalizationActivity"), ("btnFeedBack", "FeedBackTypeActivity"));
+        }
+
+        [Fact]
+        public void DoctorTilesOpenTheirScreens()
+        {
+            App.StartFresh("HESTA-D1");
+            Host.Pick("tabs", "صفحه پزشک");
+
+            OpensEach("HomeActivity", "0123456789", ("btnAdvice", "DocAdviceActivity"), ("btnAmar", "DocSttNskhActivity"), ("btnOnlinePation", "DoctorOnlineVisitListActivity"));
+            Host.Click("btnTrkh");
+            Assert.Equal("trkh", Host.Run(() => Host.CurrentActivity.Intent.GetStringExtra("type")));
+            Host.Run(() => Host.CurrentActivity.Finish());
+            Host.Click("btnBas");
+            Assert.Equal("bas", Host.Run(() => Host.CurrentActivity.Intent.GetStringExtra("type")));
+        }
+
+        [Fact]
+        public void SecondHomeFromTheMenuOpensItsScreens()
+        {
+            App.StartFresh("HESTA-A1");
+
+            Host.Click("action_Home");
+            Assert.Equal("HomeActivity2", App.Screen);
+            Assert.Equal("خوش آمدید", App.Text("lblHeader"));
+            OpensEach("HomeActivity2", "0061234567", ("btnAppointment", "AppointmentActivity"), ("btnParaclinicRequest", "ParaclinicRequestActivity"),
+                ("btnReservation", "ReservationRptActivity"), ("btnViewParacReq", "ParaclinicRequestFollowUp"), ("btnFileSummeryReq", "FileSummeryActivity"),
+                ("btnAdmission", "AppointmentAdmission"));
+        }
     }
 }

@@ -61,6 +61,12 @@ namespace Jalbero.Apk.NobatDarman
         {
             switch (item.ItemId)
             {
+                case Resource.Id.action_Home:
+                    var home = new Intent(this, typeof(HomeActivity2));
+                    home.PutExtra("ntId", ntid);
+                    home.PutExtra("mobile", mobile);
+                    StartActivity(home);
+                    return true;
                 case Resource.Id.btnEdit:
                     var edit = new Intent(this, typeof(RegisterActivity));
                     edit.PutExtra("ntId", ntid);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.Content;
@@ -49,7 +50,44 @@ namespace Jalbero.Apk.NobatDarman.Class
                 Resource.Id.txtIcu, Resource.Id.txtRad, Resource.Id.txtBeh, Resource.Id.txtRull, Resource.Id.txtTobacco, Resource.Id.txtMobile })
                 Tile(view, id, typeof(HelpCenterActivity));
 
+            //کاشی های بیمار
+            Tile(view, Resource.Id.btnReservation, typeof(AppointmentActivity));
+            Tile(view, Resource.Id.btnOnlineRep, typeof(ReservationOnlineActivity));
+            Tile(view, Resource.Id.btnReservReport, typeof(ReservationRptActivity));
+            Tile(view, Resource.Id.btnReceoption, typeof(AppointmentAdmission));
+            Tile(view, Resource.Id.btnParaClinic, typeof(ParaclinicRequestActivity));
+            view.FindViewById(Resource.Id.btnParaFollow).Click += ParaFollowClick;
+            Tile(view, Resource.Id.btnFileSummery, typeof(FileSummeryActivity));
+            Tile(view, Resource.Id.btnHsyFileSummery, typeof(FileSummeryHospitalizationActivity));
+            Tile(view, Resource.Id.btnFeedBack, typeof(FeedBackTypeActivity));
+
+            //کاشی های پزشک
+            Tile(view, Resource.Id.btnAdvice, typeof(DocAdviceActivity));
+            Tile(view, Resource.Id.btnBas, typeof(DocBasActivity), "type", "bas");
+            Tile(view, Resource.Id.btnTrkh, typeof(DocBasActivity), "type", "trkh");
+            Tile(view, Resource.Id.btnAmar, typeof(DocSttNskhActivity));
+            Tile(view, Resource.Id.btnOnlinePation, typeof(DoctorOnlineVisitListActivity));
+
             return view;
+        }
+
+        /// <summary>
+        /// پیگیری درخواست پاراکلینیک: کد ملی از میان کاربر و اعضای خانواده
+        /// </summary>
+        async void ParaFollowClick(object sender, EventArgs e)
+        {
+            var NtId = new List<string> { _ntId };
+            foreach (var item in ((BaseActivity)Activity).db.GetMembersList())
+                NtId.Add(item.natinalNUmber);
+            var selectedNtlId = await new CommonAPI().GetParaReqFollowUpNtlIdAsync(NtId);
+            if (selectedNtlId != null)
+            {
+                var activity = new Intent(Activity, typeof(ParaclinicRequestFollowUp));
+                activity.PutExtra("ntId", _ntId);
+                activity.PutExtra("mobile", _mobile);
+                activity.PutExtra("selectedNtlId", selectedNtlId);
+                Activity.StartActivity(activity);
+            }
         }
 
         /// <summary>
