@@ -312,7 +312,18 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             OpensEach("HomeActivity", "0061234567", ("btnReservation", "AppointmentActivity"), ("btnOnlineRep", "ReservationOnlineActivity"), ("btnReservReport", "ReservationRptActivity"),
                 ("btnReceoption", "AppointmentAdmission"), ("btnParaClinic", "ParaclinicRequestActivity"), ("btnParaFollow", "ParaclinicRequestFollowUp"),
-                ("btnFileSummery", "FileSummeryActivity"), ("btnHsyFileSummery", "FileSummeryHospitalizationActivity"), ("btnFeedBack", "FeedBackTypeActivity"));
+                ("btnFileSummery", "FileSummeryActivity"), ("btnHsyFileSummery", "FileSummeryHospitalizationActivity"), ("btnFeedBack", "FeedBackTypeActivity"),
+                ("btnMsg", "NotificationGridActivity"));
+        }
+
+        [Fact]
+        public void MenuOpensMembersAndTheReminderScreens()
+        {
+            App.StartFresh("HESTA-A1");
+
+            OpensEach("HomeActivity", "0061234567", ("btnAddMember", "IntroducingMembersActivity"), ("Plus", "MainReminderActivity_Reminder"),
+                ("Remindertoday", "MyReminderTodayActivity_Reminder"), ("MyProgram", "StartMyProgramActivity_Reminder"), ("Report", "ReportActivity_Reminder"),
+                ("Setting", "SettingActivity_Reminder"));
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using Microsoft.AspNet.SignalR.Client;
 using NobatWcfService;
 using Jalbero.Apk.NobatDarman.Class;
 using Jalbero.Apk.NobatDarman.DataHelper;
+using Jalbero.Apk.NobatDarman.ReminderActivity;
 using Jalbero.Apk.NobatDarman.DataModel;
 
 namespace Jalbero.Apk.NobatDarman
@@ -55,24 +56,35 @@ namespace Jalbero.Apk.NobatDarman
         }
 
         /// <summary>
-        /// منوی صفحات: ویرایش اطلاعات، غیر فعال سازی و خروج از حساب کاربری
+        /// منوی صفحات: صفحه اصلی، ویرایش اطلاعات، اعضای خانواده، یادآور دارو، غیر فعال سازی و خروج از حساب کاربری
         /// </summary>
         public override bool OnOptionsItemSelected(IMenuItem item)
         {
             switch (item.ItemId)
             {
                 case Resource.Id.action_Home:
-                    var home = new Intent(this, typeof(HomeActivity2));
-                    home.PutExtra("ntId", ntid);
-                    home.PutExtra("mobile", mobile);
-                    StartActivity(home);
+                    Open(typeof(HomeActivity2));
                     return true;
                 case Resource.Id.btnEdit:
-                    var edit = new Intent(this, typeof(RegisterActivity));
-                    edit.PutExtra("ntId", ntid);
-                    edit.PutExtra("mobile", mobile);
-                    edit.PutExtra("isEdit", "true");
-                    StartActivity(edit);
+                    Open(typeof(RegisterActivity), "isEdit", "true");
+                    return true;
+                case Resource.Id.btnAddMember:
+                    Open(typeof(IntroducingMembersActivity));
+                    return true;
+                case Resource.Id.Plus:
+                    Open(typeof(MainReminderActivity_Reminder));
+                    return true;
+                case Resource.Id.Remindertoday:
+                    Open(typeof(MyReminderTodayActivity_Reminder));
+                    return true;
+                case Resource.Id.MyProgram:
+                    Open(typeof(StartMyProgramActivity_Reminder));
+                    return true;
+                case Resource.Id.Report:
+                    Open(typeof(ReportActivity_Reminder));
+                    return true;
+                case Resource.Id.Setting:
+                    Open(typeof(SettingActivity_Reminder));
                     return true;
                 case Resource.Id.btnDeActive:
                     var client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
@@ -92,6 +104,19 @@ namespace Jalbero.Apk.NobatDarman
                     return true;
             }
             return base.OnOptionsItemSelected(item);
+        }
+
+        /// <summary>
+        /// باز کردن صفحه با کد ملی و موبایل کاربر
+        /// </summary>
+        void Open(System.Type screen, string extra = null, string value = null)
+        {
+            var intent = new Intent(this, screen);
+            intent.PutExtra("ntId", ntid);
+            intent.PutExtra("mobile", mobile);
+            if (extra != null)
+                intent.PutExtra(extra, value);
+            StartActivity(intent);
         }
 
         /// <summary>

@@ -51,6 +51,7 @@ namespace Jalbero.Apk.NobatDarman.Class
                 Tile(view, id, typeof(HelpCenterActivity));
 
             //کاشی های بیمار
+            Tile(view, Resource.Id.btnMsg, typeof(NotificationGridActivity));
             Tile(view, Resource.Id.btnReservation, typeof(AppointmentActivity));
             Tile(view, Resource.Id.btnOnlineRep, typeof(ReservationOnlineActivity));
             Tile(view, Resource.Id.btnReservReport, typeof(ReservationRptActivity));
