@@ -50,6 +50,7 @@ namespace Jalbero.Apk.NobatDarman.Server
                         delivered = known, time = state.Now, messageId = known ? "0:" + DateTime.UtcNow.Ticks + "%" + Guid.NewGuid().ToString("N").Substring(0, 16) : null
                     };
                     state.FcmMessages.Add(msg);
+                    Console.WriteLine("fcm to " + to + ": " + msg.title + " " + msg.body);
                     if (known)
                     {
                         success++;

@@ -133,6 +133,7 @@ namespace Jalbero.Apk.NobatDarman.Server
             lock (random)
                 code = random.Next(10000, 100000);
             s.SmsMessages.Add(new Sms { mobile = mobile, code = code, text = "کد فعال سازی شما " + code + " می باشد", time = s.Now });
+            Console.WriteLine("sms to " + mobile + ": " + s.SmsMessages.Last().text);
             return code;
         }
 
