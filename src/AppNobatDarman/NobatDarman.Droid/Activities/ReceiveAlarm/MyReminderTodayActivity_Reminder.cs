@@ -50,7 +50,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
                 intent.PutExtra("Title", remin.Title);
-                intent.PutExtra("dosage", remin.Dosage.Value);
+                if (remin.Dosage != null) intent.PutExtra("dosage", remin.Dosage.Value);
                 intent.PutExtra("formTyp", (int)FormType.DrugType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);

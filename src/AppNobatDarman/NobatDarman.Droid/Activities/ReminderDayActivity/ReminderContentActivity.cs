@@ -130,7 +130,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 intent.PutExtra("alarmId", alarmId);
                 intent.PutExtra("eventdate", eventdate );
                 intent.PutExtra("Title", reminder.Title);
-                intent.PutExtra("dosage", reminder.Dosage.Value);
+                if (reminder.Dosage != null) intent.PutExtra("dosage", reminder.Dosage.Value);
                 intent.PutExtra("formTyp", (int)FormType.DrugType);
                 StartActivity(intent);
             }
