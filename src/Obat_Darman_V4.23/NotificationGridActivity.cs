@@ -13,6 +13,7 @@ namespace Jalbero.Apk.NobatDarman
     using Android.Views;
     using Android.Graphics;
     using System.ServiceModel;
+    using NobatWcfService;
 
     [Activity(Label = "NotificationGridActivity")]
 	public class NotificationGridActivity:BaseActivity
@@ -36,6 +37,8 @@ namespace Jalbero.Apk.NobatDarman
             InitializeNobatDarmanSvcClient();
             listMsg = new List<MessageFile>();
             listMsg = db.GetMessageList();
+            NotiAdaptor = new NotificationListAdapter(this, listMsg);
+            gv.Adapter = NotiAdaptor;
 
             var ntid = Intent.GetStringExtra("ntId");
             
