@@ -36,7 +36,7 @@ namespace Jalbero.Apk.NobatDarman
 
             InitializeNobatDarmanSvcClient();
             listMsg = new List<MessageFile>();
-            listMsg = db.GetMessageList();
+            listMsg = db.GetMessageList() ?? listMsg;
             NotiAdaptor = new NotificationListAdapter(this, listMsg);
             gv.Adapter = NotiAdaptor;
 

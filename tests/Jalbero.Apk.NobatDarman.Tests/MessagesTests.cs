@@ -147,6 +147,17 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
+        public void EmptyInboxOpensAnEmptyGrid()
+        {
+            App.StartFresh();
+            Open<NotificationGridActivity>();
+
+            Assert.Equal("NotificationGridActivity", App.Screen);
+            Assert.Equal(0, Rows("gview"));
+            Assert.Empty(Host.Errors);
+        }
+
+        [Fact]
         public void SeveralMessagesAreSelectedAndDeleted()
         {
             StartAsAli();
