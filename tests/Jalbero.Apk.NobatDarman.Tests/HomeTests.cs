@@ -312,7 +312,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             OpensEach("HomeActivity", "0061234567", ("btnReservation", "AppointmentActivity"), ("btnOnlineRep", "ReservationOnlineActivity"), ("btnReservReport", "ReservationRptActivity"),
                 ("btnReceoption", "AppointmentAdmission"), ("btnParaClinic", "ParaclinicRequestActivity"), ("btnParaFollow", "ParaclinicRequestFollowUp"),
-                ("btnFileSummery", "FileSummeryActivity"), ("btnHsyFileSummery", "FileSummeryHospitalizationActivity"), ("btnFeedBack", "FeedBackTypeActivity"),
+                ("btnFileSummery", "FileSummeryActivity"), ("btnHsyFileSummery", "FileSummeryHospitalizationActivity"), ("btnSearch", "FileSummeryBritevelSearchActivity"), ("btnFeedBack", "FeedBackTypeActivity"),
                 ("btnMsg", "NotificationGridActivity"));
         }
 

@@ -60,6 +60,7 @@ namespace Jalbero.Apk.NobatDarman.Class
             view.FindViewById(Resource.Id.btnParaFollow).Click += ParaFollowClick;
             Tile(view, Resource.Id.btnFileSummery, typeof(FileSummeryActivity));
             Tile(view, Resource.Id.btnHsyFileSummery, typeof(FileSummeryHospitalizationActivity));
+            Tile(view, Resource.Id.btnSearch, typeof(FileSummeryBritevelSearchActivity));
             Tile(view, Resource.Id.btnFeedBack, typeof(FeedBackTypeActivity));
 
             //کاشی های پزشک
