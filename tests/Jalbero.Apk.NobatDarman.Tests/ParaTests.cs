@@ -141,9 +141,11 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
-        public void FollowUpListsTheRequestsOfTheChosenNationalCode()
+        public void FollowUpOpensOnTheLatestRequestersCodeAndListsTheChosenCodesRequests()
         {
-            FollowUp(Sara);
+            Open(typeof(HomeActivity2));
+            Host.Click("btnViewParacReq");
+            Assert.Equal("ParaclinicRequestFollowUp", App.Screen);
             Assert.Equal(new[] { ("۳", "ثبت شده", true, true) }, Rows());
 
             Host.Pick("ntlIdSpinner", Ali);
