@@ -7,7 +7,7 @@ using Android.App;
 
 static class Program
 {
-    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | boot | push <message id> <title>|<text> | token | notification | offline | online | wifi <ssid ...>|off | location on|off | file <path> | start <activity> <ntId> <mobile> | help | quit";
+    const string Help = "commands: type <id> <text> | click <id> | longclick <id> | pick <id> <row text or index> | check <id> on|off | button positive|negative|neutral | back | alarm | boot | push <message id> <title>|<text> | token | notification | offline | online | wifi <ssid ...>|off | location on|off | file <path> | help | quit";
 
     static int Main()
     {
@@ -50,7 +50,6 @@ static class Program
                         break;
                     case "location": Android.Gms.Location.LocationServices.Enabled = Arg(1) != "off"; break;
                     case "file": Host.FilesToPick.Enqueue(line.Trim().Substring(5).Trim()); break;
-                    case "start": Start(Arg(1), Arg(2)); break;
                     default: Console.WriteLine(Help); continue;
                 }
             }
@@ -72,21 +71,6 @@ static class Program
         {
             ["title"] = t[0], ["appMsgNumid"] = id, ["body"] = Jalbero.Apk.NobatDarman.Class.EncryptText.Encrypt256(t.Length > 1 ? t[1] : t[0])
         };
-    }
-
-    /// <summary>Starts a screen of the app with the extras its callers send (ntId, mobile), as a button of home would.</summary>
-    static void Start(string activity, string more)
-    {
-        var type = typeof(Jalbero.Apk.NobatDarman.MainActivity).Assembly.GetType("Jalbero.Apk.NobatDarman." + activity)
-            ?? throw new ArgumentException("no activity " + activity);
-        var extras = more.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        Host.Run(() =>
-        {
-            var intent = new Android.Content.Intent(Host.CurrentActivity, type);
-            intent.PutExtra("ntId", extras.Length > 0 ? extras[0] : null);
-            intent.PutExtra("mobile", extras.Length > 1 ? extras[1] : null);
-            Host.CurrentActivity.StartActivity(intent);
-        });
     }
 
     static void WaitForServer(string host, int port)
