@@ -25,7 +25,9 @@ namespace Android.App
 
         internal static bool OnUiThread => Thread.CurrentThread == thread;
         internal long Version => Interlocked.Read(ref version);
-        internal bool Quiet => Volatile.Read(ref pending) == 0 && Volatile.Read(ref running) == 0 && Volatile.Read(ref outstanding) <= 0 && Volatile.Read(ref busy) <= 0;
+        // work queued to the thread pool but not yet started counts too: under load it may wait a while for a thread
+        internal bool Quiet => Volatile.Read(ref pending) == 0 && Volatile.Read(ref running) == 0 && Volatile.Read(ref outstanding) <= 0 && Volatile.Read(ref busy) <= 0
+            && ThreadPool.PendingWorkItemCount == 0;
 
         internal static void EnsureStarted()
         {
@@ -242,7 +244,7 @@ namespace Android.App
         /// <summary>Finishes every activity (OnDestroy) and clears dialogs, toasts, notifications, intents, alarms and errors.</summary>
         public static void Stop()
         {
-            if (!UiContext.OnUiThread) WaitIdle(5000);
+            if (!UiContext.OnUiThread) WaitIdle();
             Run(() =>
             {
                 foreach (var d in AllDialogs.AsEnumerable().Reverse()) Safe(() => DialogControl.Dismiss(d));
