@@ -25,8 +25,8 @@ namespace Jalbero.Apk.NobatDarman
 	public class MyFirebaseMessagingService : FirebaseMessagingService
 	{
 		const string TAG = "MyFirebaseMsgService";
-		const string AesIV256 = @"AES_IV_PLACEHLDR";
-		const string AesKey256 = @"AES_KEY_PLACEHOLDER_32_BYTES____";
+		internal const string AesIV256 = @"AES_IV_PLACEHLDR";
+		internal const string AesKey256 = @"AES_KEY_PLACEHOLDER_32_BYTES____";
 		public override void OnMessageReceived(RemoteMessage message)
 		{
 			base.OnMessageReceived(message);

@@ -278,7 +278,8 @@ namespace Android.Runtime
     }
 
     /// <summary>What both fragment transactions share: a list of operations run on Commit.</summary>
-    public abstract class FragmentTransactionCore : Java.Lang.Object
+    /// <summary>A transaction of either fragment library (T: its own type, F: its fragment type).</summary>
+    public abstract class FragmentTransactionCore<T, F> : Java.Lang.Object where T : FragmentTransactionCore<T, F> where F : FragmentCore
     {
         internal readonly FragmentManagerCore manager;
         internal readonly List<FragmentManagerCore.Op> ops = new List<FragmentManagerCore.Op>();
@@ -302,6 +303,21 @@ namespace Android.Runtime
         public int CommitAllowingStateLoss() => Run(false);
         public void CommitNow() => Run(true);
         public bool IsEmpty => ops.Count == 0;
+
+        public T Add(F fragment, string tag) { Op(FragmentManagerCore.Kind.Add, fragment, 0, tag); return (T)this; }
+        public T Add(int containerViewId, F fragment) { Op(FragmentManagerCore.Kind.Add, fragment, containerViewId, null); return (T)this; }
+        public T Add(int containerViewId, F fragment, string tag) { Op(FragmentManagerCore.Kind.Add, fragment, containerViewId, tag); return (T)this; }
+        public T Replace(int containerViewId, F fragment) => Replace(containerViewId, fragment, null);
+        public T Replace(int containerViewId, F fragment, string tag)
+        {
+            Op(FragmentManagerCore.Kind.Add, fragment, containerViewId, "\0replace");
+            if (tag != null) fragment.tag = tag;
+            return (T)this;
+        }
+        public T Remove(F fragment) { Op(FragmentManagerCore.Kind.Remove, fragment, 0, null); return (T)this; }
+        public T Show(F fragment) { Op(FragmentManagerCore.Kind.Show, fragment, 0, null); return (T)this; }
+        public T Hide(F fragment) { Op(FragmentManagerCore.Kind.Hide, fragment, 0, null); return (T)this; }
+        public T AddToBackStack(string name) { toBackStack = true; backStackName = name; return (T)this; }
     }
 }
 
@@ -324,23 +340,9 @@ namespace Android.App
         public Fragment FindFragmentByTag(string tag) => (Fragment)FindByTag(tag);
     }
 
-    public class FragmentTransaction : Runtime.FragmentTransactionCore
+    public class FragmentTransaction : Runtime.FragmentTransactionCore<FragmentTransaction, Fragment>
     {
         internal FragmentTransaction(FragmentManager manager) : base(manager) { }
-        public FragmentTransaction Add(Fragment fragment, string tag) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, 0, tag); return this; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, null); return this; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, tag); return this; }
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
-        {
-            Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, "\0replace");
-            if (tag != null) fragment.tag = tag;
-            return this;
-        }
-        public FragmentTransaction Remove(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Remove, fragment, 0, null); return this; }
-        public FragmentTransaction Show(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Show, fragment, 0, null); return this; }
-        public FragmentTransaction Hide(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Hide, fragment, 0, null); return this; }
-        public FragmentTransaction AddToBackStack(string name) { toBackStack = true; backStackName = name; return this; }
     }
 
     public class DialogFragment : Fragment

@@ -27,23 +27,9 @@ namespace Android.Support.V4.App
         public Fragment FindFragmentByTag(string tag) => (Fragment)FindByTag(tag);
     }
 
-    public class FragmentTransaction : Runtime.FragmentTransactionCore
+    public class FragmentTransaction : Runtime.FragmentTransactionCore<FragmentTransaction, Fragment>
     {
         internal FragmentTransaction(FragmentManager manager) : base(manager) { }
-        public FragmentTransaction Add(Fragment fragment, string tag) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, 0, tag); return this; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, null); return this; }
-        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) { Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, tag); return this; }
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Replace(containerViewId, fragment, null);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
-        {
-            Op(Runtime.FragmentManagerCore.Kind.Add, fragment, containerViewId, "\0replace");
-            if (tag != null) fragment.tag = tag;
-            return this;
-        }
-        public FragmentTransaction Remove(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Remove, fragment, 0, null); return this; }
-        public FragmentTransaction Show(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Show, fragment, 0, null); return this; }
-        public FragmentTransaction Hide(Fragment fragment) { Op(Runtime.FragmentManagerCore.Kind.Hide, fragment, 0, null); return this; }
-        public FragmentTransaction AddToBackStack(string name) { toBackStack = true; backStackName = name; return this; }
     }
 
     public class DialogFragment : Fragment

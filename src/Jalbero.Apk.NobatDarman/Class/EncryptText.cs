@@ -9,17 +9,14 @@ namespace Jalbero.Apk.NobatDarman.Class
     /// </summary>
     public static class EncryptText
     {
-        const string AesIV256 = @"AES_IV_PLACEHLDR";
-        const string AesKey256 = @"AES_KEY_PLACEHOLDER_32_BYTES____";
-
         public static string Encrypt256(string text)
         {
             AesCryptoServiceProvider cipher = new AesCryptoServiceProvider();
             cipher.BlockSize = 128;
             cipher.KeySize = 256;
 
-            cipher.IV = Encoding.UTF8.GetBytes(AesIV256);
-            cipher.Key = Encoding.UTF8.GetBytes(AesKey256);
+            cipher.IV = Encoding.UTF8.GetBytes(MyFirebaseMessagingService.AesIV256);
+            cipher.Key = Encoding.UTF8.GetBytes(MyFirebaseMessagingService.AesKey256);
 
             cipher.Mode = CipherMode.CBC;
             cipher.Padding = PaddingMode.PKCS7;
