@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using Newtonsoft.Json;
 
 namespace Jalbero.Apk.NobatDarman.Server
@@ -42,6 +43,9 @@ namespace Jalbero.Apk.NobatDarman.Server
 
         [JsonIgnore]
         public Func<DateTime> Clock = () => DateTime.Now;
+        // awaited before a SOAP operation (by name) runs: a test may hold one answer back
+        [JsonIgnore]
+        public Func<string, Task> Hold = op => Task.CompletedTask;
         [JsonIgnore]
         public readonly object Lock = new object();
 

@@ -56,6 +56,7 @@ namespace Jalbero.Apk.NobatDarman.Server
                 }
                 object result;
                 var state = ServerHost.State;
+                await state.Hold(op);
                 lock (state.Lock)
                 {
                     try { result = method.Invoke(service, args); }
