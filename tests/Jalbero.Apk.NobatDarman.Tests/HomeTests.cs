@@ -3,6 +3,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.App;
 using Jalbero.Apk.NobatDarman.Server;
@@ -159,23 +160,26 @@ namespace Jalbero.Apk.NobatDarman.Tests
         [Fact]
         public void ProfileIsFilledFromTheServerChangedAndSaved()
         {
-            App.StartFresh("HESTA-A1");
+            App.StartFresh();
+            App.LogIn("3124567897", "1368", "اردیبهشت", "20");
+            // the insurance list answers after the user's data
+            ServerHost.State.Hold = op => op == "GetInsuranceType" ? Task.Delay(1000) : Task.CompletedTask;
 
             Host.Click("btnEdit");
             Assert.Equal("RegisterActivity", App.Screen);
             Assert.Equal("ذخیره", App.Text("btn_sabtNam"));
-            Assert.Equal("رضایی", App.Text("txtLastName"));
-            Assert.Equal("ali.rezaei@example.com", App.Text("txtEmail"));
-            Host.Type("txtEmail", "ali@example.com");
-            Host.Pick("spInsurance", "نیروهای مسلح");
+            Assert.Equal("نوری", App.Text("txtLastName"));
+            Assert.Equal("بیمه سلامت", Host.Run(() => ((Android.Widget.Spinner)Host.Find("spInsurance")).SelectedItem.ToString()));
+            Host.Type("txtPhoneNum", "05138887766");
+            Host.Type("txtEmail", "reza.nouri@example.com");
             Host.Click("btn_sabtNam");
 
             Assert.Equal("HomeActivity", App.Screen);
             Assert.Empty(ServerHost.State.SmsMessages);
-            var user = ServerHost.State.User("0061234567");
-            Assert.Equal("ali@example.com", user.email);
-            Assert.Equal(3, user.insuranceType);
-            Assert.Equal("رضایی", user.family);
+            var user = ServerHost.State.User("3124567897");
+            Assert.Equal("05138887766", user.phone);
+            Assert.Equal(2, user.insuranceType);
+            Assert.Equal("نوری", user.family);
         }
     }
 

@@ -634,6 +634,8 @@ namespace Jalbero.Apk.NobatDarman
                 var spInsurance = FindViewById<Spinner>(Resource.Id.spInsurance);
                 var adapter = new ArrayAdapter<genaralType>(this, Resource.Layout.spinner_edttxt, Resource.Id.spinnerText, ligeneral);
                 spInsurance.Adapter = adapter;
+                if (isEditmode == "true")
+                    spInsurance.SetSelection(Math.Max(0, ligeneral.FindIndex(a => a.id == pntInfo.insuranceType)));
             });
         }
 
