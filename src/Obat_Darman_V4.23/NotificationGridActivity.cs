@@ -117,6 +117,7 @@ namespace Jalbero.Apk.NobatDarman
         void OnListItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             var currentPg = currentPage * 10;
+            listMsg = db.GetMessageList();
             _client.setReadMsgAsync(listMsg[currentPg + e.Position].appMsgNumId);
             db.setReadMsg(listMsg[currentPg + e.Position].id);
             var transaction = FragmentManager.BeginTransaction();
@@ -126,7 +127,6 @@ namespace Jalbero.Apk.NobatDarman
                 transaction.Remove(prev);
             }
             transaction.AddToBackStack(null);
-            listMsg = db.GetMessageList();
             var msgDialog = messageDialogActivity.NewInstance(null,this, listMsg[currentPg + e.Position],
                                           mobile, ntid, NotiAdaptor);
             msgDialog.Show(transaction, "dialog");

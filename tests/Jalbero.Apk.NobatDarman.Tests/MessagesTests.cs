@@ -134,16 +134,19 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
-        public void MessageGridOpensAMessage()
+        public void MessageGridMarksReadTheMessageItOpensAfterADelete()
         {
             StartAsAli();
             Open<NotificationGridActivity>();
             Assert.Equal(2, Rows("gview"));
 
-            Host.Pick("gview", "1");
+            Host.Pick("gview", "0");
+            Host.Click("notification_delet_btn");
+            Host.Pick("gview", "0");
 
             Assert.Contains("هستا", App.Text("speciality_name_txt"));
             Assert.Equal(3, ServerHost.State.Messages.Single(m => m.id == 1).m);
+            Assert.Equal(3, Db.GetMessageList().Single().m);
         }
 
         [Fact]
