@@ -165,7 +165,8 @@ namespace Jalbero.Apk.NobatDarman.Tests
         {
             StartAsAli();
             Host.ReceivePush(Push(7, "پیام سوم", "متن"));
-            Open<NotificationListActivity>();
+            Host.Click("action_Home");
+            Host.Click("btnMsg");
             Assert.Equal(3, Rows("listView1"));
             Assert.False(App.Visible("linearLayoutDelbtn"));
 

@@ -129,6 +129,8 @@ namespace Jalbero.Apk.NobatDarman
                 StartActivity(IntroducingMembersActivity);
             };
 
+            FindViewById<Button>(Resource.Id.btnMsg).Click += NotificationClick;
+
             Task.Run(() =>
             {
                 var refreshedToken = FirebaseInstanceId.Instance.Token;
