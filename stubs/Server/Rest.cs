@@ -321,7 +321,7 @@ namespace Jalbero.Apk.NobatDarman.Server
             var u = s.User(ntl);
             var info = new JObject { ["NATIONALID"] = ntl, ["NATCODE"] = ntl, ["Message"] = "" };
             var health = new JObject { ["errorCode"] = "0", ["errorMessage"] = "" };
-            if (p == null && u == null)
+            if (p?.name == null && u == null)
             {
                 info["Message"] = "اطلاعات بیمه ای برای این کد ملی یافت نشد";
                 health["errorCode"] = "404";

@@ -42,7 +42,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
-        public void BookATurnForYourselfThenForAMember()
+        public void BookATurnForYourselfAMemberAndANewCode()
         {
             SignedIn();
 
@@ -66,6 +66,11 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Click("btnSave");
             Assert.Equal("شماره نوبت:2برای شما رزرو گردید.", App.Text("TextView1"));
             Assert.Equal("محدوده ساعت نوبت شما : 16:15", App.Text("TxtSrlDoc"));
+            Host.Click("closeitme");
+            ChooseDoctor("1234567891");
+            Host.Pick("listAppointment", "0");
+            Host.Click("btnSave");
+            Assert.Equal("شماره نوبت:3برای شما رزرو گردید.", App.Text("TextView1"));
         }
 
         [Fact]
