@@ -200,13 +200,13 @@ namespace Jalbero.Apk.NobatDarman
                             var fragmentTransaction = FragmentManager.BeginTransaction();
                             var dialogFragment = AttachedImageDialogFragment.newInstance();
                             var bundle = new Bundle();
-                            bundle.PutString("image_uri", uris[0].ToString());
+                            bundle.PutString("image_uri", uris.Count > 0 ? uris[0].ToString() : null);
                             bundle.PutBoolean("enableDelete", true);
                             dialogFragment.Arguments = bundle;
                             dialogFragment.Show(fragmentTransaction, "dialog");
                         };
                         FindViewById<LinearLayout>(Resource.Id.ll_chat).AddView(btn);
-                        history.filePath = uris[0].ToString();
+                        history.filePath = uris.Count > 0 ? uris[0].ToString() : null;
                     }
                     var db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
                     db.InsertchatHistory(history);

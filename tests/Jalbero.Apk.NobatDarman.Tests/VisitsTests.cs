@@ -309,14 +309,17 @@ namespace Jalbero.Apk.NobatDarman.Tests
                 Host.Click("btn_Chat_send");
                 Until(() => doctor.Got.Count > 0);
                 doctor.Proxy.Invoke("SendMessage", "سلام، نتیجه آزمایش را بفرستید", 10, "0123456789", "0061234567", 1).Wait();
-                Until(() => Host.Describe().Contains("نتیجه آزمایش"));
+                doctor.Proxy.Invoke("SendMessage", "File", 10, "0123456789", "0061234567", 1).Wait();
+                Until(() => Host.Describe().Contains("\"0123456789\""));
+                Host.Run(() => ((Android.Widget.LinearLayout)Host.Find("ll_chat")).GetChildAt(2).PerformClick());
+                Host.Back();
 
                 Host.FilesToPick.Enqueue(Png("ecg.png"));
                 Host.Click("btn_Chat_attach");
-                Until(() => doctor.Got.Count > 2 && Host.Run(() => ((Android.Widget.LinearLayout)Host.Find("ll_chat")).ChildCount) == 4);
+                Until(() => doctor.Got.Count > 2 && Host.Run(() => ((Android.Widget.LinearLayout)Host.Find("ll_chat")).ChildCount) == 5);
 
                 Assert.Equal(new[] { ("سلام خانم دکتر", "0061234567", 1), ("File", "0061234567", 1) }, doctor.Got.Where(m => m.user == "0061234567"));
-                Assert.Equal(new[] { "سلام خانم دکتر", "سلام، نتیجه آزمایش را بفرستید", null, "0061234567" },
+                Assert.Equal(new[] { "سلام خانم دکتر", "سلام، نتیجه آزمایش را بفرستید", "0123456789", null, "0061234567" },
                     Host.Run(() =>
                     {
                         var chat = (Android.Widget.LinearLayout)Host.Find("ll_chat");
@@ -324,8 +327,8 @@ namespace Jalbero.Apk.NobatDarman.Tests
                     }));
                 using (var db = new SQLite.SQLiteConnection(DataHelper.FileAccessHelper.GetLocalFilePath("Britevel.db")))
                 {
-                    var received = db.Table<DataModel.ChatHistory>().ToList().Last(h => h.isRecive);
-                    Assert.Equal((1, "سلام، نتیجه آزمایش را بفرستید"), (received.reqId, received.message));
+                    var received = db.Table<DataModel.ChatHistory>().ToList().Where(h => h.isRecive).Select(h => (h.reqId, h.message));
+                    Assert.Equal(new[] { (1, "سلام، نتیجه آزمایش را بفرستید"), (1, (string)null) }, received);
                 }
             }
         }
