@@ -66,8 +66,8 @@ namespace Android.OS
 
     public static class Build
     {
-        /// <summary>The device's serial number; settable so that tests can be two devices.</summary>
-        public static string Serial { get; set; } = "R58M42A7QKX";
+        /// <summary>The device's serial number; settable so that tests can be two devices, and named by ANDROID_SERIAL (as adb names a device) so that a second launcher is another phone.</summary>
+        public static string Serial { get; set; } = System.Environment.GetEnvironmentVariable("ANDROID_SERIAL") ?? "R58M42A7QKX";
         public static string Model { get; set; } = "SM-A505F";
         public static string Brand { get; set; } = "samsung";
 
