@@ -111,7 +111,8 @@ namespace Android.OS
 
     public static class Environment
     {
-        public static Java.IO.File ExternalStorageDirectory => Dir("sdcard");
+        // shared storage holds its download folder, as a phone's does
+        public static Java.IO.File ExternalStorageDirectory { get { Dir("sdcard/download"); return Dir("sdcard"); } }
 
         static Java.IO.File Dir(string sub)
         {

@@ -346,11 +346,13 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Assert.Equal("pationOnlineDetailActivity", App.Screen);
             Assert.Equal("کودک از دو روز پیش تب و سرفه دارد", App.Text("reqNote_t"));
-            Assert.True(App.Visible("img1"));
-            Assert.False(App.Visible("img2"));
-            Host.Click("img1");
-            Assert.Contains(Host.OpenDialogs, d => d is ImageViweverFragment);
-            Host.Back();
+            Assert.False(App.Visible("img5"));
+            foreach (var (img, shown) in new[] { ("img1", "newsImageView"), ("img2", "linearVoice"), ("img3", "myVideoView"), ("img4", "webView2") })
+            {
+                Host.Click(img);
+                Assert.True(Host.OpenDialogs.Single() is ImageViweverFragment && App.Visible(shown));
+                Host.Back();
+            }
 
             Host.Click("btn_chat");
             Assert.Equal("ChatActivity", App.Screen);
