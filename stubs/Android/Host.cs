@@ -317,6 +317,16 @@ namespace Android.App
             throw new ArgumentException($"no view with id '{idName}' on the screen");
         }
 
+        /// <summary>FindView's view, refused when a finger can't reach it: it or a parent GONE or INVISIBLE, or on a pager page not the current one.</summary>
+        static View Reach(string idName)
+        {
+            var found = FindView(idName);
+            for (var v = found; v != null; v = v.Parent as View)
+                if (v.Visibility != ViewStates.Visible || v.Parent is ViewGroup g && !g.Shows(v))
+                    throw new InvalidOperationException($"{idName} ({found.GetType().Name}) is not on the screen");
+            return found;
+        }
+
         static IEnumerable<View> Roots()
         {
             foreach (var d in OpenDialogs.AsEnumerable().Reverse())
@@ -350,7 +360,7 @@ namespace Android.App
         {
             var v = Run(() =>
             {
-                var found = FindView(idName);
+                var found = Reach(idName);
                 var why = refuse?.Invoke(found);
                 if (why != null) throw new InvalidOperationException($"{idName} ({found.GetType().Name}) {why}");
                 return found;
@@ -383,7 +393,7 @@ namespace Android.App
 
         public static void Click(string idName)
         {
-            var v = Run(() => TryMenu(idName) ? null : FindView(idName));
+            var v = Run(() => TryMenu(idName) ? null : Reach(idName));
             if (v == null) return;
             Run(() =>
             {
@@ -415,8 +425,8 @@ namespace Android.App
         static (View, string) SplitRow(string idName)
         {
             var i = idName.IndexOf(':');
-            if (i < 0) return (FindView(idName), null);
-            return (FindView(idName.Substring(0, i)), idName.Substring(i + 1));
+            if (i < 0) return (Reach(idName), null);
+            return (Reach(idName.Substring(0, i)), idName.Substring(i + 1));
         }
 
         /// <summary>ListView/GridView: ItemClick on that row; Spinner: selection and ItemSelected; AutoCompleteTextView: a suggestion;

@@ -222,6 +222,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Contains("viewpager ViewPager (page 1 of 1: صفحه اصلی)", Host.Describe());
             Assert.Equal("2", App.Text("txtNotification"));
             Assert.False(App.Visible("table_pc"));
+            Assert.Throws<InvalidOperationException>(() => Host.Click("btnAdvice"));
             Assert.True(SpinWait.SpinUntil(() => BaseActivity.hubconection?.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected, 5000));
         }
 
