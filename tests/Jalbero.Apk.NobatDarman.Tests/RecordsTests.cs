@@ -103,7 +103,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal("HomeActivity", App.Screen);
         }
 
-        /// <summary>The search keeps the patient id the hospital found, and shows nothing more.</summary>
+        /// <summary>The search keeps the patient id the hospital found.</summary>
         static long PatientFound() => Host.Run(() => (long)typeof(FileSummeryBritevelSearchActivity)
             .GetField("pntID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Host.CurrentActivity));
 
@@ -123,6 +123,27 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Assert.Equal(1006L, PatientFound());
             Assert.Empty(Host.Toasts);
+        }
+
+        [Fact]
+        public void SearchListsThePatientsFilesBetweenTheDatesAndSaysWhenThereAreNone()
+        {
+            Open(typeof(FileSummeryBritevelSearchActivity), Ali);
+            App.PickDate("txtSD", "1402", "فروردین", "1");
+            App.PickDate("txtED", "1402", "مرداد", "15");
+            Host.Click("btnFind");
+            var list = Host.Describe();
+            Assert.Contains("listFile ListView (2 rows)", list);
+            Assert.Contains("نوع خدمت: نسخه دارویی", list);
+            Assert.Contains("نوع خدمت: ویزیت سرپایی", list);
+            Assert.DoesNotContain("تاریخ: 1402/05/20", list);
+            Assert.DoesNotContain("تاریخ: 1401/11/05", list);
+
+            App.PickDate("txtSD", "1403", "فروردین", "1");
+            App.PickDate("txtED", "1403", "اسفند", "29");
+            Host.Click("btnFind");
+            Assert.Contains("برای کد ملی شما اطلاعاتی یافت نشد!", Host.Describe());
+            Assert.DoesNotContain("تاریخ:", Host.Describe());
         }
 
         [Fact]

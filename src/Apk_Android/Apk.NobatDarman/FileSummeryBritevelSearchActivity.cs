@@ -288,6 +288,7 @@ namespace Jalbero.Apk.NobatDarman
             else
             {
                 pntID = e.Result.PatientId;
+                _client.GetPationFileSummeryInfoAsync(userNatinalCode, DateTime.Parse(SD));
 
             }
             RunOnUiThread(() =>
@@ -305,6 +306,7 @@ namespace Jalbero.Apk.NobatDarman
             try
             {
                 string msg = null;
+                List<FileSummeryHeader> listInfo = null;
                 if (e.Error != null)
                 {
                     msg = e.Error.Message;
@@ -313,11 +315,25 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     msg = "Request was cancelled.";
                 }
+                else
+                {
+                    listInfo = e.Result.Where(a => string.CompareOrdinal(a.PrescDate, string.Concat(lisED.Select(d => d.PadLeft(2, '0')))) <= 0).OrderByDescending(a => a.PrescDate).ToList();
+                }
                 RunOnUiThread(() =>
                 {
                     if (!String.IsNullOrEmpty(msg))
                     {
                         ToastNotification.ToastNoti(this, msg);
+                        return;
+                    }
+                    FindViewById<ListView>(Resource.Id.listFile).Adapter = new FileSummeryAdaptor(this, listInfo);
+                    if (listInfo.Count == 0)
+                    {
+                        AlertDialog.Builder alert = new AlertDialog.Builder(this);
+                        alert.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
+                        alert.SetIcon(Resource.Drawable.logo);
+                        alert.SetPositiveButton("تایید", (senderAlert, args) => { });
+                        alert.Show();
                     }
                 });
             }
