@@ -546,14 +546,21 @@ namespace Jalbero.Apk.NobatDarman.Server
             return x == null ? new hsyopdDtl[0] : x.items.Select(Dtl).ToArray();
         }
 
+        /// <summary>The doctor whose national code is sent; a code that is no doctor's has no rows.</summary>
+        Doctor DoctorOf(string ntlId)
+        {
+            return s.Doctors.FirstOrDefault(x => x.ntlId == ntlId) ?? new Doctor { name = "" };
+        }
+
         public SttPrs[] GethsyipdDlyNskh(string ntlId)
         {
+            var d = DoctorOf(ntlId);
             var rows = new List<Tuple<string, string, string>>();
-            foreach (var r in s.Reservations.Where(r => r.ntlId == ntlId && !r.cancelled))
+            foreach (var r in s.Reservations.Where(r => r.doctorId == d.id && !r.cancelled))
                 rows.Add(Tuple.Create(ServerState.Persian(r.Date).Substring(0, 7), s.Centre(r.orgnId).Title, "apt"));
-            foreach (var f in s.Files.Where(f => f.ntlId == ntlId && f.FileType != "A"))
+            foreach (var f in s.Files.Where(f => f.Docname == d.name && f.FileType != "A"))
                 rows.Add(Tuple.Create(Month(f.PrescDate), f.CustName, "vst"));
-            foreach (var x in s.Stays.Where(x => x.ntlId == ntlId))
+            foreach (var x in s.Stays.Where(x => x.Docname == d.name))
                 rows.Add(Tuple.Create(Month(x.PrescDate), x.CustName, "adm"));
             return rows.GroupBy(t => new { t.Item1, t.Item2 }).OrderByDescending(g => g.Key.Item1).Select(g => new SttPrs
             {
@@ -570,9 +577,9 @@ namespace Jalbero.Apk.NobatDarman.Server
 
         NobatWcfService.Advice[] Advices(string ntlId, Func<Advice, bool> kind)
         {
-            var p = s.Patient(ntlId);
-            return s.Advices.Where(a => a.ntlId == ntlId && kind(a))
-                .Select(a => new NobatWcfService.Advice { dat = a.dat, dr = a.dr, hsp = a.hsp, wrd = a.wrd, pntnm = p == null ? null : p.name + " " + p.family }).ToArray();
+            var dr = DoctorOf(ntlId).name;
+            return s.Advices.Where(a => a.dr == dr && kind(a)).Select(a => new { a, p = s.Patient(a.ntlId) })
+                .Select(x => new NobatWcfService.Advice { dat = x.a.dat, dr = x.a.dr, hsp = x.a.hsp, wrd = x.a.wrd, pntnm = x.p == null ? null : x.p.name + " " + x.p.family }).ToArray();
         }
 
         public NobatWcfService.Advice[] Gethsyipdcnclt(string ntlId)

@@ -157,17 +157,22 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Theory]
-        [InlineData(typeof(DocAdviceActivity), null, "دکتر مریم احمدی | 1401/11/03 | علی رضایی | بخش جراحی عمومی | بیمارستان امام خمینی")]
-        [InlineData(typeof(DocBasActivity), "bas", "1401/11/02 | علی رضایی | بستری و آمادگی جهت عمل جراحی، ناشتا از نیمه شب | بیمارستان امام خمینی")]
-        [InlineData(typeof(DocBasActivity), "trkh", "1401/11/04 | علی رضایی | شرح عمل: آپاندکتومی باز بدون عارضه | بیمارستان امام خمینی")]
-        [InlineData(typeof(DocSttNskhActivity), null, "1402/05 | 0 | 2 | 0 | بیمارستان امام خمینی")]
-        public void DoctorsAdviceOrdersHistoryAndStatisticsAreListed(Type screen, string type, string row)
+        [InlineData("btnAdvice", "DocAdviceActivity", "دکتر مریم احمدی | 1401/11/03 | علی رضایی | بخش جراحی عمومی | بیمارستان امام خمینی")]
+        [InlineData("btnBas", "DocBasActivity", "1402/08/10 | حسین کریمی | بستری جهت آنژیوگرافی عروق کرونر، ناشتا از نیمه شب | بیمارستان امام خمینی")]
+        [InlineData("btnTrkh", "DocBasActivity", "1402/08/12 | حسین کریمی | ترخیص پس از آنژیوگرافی، مراجعه به درمانگاه قلب یک هفته بعد | بیمارستان امام خمینی")]
+        [InlineData("btnAmar", "DocSttNskhActivity", "1402/08 | 1 | 1 | 0 | بیمارستان امام خمینی")]
+        public void DoctorsAdviceOrdersHistoryAndStatisticsAreTheDoctorsOwn(string tile, string screen, string row)
         {
-            Open(screen, Ali, type);
+            App.StartFresh("HESTA-D1");
+            Host.Pick("tabs", "صفحه پزشک");
+            Host.Click(tile);
             var list = Host.Describe();
 
+            Assert.Equal(screen, App.Screen);
             Assert.Contains("] " + row, list);
-            Assert.Equal(type == "bas", list.Contains("بستری و آمادگی"));
+            Assert.Equal(tile == "btnBas", list.Contains("بستری جهت آنژیوگرافی"));
+            Assert.DoesNotContain("دکتر کامران شریفی", list);
+            Assert.DoesNotContain("1402/05 |", list);
         }
 
         static void ChooseVisit()
