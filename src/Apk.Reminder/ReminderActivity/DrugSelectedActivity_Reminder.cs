@@ -383,6 +383,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                     lblhintDosage.Text = " دوز دارو ی خود را بر حسب عدد انتخاب کنید";
                     lblhintDosage.SetTextColor(Android.Graphics.Color.Red);
 
+                    _TouchShapDrug = true;
 
                     break;
                 case 3:
