@@ -81,6 +81,7 @@ namespace Android.Widget
             BeforeTextChanged?.Invoke(this, e0);
             text = value;
             formatted = spanned;
+            Error = null; // as on Android, a change of text hides the error unless a listener sets it again
             var e = new TextChangedEventArgs(value, 0, old.Length, value.Length);
             TextChanged?.Invoke(this, e);
             var editable = new SpannableStringBuilder(value);

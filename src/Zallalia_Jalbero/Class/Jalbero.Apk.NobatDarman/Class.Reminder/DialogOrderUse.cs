@@ -405,14 +405,14 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         }
         void BtnSaveOrderUse_Click(object sender, System.EventArgs e)
         {
-            if (radioXHour.Checked == true && TxtXHour.Text == "")
+            if (radioXHour.Checked == true && TxtXHour.Text == "" || TxtXHour.Visibility == ViewStates.Visible && TxtXHour.Error != null)
             {
                     txtErrorMessage.Visibility = ViewStates.Visible;
                     txtErrorMessage.Text = "زمان تکرار را برحسب ساعت وارد کنید";
                     txtErrorMessage.SetTextColor(Color.Red);
                     return;
             }
-            if (radioXMinutes.Checked == true && TxtXMinutes.Text == "")
+            if (radioXMinutes.Checked == true && TxtXMinutes.Text == "" || TxtXMinutes.Visibility == ViewStates.Visible && TxtXMinutes.Error != null)
             {
                     txtErrorMessage.Visibility = ViewStates.Visible;
                     txtErrorMessage.Text = " زمان تکرار را برحسب دقیقه  وارد کنید";
