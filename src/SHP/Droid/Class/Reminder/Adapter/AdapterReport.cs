@@ -92,7 +92,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.dna);
                 view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_Description).Text =
-               "قند خون ثبت شده: " + item.GlocuseAfter + "mg/dl";
+               "قند خون ثبت شده: " + (item.GlocuseAfter ?? item.GlocuseBefore) + "mg/dl";
             }
             if (item.MainTitle == "ورزش و بدنسازی")
             {
