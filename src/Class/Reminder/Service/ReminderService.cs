@@ -235,7 +235,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Service
             alarmItems.ForEach(x =>
             {
                 var events = GetAllAlarmEvent(x);
-                result.AddRange(events.Where(x1=>x1.eventDate >= startDateTime && x1.eventDate <= endDateTime).ToList());
+                result.AddRange(events.Where(x1=>x1.eventDate >= startDateTime && x1.eventDate < endDateTime).ToList());
             });
 
             return result.OrderBy(x=>x.eventDate).ToList();
