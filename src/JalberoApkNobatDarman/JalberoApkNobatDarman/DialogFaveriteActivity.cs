@@ -12,7 +12,6 @@ using Jalbero.Apk.NobatDarman.DataModel;
 using System.ServiceModel;
 using NobatWcfService;
 using System.Linq;
-using NobatWcfService;
 
 namespace Jalbero.Apk.NobatDarman
 {
