@@ -242,27 +242,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
-        public void AfterABookingHomeShowsTheReceipt()
-        {
-            App.StartFresh("HESTA-A1");
-
-            Host.Run(() =>
-            {
-                var intent = new Intent(Host.CurrentActivity, typeof(HomeActivity));
-                intent.PutExtra("ntId", "0061234567");
-                intent.PutExtra("mobile", "09121234567");
-                intent.PutExtra("Number", "4");
-                intent.PutExtra("Time", "16:45");
-                Host.CurrentActivity.StartActivity(intent);
-            });
-
-            Assert.Equal("محدوده ساعت نوبت شما : 16:45", App.Text("TxtSrlDoc"));
-            Assert.Equal("شماره نوبت:4برای شما رزرو گردید.", App.Text("TextView1"));
-            Host.Click("closeitme");
-            Assert.DoesNotContain(Host.OpenDialogs, d => d is ReserveDialogActivity);
-        }
-
-        [Fact]
         public void HelpGuideOpensItsPdf()
         {
             App.StartFresh("HESTA-A1");

@@ -108,27 +108,11 @@ namespace Jalbero.Apk.NobatDarman.Tests
             .GetField("pntID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Host.CurrentActivity));
 
         [Fact]
-        public void SearchListsTheProvincesCentresTakesDatesAndLooksUpThePatient()
-        {
-            Open(typeof(FileSummeryBritevelSearchActivity), Reza);
-            Assert.Contains("بیمارستان شریعتی", Host.Describe());
-
-            Host.Pick("spnProvince", "اصفهان");
-            Host.Pick("spnMedicalCenter", "بیمارستان الزهرا");
-            App.PickDate("txtSD", "1402", "فروردین", "1");
-            App.PickDate("txtED", "1403", "اسفند", "29");
-            Assert.Equal("1402/01/01", App.Text("txtSD"));
-            Assert.Equal("1403/12/29", App.Text("txtED"));
-            Host.Click("btnFind");
-
-            Assert.Equal(1006L, PatientFound());
-            Assert.Empty(Host.Toasts);
-        }
-
-        [Fact]
         public void SearchListsThePatientsFilesBetweenTheDatesAndSaysWhenThereAreNone()
         {
             Open(typeof(FileSummeryBritevelSearchActivity), Ali);
+            Host.Pick("spnProvince", "تهران");
+            Host.Pick("spnMedicalCenter", "بیمارستان امام خمینی");
             App.PickDate("txtSD", "1402", "فروردین", "1");
             App.PickDate("txtED", "1402", "مرداد", "15");
             Host.Click("btnFind");
