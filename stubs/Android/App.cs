@@ -11,8 +11,8 @@ using Android.Widget;
 
 namespace Android.App
 {
-    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
-    public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
+    public enum Result { Canceled = 0, Ok = -1 }
+    public enum LaunchMode { SingleTop = 1 }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ActivityAttribute : Attribute
@@ -21,9 +21,7 @@ namespace Android.App
         public bool MainLauncher { get; set; }
         public string Icon { get; set; }
         public string Theme { get; set; }
-        public string Name { get; set; }
         public bool NoHistory { get; set; }
-        public bool Exported { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
         public ConfigChanges ConfigurationChanges { get; set; }
         public LaunchMode LaunchMode { get; set; }
@@ -32,18 +30,11 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ServiceAttribute : Attribute
     {
-        public string Name { get; set; }
-        public bool Exported { get; set; }
-        public bool Enabled { get; set; }
-        public string Permission { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ApplicationAttribute : Attribute
     {
-        public string Label { get; set; }
-        public string Icon { get; set; }
-        public string Theme { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -60,7 +51,6 @@ namespace Android.App
         public static Context Context => Instance ??= new Application();
 
         public Application() { }
-        public Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
         public virtual void OnCreate() { }
 
         internal static void Create()
@@ -82,35 +72,20 @@ namespace Android.App
         internal Activity caller;
         internal int requestCode = -1;
         internal object resultTarget;
-        internal Result resultCode = Result.Canceled;
-        internal Intent resultData;
         internal FrameLayout ContentRoot;
         internal Menu OptionsMenu;
         Intent intent;
-        string title;
         FragmentManager fragmentManager;
         Window window;
 
-        public Activity() { }
-
         public Intent Intent { get => intent; set => intent = value; }
-        public Application Application => Application.Instance;
         public bool IsFinishing { get; internal set; }
-        public bool IsDestroyed => state == State.Destroyed;
         public FragmentManager FragmentManager => fragmentManager ??= new FragmentManager(this);
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
-        public MenuInflater MenuInflater => new MenuInflater(this);
-        public Window Window => window ??= new Window(this);
-        public IWindowManager WindowManager => Window.WindowManager;
-        public View CurrentFocus => ContentRoot?.FindFocus();
-        public ActionBar ActionBar => null;
-        public ComponentName ComponentName => new ComponentName(this, GetType());
-        public virtual ComponentName CallingActivity => caller == null ? null : new ComponentName(caller, caller.GetType());
+        public MenuInflater MenuInflater => new MenuInflater();
+        public Window Window => window ??= new Window();
 
-        public string Title { get => TitleText; set => title = value; }
-        public Java.Lang.ICharSequence TitleFormatted { get => new Java.Lang.String(TitleText); set => title = value?.ToString(); }
-        public void SetTitle(int titleId) => title = GetString(titleId);
-        internal virtual string TitleText => title ?? LabelOf(GetType());
+        internal virtual string TitleText => LabelOf(GetType());
 
         internal static string LabelOf(Type t)
         {
@@ -130,9 +105,7 @@ namespace Android.App
         protected internal virtual void OnDestroy() { }
         protected internal virtual void OnNewIntent(Intent intent) { }
         protected internal virtual void OnSaveInstanceState(Bundle outState) { }
-        protected internal virtual void OnRestoreInstanceState(Bundle savedInstanceState) { }
         protected internal virtual void OnActivityResult(int requestCode, [Android.Runtime.GeneratedEnum] Result resultCode, Intent data) { }
-        protected virtual void OnUserLeaveHint() { }
         public virtual void OnConfigurationChanged(Content.Res.Configuration newConfig) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [Android.Runtime.GeneratedEnum] Permission[] grantResults) { }
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
@@ -165,27 +138,15 @@ namespace Android.App
             root.RemoveAllViews();
             LayoutInflater.Inflate(layoutResID, root, true);
         }
-        public virtual void SetContentView(View view)
-        {
-            var root = Root();
-            root.RemoveAllViews();
-            root.AddView(view);
-        }
-        public virtual void SetContentView(View view, ViewGroup.LayoutParams @params) => SetContentView(view);
         public View FindViewById(int id) => ContentRoot?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
 
         public void RunOnUiThread(Action action) => UiContext.Run(action);
-        public void RunOnUiThread(Java.Lang.IRunnable action) => UiContext.Run(action.Run);
 
         // ---- moving between activities -------------------------------------------------------------
         public virtual void StartActivityForResult(Intent intent, int requestCode) => ActivityStack.Launch(intent, this, requestCode);
-        public void StartActivityForResult(Type activityType, int requestCode) => StartActivityForResult(new Intent(this, activityType), requestCode);
-        public void SetResult(Result resultCode) { this.resultCode = resultCode; resultData = null; }
-        public void SetResult(Result resultCode, Intent data) { this.resultCode = resultCode; resultData = data; }
         public virtual void Finish() => ActivityStack.Finish(this);
         public void FinishAffinity() => ActivityStack.FinishAll();
-        public void InvalidateOptionsMenu() => ActivityStack.BuildMenu(this);
 
         public void RequestPermissions(string[] permissions, int requestCode) =>
             UiContext.Instance.Post(_ => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(p => Permission.Granted).ToArray()), null);
@@ -291,7 +252,7 @@ namespace Android.App
 
         internal static void BuildMenu(Activity a)
         {
-            var menu = new Menu(a);
+            var menu = new Menu();
             bool show = true;
             Host.Safe(() => show = a.OnCreateOptionsMenu(menu));
             if (show) Host.Safe(() => a.OnPrepareOptionsMenu(menu));
@@ -365,9 +326,9 @@ namespace Android.App
             {
                 var caller = a.caller;
                 if (a.resultTarget is Runtime.FragmentCore f)
-                    Host.Safe(() => f.OnActivityResult(a.requestCode, a.resultCode, a.resultData));
+                    Host.Safe(() => f.OnActivityResult(a.requestCode, Result.Canceled, null));
                 else
-                    Host.Safe(() => caller.OnActivityResult(a.requestCode, a.resultCode, a.resultData));
+                    Host.Safe(() => caller.OnActivityResult(a.requestCode, Result.Canceled, null));
             }
             if (wasTop && next != null && next.state != Activity.State.Resumed && !next.IsFinishing)
             {
@@ -387,19 +348,15 @@ namespace Android.App
         public virtual void OnCreate() { }
         [return: Android.Runtime.GeneratedEnum]
         public virtual StartCommandResult OnStartCommand(Intent intent, [Android.Runtime.GeneratedEnum] StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
-        public abstract Android.OS.IBinder OnBind(Intent intent);
-        public virtual void OnDestroy() { }
-        public void StopSelf() => ServiceRunner.StopInstance(this);
     }
 
-    public enum StartCommandResult { ContinuationMask = 15, NotSticky = 2, RedeliverIntent = 3, Sticky = 1, StickyCompatibility = 0 }
-    [Flags] public enum StartCommandFlags { Redelivery = 1, Retry = 2 }
+    public enum StartCommandResult { Sticky = 1 }
+    [Flags] public enum StartCommandFlags { }
 
     /// <summary>Services and broadcast receivers: started on the UI thread as Android starts them.</summary>
     internal static class ServiceRunner
     {
         static readonly Dictionary<Type, Service> running = new Dictionary<Type, Service>();
-        static readonly List<(BroadcastReceiver receiver, IntentFilter filter)> registered = new List<(BroadcastReceiver, IntentFilter)>();
         static int startId;
 
         internal static void Start(Intent intent)
@@ -417,23 +374,7 @@ namespace Android.App
             }, null);
         }
 
-        internal static bool Stop(Intent intent)
-        {
-            var type = intent.Component?.Type;
-            if (type == null || !running.TryGetValue(type, out var s)) return false;
-            StopInstance(s);
-            return true;
-        }
-
-        internal static void StopInstance(Service s)
-        {
-            if (running.Remove(s.GetType())) Host.Safe(s.OnDestroy);
-        }
-
-        internal static void Register(BroadcastReceiver r, IntentFilter f) { lock (registered) registered.Add((r, f)); }
-        internal static void Unregister(BroadcastReceiver r) { lock (registered) registered.RemoveAll(x => x.receiver == r); }
-
-        /// <summary>Delivers the intent to the receiver class it names, or to the receivers registered or declared for its action.</summary>
+        /// <summary>Delivers the intent to the receiver class it names, or to the receivers declared for its action.</summary>
         internal static void Broadcast(Intent intent)
         {
             var receivers = new List<BroadcastReceiver>();
@@ -442,7 +383,6 @@ namespace Android.App
                 receivers.Add((BroadcastReceiver)Activator.CreateInstance(type, true));
             else if (intent.Action != null)
             {
-                lock (registered) receivers.AddRange(registered.Where(x => x.filter.HasAction(intent.Action)).Select(x => x.receiver));
                 if (AppResources.App != null)
                     foreach (var t in AppResources.App.GetTypes().Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t) && !t.IsAbstract
                              && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action))))
@@ -453,18 +393,9 @@ namespace Android.App
                 UiContext.Instance.Post(_ => Host.Safe(() => r.OnReceive(Application.Context, intent)), null);
         }
     }
-
-    public class ActionBar : Java.Lang.Object
-    {
-        public virtual void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
-        public virtual void SetHomeButtonEnabled(bool enabled) { }
-        public virtual void Hide() { }
-        public virtual void Show() { }
-        public virtual string Title { get; set; }
-    }
 }
 
 namespace Android.Runtime
 {
-    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+    public enum JniHandleOwnership { DoNotTransfer = 0 }
 }

@@ -207,34 +207,6 @@ namespace Android.App
                     : throw new Android.Content.Res.Resources.NotFoundException($"string '{name}' is not in Resources/values");
         }
 
-        internal static string[] StringArray(int id)
-        {
-            var name = ValueName("Array", id);
-            lock (gate)
-                return arrays.TryGetValue(name, out var v) ? v.Select(Resolve).ToArray()
-                    : throw new Android.Content.Res.Resources.NotFoundException($"array '{name}' is not in Resources/values");
-        }
-
-        internal static string ColorValue(int id)
-        {
-            var name = ValueName("Color", id);
-            lock (gate)
-                return colors.TryGetValue(name, out var v) ? Resolve(v)
-                    : throw new Android.Content.Res.Resources.NotFoundException($"color '{name}' is not in Resources/values");
-        }
-
-        internal static string Dimen(int id)
-        {
-            var name = ValueName("Dimension", id);
-            lock (gate) return dimens.TryGetValue(name, out var v) ? v : "0";
-        }
-
-        internal static string Integer(int id)
-        {
-            var name = NameOf("Integer", id) ?? NameOf("Boolean", id) ?? ValueName("Integer", id);
-            lock (gate) return integers.TryGetValue(name, out var v) ? v : "0";
-        }
-
         /// <summary>A layout attribute value: a literal, or @string/x, @array/x, @color/x resolved.</summary>
         internal static string Resolve(string value)
         {

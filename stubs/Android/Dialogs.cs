@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Android.Content;
-using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
 
@@ -26,30 +25,18 @@ namespace Android.App
         Window window;
 
         public Dialog(Context context) { this.context = context; }
-        public Dialog(Context context, int themeResId) : this(context) { }
 
-        public Context Context => context;
         internal Activity Owner => context as Activity ?? ownerFragment?.host;
-        public Window Window => window ??= new Window(context as Activity);
-        public bool IsShowing => Host.IsOpen(this) || (ownerFragment != null && ownerFragment.IsShowing);
+        public Window Window => window ??= new Window();
         public string TitleText { get; private set; }
-        public LayoutInflater LayoutInflater => new LayoutInflater(context);
 
         public event EventHandler DismissEvent;
         public event EventHandler CancelEvent;
         public event EventHandler ShowEvent;
-        IDialogInterfaceOnDismissListener dismissListener;
-        IDialogInterfaceOnCancelListener cancelListener;
 
         public virtual void SetTitle(string title) => TitleText = title;
-        public void SetTitle(int titleId) => SetTitle(context.GetString(titleId));
-        public void SetContentView(int layoutResID) => content = new LayoutInflater(context).Inflate(layoutResID, null, false);
         public void SetContentView(View view) => content = view;
-        public View FindViewById(int id) => content?.FindViewById(id);
-        public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
         public void SetCancelable(bool flag) => cancelable = flag;
-        public void SetCanceledOnTouchOutside(bool cancel) { }
-        public bool RequestWindowFeature(int featureId) => true;
 
         protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
         bool created;
@@ -71,14 +58,12 @@ namespace Android.App
             if (!Host.IsOpen(this)) return;
             Host.RemoveDialog(this);
             DismissEvent?.Invoke(this, EventArgs.Empty);
-            dismissListener?.OnDismiss(this);
         });
 
         public virtual void Cancel() => UiContext.Run(() =>
         {
             if (ownerFragment != null) { ownerFragment.CancelCore(); return; }
             CancelEvent?.Invoke(this, EventArgs.Empty);
-            cancelListener?.OnCancel(this);
             Dismiss();
         });
 
@@ -98,49 +83,16 @@ namespace Android.App
     {
         internal string message;
         internal readonly Dictionary<int, (string text, Action<IDialogInterface, int> onClick)> buttons = new Dictionary<int, (string, Action<IDialogInterface, int>)>();
-        internal string[] items;
-        internal Action<IDialogInterface, int> onItem;
-        readonly Dictionary<int, Button> buttonViews = new Dictionary<int, Button>();
 
         protected AlertDialog(Context context) : base(context) { }
-        protected AlertDialog(Context context, int themeResId) : base(context) { }
 
         public void SetMessage(string message) => this.message = message;
-        public void SetMessage(Java.Lang.ICharSequence message) => this.message = message?.ToString();
-        public void SetView(View view) => content = view;
-        public void SetIcon(int iconId) { }
-        public void SetIcon(Drawable icon) { }
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) =>
-            buttons[whichButton] = (text, (d, w) => handler?.Invoke(d, new DialogClickEventArgs(w)));
-
-        /// <summary>The button's view: a click on it presses the button (handlers added here run instead of closing).</summary>
-        public Button GetButton(int whichButton)
-        {
-            if (!buttons.ContainsKey(whichButton)) return null;
-            if (!buttonViews.TryGetValue(whichButton, out var b))
-            {
-                b = buttonViews[whichButton] = new Button(Context) { Text = buttons[whichButton].text };
-            }
-            return b;
-        }
 
         /// <summary>A button pressed by the user: its handler, then the dialog closes.</summary>
         internal void Press(int which)
         {
-            if (buttonViews.TryGetValue(which, out var b) && b.HasOnClickListeners) { b.PerformClick(); return; }
-            PressDefault(which);
-        }
-
-        void PressDefault(int which)
-        {
             if (!buttons.TryGetValue(which, out var button)) throw new InvalidOperationException("the dialog has no such button");
             Host.Safe(() => button.onClick?.Invoke(this, which));
-            Dismiss();
-        }
-
-        internal void PressItem(int index)
-        {
-            Host.Safe(() => onItem?.Invoke(this, index));
             Dismiss();
         }
 
@@ -150,7 +102,6 @@ namespace Android.App
             if (!string.IsNullOrEmpty(message)) sb.Append(" message=\"").Append(message).Append('"');
             foreach (var kv in buttons.OrderBy(b => b.Key == -1 ? 0 : b.Key == -3 ? 1 : 2))
                 sb.Append(" [").Append(kv.Key == -1 ? "positive" : kv.Key == -2 ? "negative" : "neutral").Append(": ").Append(kv.Value.text).Append(']');
-            if (items != null) for (int i = 0; i < items.Length; i++) sb.Append("\n  item ").Append(i).Append(": ").Append(items[i]);
             return sb.ToString();
         }
 
@@ -160,25 +111,14 @@ namespace Android.App
             string title, message;
             View view;
             bool cancelable = true;
-            string[] items;
-            Action<IDialogInterface, int> onItem;
             readonly Dictionary<int, (string, Action<IDialogInterface, int>)> buttons = new Dictionary<int, (string, Action<IDialogInterface, int>)>();
-            EventHandler onDismiss, onCancel;
 
             public Builder(Context context) { this.context = context; }
-            public Builder(Context context, int themeResId) : this(context) { }
 
-            public Context Context => context;
             public Builder SetTitle(string title) { this.title = title; return this; }
-            public Builder SetTitle(int titleId) { title = context.GetString(titleId); return this; }
-            public Builder SetTitle(Java.Lang.ICharSequence title) { this.title = title?.ToString(); return this; }
             public Builder SetMessage(string message) { this.message = message; return this; }
-            public Builder SetMessage(int messageId) { message = context.GetString(messageId); return this; }
-            public Builder SetMessage(Java.Lang.ICharSequence message) { this.message = message?.ToString(); return this; }
             public Builder SetIcon(int iconId) => this;
-            public Builder SetIcon(Drawable icon) => this;
             public Builder SetView(View view) { this.view = view; return this; }
-            public Builder SetView(int layoutResId) { view = new LayoutInflater(context).Inflate(layoutResId, null, false); return this; }
             public Builder SetCancelable(bool cancelable) { this.cancelable = cancelable; return this; }
 
             Builder Button(int which, string text, EventHandler<DialogClickEventArgs> handler)
@@ -192,31 +132,16 @@ namespace Android.App
                 return this;
             }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(-1, text, handler);
-            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(-1, context.GetString(textId), handler);
             public Builder SetPositiveButton(string text, IDialogInterfaceOnClickListener listener) => Button(-1, text, listener);
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(-2, text, handler);
-            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(-2, context.GetString(textId), handler);
-            public Builder SetNegativeButton(string text, IDialogInterfaceOnClickListener listener) => Button(-2, text, listener);
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) => Button(-3, text, handler);
-            public Builder SetNeutralButton(int textId, EventHandler<DialogClickEventArgs> handler) => Button(-3, context.GetString(textId), handler);
-            public Builder SetNeutralButton(string text, IDialogInterfaceOnClickListener listener) => Button(-3, text, listener);
-            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
-            {
-                this.items = items;
-                onItem = (d, w) => handler?.Invoke(d, new DialogClickEventArgs(w));
-                return this;
-            }
-            public Builder SetItems(int itemsId, EventHandler<DialogClickEventArgs> handler) => SetItems(context.Resources.GetStringArray(itemsId), handler);
 
             public AlertDialog Create()
             {
-                var d = new AlertDialog(context) { message = message, items = items, onItem = onItem };
+                var d = new AlertDialog(context) { message = message };
                 d.SetTitle(title);
                 d.content = view;
                 d.cancelable = cancelable;
                 foreach (var kv in buttons) d.buttons[kv.Key] = kv.Value;
-                if (onDismiss != null) d.DismissEvent += onDismiss;
-                if (onCancel != null) d.CancelEvent += onCancel;
                 return d;
             }
 
@@ -232,11 +157,7 @@ namespace Android.App
     public class ProgressDialog : AlertDialog
     {
         public ProgressDialog(Context context) : base(context) { }
-        public ProgressDialog(Context context, int theme) : base(context) { }
         public bool Indeterminate { get; set; } = true;
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-        public static ProgressDialog Show(Context context, string title, string message) => Show(context, title, message, true, false);
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate) => Show(context, title, message, indeterminate, false);
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate, bool cancelable)
         {
@@ -252,18 +173,10 @@ namespace Android.App
     public class TimePickerDialog : AlertDialog
     {
         public interface IOnTimeSetListener { void OnTimeSet(TimePicker view, int hourOfDay, int minute); }
-        public class TimeSetEventArgs : EventArgs
-        {
-            public TimeSetEventArgs(int hourOfDay, int minute) { HourOfDay = hourOfDay; Minute = minute; }
-            public int HourOfDay { get; }
-            public int Minute { get; }
-        }
 
         readonly TimePicker picker;
         public TimePickerDialog(Context context, IOnTimeSetListener listener, int hourOfDay, int minute, bool is24HourView)
             : this(context, hourOfDay, minute, is24HourView, (p, h, m) => listener?.OnTimeSet(p, h, m)) { }
-        public TimePickerDialog(Context context, EventHandler<TimeSetEventArgs> callBack, int hourOfDay, int minute, bool is24HourView)
-            : this(context, hourOfDay, minute, is24HourView, (p, h, m) => callBack?.Invoke(p, new TimeSetEventArgs(h, m))) { }
 
         TimePickerDialog(Context context, int hour, int minute, bool is24, Action<TimePicker, int, int> set) : base(context)
         {
@@ -330,13 +243,7 @@ namespace Android.App
             }
             var button = alert.buttons.FirstOrDefault(b => b.Value.text == which);
             if (button.Value.text != null) { alert.Press(button.Key); return; }
-            if (alert.items != null)
-            {
-                var i = Array.IndexOf(alert.items, which);
-                if (i < 0 && int.TryParse(which, out var n) && n >= 0 && n < alert.items.Length) i = n;
-                if (i >= 0) { alert.PressItem(i); return; }
-            }
-            throw new ArgumentException($"no button or item '{which}' on {Header(d)}");
+            throw new ArgumentException($"no button '{which}' on {Header(d)}");
         }
     }
 }

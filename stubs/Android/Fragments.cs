@@ -10,7 +10,7 @@ using Android.Views;
 namespace Android.Runtime
 {
     /// <summary>What Android.App.Fragment and Android.Support.V4.App.Fragment share: arguments, lifecycle, view, and showing as a dialog.</summary>
-    public abstract class FragmentCore : Java.Lang.Object, IDialogInterfaceOnDismissListener, IDialogInterfaceOnCancelListener
+    public abstract class FragmentCore : Java.Lang.Object
     {
         internal enum Step { Start, Resume, Pause, Stop }
         internal Activity host;
@@ -18,25 +18,15 @@ namespace Android.Runtime
         internal View view;
         internal int containerId;
         internal string tag;
-        internal bool added, started, resumed, hidden;
+        internal bool added, started, resumed;
         internal int backStackId = -1;
         internal Dialog dialog;
         bool dismissed;
 
         public Bundle Arguments { get; set; }
         public View View => view;
-        public string Tag => tag;
-        public int Id => containerId;
-        public bool IsAdded => added;
-        public bool IsVisible => added && !hidden && view != null;
         public bool IsRemoving { get; internal set; }
-        public Context Context => host;
         public Content.Res.Resources Resources => Content.Res.Resources.Instance;
-        public virtual bool UserVisibleHint { get; set; } = true;
-        public LayoutInflater LayoutInflater => new LayoutInflater(host);
-        public string GetString(int resId) => Resources.GetString(resId);
-        public void StartActivity(Intent intent) => host.StartActivity(intent);
-        public void StartActivityForResult(Intent intent, int requestCode) => ActivityStack.Launch(intent, host, requestCode, this);
 
         public virtual void OnAttach(Context context) { }
         public virtual void OnAttach(Activity activity) { }
@@ -51,10 +41,7 @@ namespace Android.Runtime
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
-        public virtual void OnHiddenChanged(bool hidden) { }
-        public virtual void OnSaveInstanceState(Bundle outState) { }
         public virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
-        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Content.PM.Permission[] grantResults) { }
 
         // ---- as a dialog (DialogFragment) ------------------------------------------------------------
         internal virtual bool ShowsAsDialog => false;
@@ -62,9 +49,6 @@ namespace Android.Runtime
         internal virtual Dialog CreateDialogCore(Bundle savedInstanceState) => null;
         internal virtual void OnDismissCore(IDialogInterface d) { }
         internal virtual void OnCancelCore(IDialogInterface d) { }
-        void IDialogInterfaceOnDismissListener.OnDismiss(IDialogInterface d) => DismissCore();
-        void IDialogInterfaceOnCancelListener.OnCancel(IDialogInterface d) => OnCancelCore(d);
-        internal bool IsShowing => Host.IsOpen(this);
 
         /// <summary>Closes the dialog: OnDismiss, then the fragment is removed (and its back stack entry dropped).</summary>
         internal void DismissCore()
@@ -173,15 +157,13 @@ namespace Android.Runtime
 
         internal FragmentManagerCore(Activity activity) { this.activity = activity; }
 
-        internal enum Kind { Add, Remove, Show, Hide }
+        internal enum Kind { Add, Remove }
         internal sealed class Op
         {
             public Kind Kind; public FragmentCore Fragment; public int Container; public string Tag;
         }
 
-        public int BackStackEntryCount => backStack.Count;
         internal FragmentCore FindByTag(string tag) => fragments.LastOrDefault(f => f.tag == tag && tag != null);
-        internal FragmentCore FindById(int id) => fragments.LastOrDefault(f => f.containerId == id);
         internal void Track(FragmentCore f) { if (!fragments.Contains(f)) fragments.Add(f); }
 
         internal int Run(List<Op> ops, bool toBackStack, string name, bool now)
@@ -211,13 +193,6 @@ namespace Android.Runtime
                         case Kind.Remove:
                             if (!fragments.Contains(op.Fragment)) break;
                             Remove(op.Fragment);
-                            done.Add(op);
-                            break;
-                        case Kind.Show:
-                        case Kind.Hide:
-                            op.Fragment.hidden = op.Kind == Kind.Hide;
-                            if (op.Fragment.view != null) op.Fragment.view.Visibility = op.Fragment.hidden ? ViewStates.Gone : ViewStates.Visible;
-                            Host.Safe(() => op.Fragment.OnHiddenChanged(op.Fragment.hidden));
                             done.Add(op);
                             break;
                     }
@@ -252,18 +227,12 @@ namespace Android.Runtime
                 {
                     case Kind.Add: Remove(op.Fragment); break;
                     case Kind.Remove: fragments.Add(op.Fragment); op.Fragment.Create(activity, this, op.Container, op.Tag); break;
-                    case Kind.Show: case Kind.Hide:
-                        op.Fragment.hidden = op.Kind == Kind.Show;
-                        if (op.Fragment.view != null) op.Fragment.view.Visibility = op.Fragment.hidden ? ViewStates.Gone : ViewStates.Visible;
-                        break;
                 }
             }
             return true;
         }
 
         public bool PopBackStackImmediate() => PopNow();
-        public void PopBackStack() => UiContext.Instance.Post(_ => PopNow(), null);
-        public bool ExecutePendingTransactions() => true;
 
         internal void Dispatch(FragmentCore.Step step)
         {
@@ -300,37 +269,20 @@ namespace Android.Runtime
         }
 
         public int Commit() => Run(false);
-        public int CommitAllowingStateLoss() => Run(false);
-        public void CommitNow() => Run(true);
-        public bool IsEmpty => ops.Count == 0;
 
         public T Add(F fragment, string tag) { Op(FragmentManagerCore.Kind.Add, fragment, 0, tag); return (T)this; }
-        public T Add(int containerViewId, F fragment) { Op(FragmentManagerCore.Kind.Add, fragment, containerViewId, null); return (T)this; }
-        public T Add(int containerViewId, F fragment, string tag) { Op(FragmentManagerCore.Kind.Add, fragment, containerViewId, tag); return (T)this; }
-        public T Replace(int containerViewId, F fragment) => Replace(containerViewId, fragment, null);
-        public T Replace(int containerViewId, F fragment, string tag)
-        {
-            Op(FragmentManagerCore.Kind.Add, fragment, containerViewId, "\0replace");
-            if (tag != null) fragment.tag = tag;
-            return (T)this;
-        }
         public T Remove(F fragment) { Op(FragmentManagerCore.Kind.Remove, fragment, 0, null); return (T)this; }
-        public T Show(F fragment) { Op(FragmentManagerCore.Kind.Show, fragment, 0, null); return (T)this; }
-        public T Hide(F fragment) { Op(FragmentManagerCore.Kind.Hide, fragment, 0, null); return (T)this; }
         public T AddToBackStack(string name) { toBackStack = true; backStackName = name; return (T)this; }
     }
 }
 
 namespace Android.App
 {
-    public enum DialogFragmentStyle { Normal = 0, NoTitle = 1, NoFrame = 2, NoInput = 3 }
+    public enum DialogFragmentStyle { Normal = 0 }
 
     public class Fragment : Runtime.FragmentCore
     {
         public Activity Activity => host;
-        public FragmentManager FragmentManager => (FragmentManager)manager;
-        public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager(host);
-        FragmentManager childManager;
     }
 
     public class FragmentManager : Runtime.FragmentManagerCore
@@ -364,6 +316,5 @@ namespace Android.App
         public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
         public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
         public virtual void Dismiss() => UiContext.Run(DismissCore);
-        public virtual void DismissAllowingStateLoss() => Dismiss();
     }
 }

@@ -10,7 +10,7 @@ namespace Android.Gms.Common
 {
     public class ConnectionResult : Java.Lang.Object
     {
-        public const int Success = 0, ServiceMissing = 1, ServiceVersionUpdateRequired = 2, ServiceDisabled = 3;
+        public const int Success = 0;
     }
 
     /// <summary>Play services are there: every check says Success.</summary>
@@ -45,7 +45,6 @@ namespace Android.Gms.Common.Apis
     public class GoogleApiClient : Java.Lang.Object
     {
         public void Connect() { }
-        public bool IsConnected => true;
 
         public class Builder : Java.Lang.Object
         {
@@ -62,7 +61,7 @@ namespace Android.Gms.Location
 
     public class LocationRequest : Java.Lang.Object
     {
-        public const int PriorityHighAccuracy = 100, PriorityBalancedPowerAccuracy = 102, PriorityLowPower = 104;
+        public const int PriorityHighAccuracy = 100;
         public static LocationRequest Create() => new LocationRequest();
         public LocationRequest SetPriority(int priority) => this;
         public LocationRequest SetInterval(long millis) => this;
@@ -81,7 +80,7 @@ namespace Android.Gms.Location
 
     public static class LocationSettingsStatusCodes
     {
-        public const int Success = 0, ResolutionRequired = 6, SettingsChangeUnavailable = 8502;
+        public const int Success = 0, ResolutionRequired = 6;
     }
 
     /// <summary>The result of the location settings check: Success, or ResolutionRequired when location is off.</summary>
@@ -118,16 +117,6 @@ namespace Android.Gms.Maps.Model
 {
     public class LatLng : Java.Lang.Object
     {
-        public LatLng(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
-        public double Latitude { get; }
-        public double Longitude { get; }
-    }
-}
-
-namespace Firebase
-{
-    public class FirebaseApp : Java.Lang.Object
-    {
     }
 }
 
@@ -138,14 +127,12 @@ namespace Firebase.Iid
     {
         public static FirebaseInstanceId Instance { get; } = new FirebaseInstanceId();
         public string Token => "fcm-" + Android.OS.Build.Derived("fcm", 32);
-        public string Id => Android.OS.Build.Derived("iid", 11);
         public string GetToken(string authorizedEntity, string scope) => Token;
     }
 
     public abstract class FirebaseInstanceIdService : Service
     {
         public virtual void OnTokenRefresh() { }
-        public override Android.OS.IBinder OnBind(Intent intent) => null;
     }
 }
 
@@ -174,7 +161,6 @@ namespace Firebase.Messaging
     public abstract class FirebaseMessagingService : Service
     {
         public virtual void OnMessageReceived(RemoteMessage message) { }
-        public override Android.OS.IBinder OnBind(Intent intent) => null;
     }
 
     /// <summary>Delivers pushes to the app's services, as Google Play services would.</summary>

@@ -144,21 +144,6 @@ namespace Android.App
         {
             if (OnUiThread) a(); else Instance.Post(_ => a(), null);
         }
-
-        /// <summary>Queues the action on the UI thread after a delay; a short delay counts as an outstanding operation.</summary>
-        internal static void RunLater(Action a, long delayMs)
-        {
-            if (delayMs <= 0) { Instance.Post(_ => a(), null); return; }
-            bool counted = delayMs <= Host.CountedDelayMs;
-            if (counted) Instance.OperationStarted();
-            Timer timer = null;
-            timer = new Timer(_ =>
-            {
-                timer.Dispose();
-                Instance.Post(__ => a(), null);
-                if (counted) Instance.OperationCompleted();
-            }, null, delayMs, Timeout.Infinite);
-        }
     }
 
     /// <summary>What Host was asked to pick is not there (a row, tab, page, radio button or value).</summary>
@@ -181,9 +166,6 @@ namespace Android.App
             set { dataDir = value; SharedPreferencesStore.Reset(); }
         }
 
-        /// <summary>Delayed posts (Handler.PostDelayed) up to this long are waited for by WaitIdle.</summary>
-        public static int CountedDelayMs { get; set; } = 5000;
-
         public static bool Connected { get; set; } = true;
         public static List<string> Toasts { get; } = new List<string>();
         public static List<Notification> Notifications { get; } = new List<Notification>();
@@ -202,7 +184,6 @@ namespace Android.App
         /// <summary>The dialogs on screen: those of the activity on top (another activity's dialogs are behind it).</summary>
         public static IReadOnlyList<object> OpenDialogs { get { var top = CurrentActivity; lock (openDialogs) return openDialogs.Where(d => DialogControl.OwnerOf(d) is var o && (o == null || o == top)).ToList(); } }
         internal static IReadOnlyList<object> AllDialogs { get { lock (openDialogs) return openDialogs.ToList(); } }
-        public static Application Application => Application.Instance;
 
         internal static void Fail(Exception e)
         {
@@ -373,7 +354,7 @@ namespace Android.App
             });
         }
 
-        /// <summary>Sets a view's text (raising TextChanged); a NumberPicker takes the value (or one of its displayed values),
+        /// <summary>Sets a view's text (raising TextChanged); a NumberPicker takes the value,
         /// a SeekBar its progress, a TimePicker "HH:mm".</summary>
         public static void Type(string idName, string text) => Act(idName,
             v => !v.Enabled ? "is disabled" : v is TextView || v is NumberPicker || v is SeekBar || v is TimePicker ? null : "takes no text",
@@ -430,7 +411,7 @@ namespace Android.App
         }
 
         /// <summary>ListView/GridView: ItemClick on that row; Spinner: selection and ItemSelected; AutoCompleteTextView: a suggestion;
-        /// PagerSlidingTabStrip/TabLayout/ViewPager: that page. By exact row text, else by 0-based index.</summary>
+        /// PagerSlidingTabStrip/ViewPager: that page. By exact row text, else by 0-based index.</summary>
         public static void Pick(string idName, string rowTextOrIndex) => Act(idName,
             v => !(v is IPickable) ? "has no rows to pick" : !v.Enabled ? "is disabled" : null,
             v => ((IPickable)v).Pick(rowTextOrIndex));
@@ -439,7 +420,7 @@ namespace Android.App
             v => !(v is CompoundButton) ? "cannot be checked" : !v.Enabled ? "is disabled" : null,
             v => { if (((CompoundButton)v).Checked != on) v.Tap(); });
 
-        /// <summary>"positive", "negative" or "neutral" on the top dialog; or one of its list items by text or index.</summary>
+        /// <summary>"positive", "negative" or "neutral" on the top dialog; or one of its buttons by text.</summary>
         public static void PressDialogButton(string which)
         {
             var d = Run(() => OpenDialogs.LastOrDefault() ?? throw new InvalidOperationException("no dialog is open"));

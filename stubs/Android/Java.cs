@@ -5,28 +5,15 @@ namespace Java.Lang
 {
     public interface ICharSequence : System.Collections.Generic.IEnumerable<char>
     {
-        int Length();
-        char CharAt(int index);
         string ToString();
     }
 
     public class Object : IDisposable, Android.Runtime.IJavaObject
     {
-        public Object() { }
-        public IntPtr Handle => IntPtr.Zero;
         public virtual void Dispose() { Dispose(true); }
         protected virtual void Dispose(bool disposing) { }
-        public virtual Class Class => Class.FromType(GetType());
 
-        public static implicit operator Object(string value) => value == null ? null : new String(value);
         public static implicit operator Object(int value) => new Integer(value);
-        public static implicit operator Object(long value) => new Wrapped(value);
-        public static implicit operator Object(bool value) => new Wrapped(value);
-        public static implicit operator Object(double value) => new Wrapped(value);
-        public static explicit operator string(Object value) => value?.ToString();
-        public static explicit operator int(Object value) => Convert.ToInt32(Wrapped.Unwrap(value));
-        public static explicit operator long(Object value) => Convert.ToInt64(Wrapped.Unwrap(value));
-        public static explicit operator bool(Object value) => Convert.ToBoolean(Wrapped.Unwrap(value));
 
         /// <summary>A .NET value held as a Java object (what adapters hand out as GetItem).</summary>
         internal sealed class Wrapped : Object
@@ -36,7 +23,6 @@ namespace Java.Lang
             public override string ToString() => Value?.ToString();
             public override bool Equals(object obj) => obj is Wrapped w ? Equals(w.Value, Value) : Equals(obj, Value);
             public override int GetHashCode() => Value?.GetHashCode() ?? 0;
-            public static object Unwrap(object o) => o is Wrapped w ? w.Value : o is Integer i ? i.IntValue() : o is String s ? s.ToString() : o;
         }
 
         internal static Object Wrap(object value) => value == null ? null : value as Object ?? (value is string s ? new String(s) : new Wrapped(value));
@@ -46,8 +32,6 @@ namespace Java.Lang
     {
         readonly string value;
         public String(string value) { this.value = value ?? ""; }
-        public int Length() => value.Length;
-        public char CharAt(int index) => value[index];
         public override string ToString() => value;
         public override bool Equals(object obj) => obj is String s ? s.value == value : obj is string t && t == value;
         public override int GetHashCode() => value.GetHashCode();
@@ -59,7 +43,6 @@ namespace Java.Lang
     {
         readonly int value;
         public Integer(int value) { this.value = value; }
-        public int IntValue() => value;
         public override string ToString() => value.ToString();
         public override bool Equals(object obj) => obj is Integer i && i.value == value;
         public override int GetHashCode() => value;
@@ -70,16 +53,12 @@ namespace Java.Lang
         public Type Type { get; }
         Class(Type t) { Type = t; }
         public static Class FromType(Type type) => new Class(type);
-        public string Name => Type.FullName;
     }
-
-    public interface IRunnable { void Run(); }
 
     public class Throwable : System.Exception
     {
         public Throwable() { }
         public Throwable(string message) : base(message) { }
-        public Throwable(string message, System.Exception inner) : base(message, inner) { }
     }
     public class Exception : Throwable
     {
@@ -103,21 +82,15 @@ namespace Java.IO
     }
     public class FileNotFoundException : IOException
     {
-        public FileNotFoundException() { }
         public FileNotFoundException(string message) : base(message) { }
     }
 
     public class File : Java.Lang.Object
     {
         public File(string path) { Path = path; }
-        public File(string parent, string child) { Path = System.IO.Path.Combine(parent, child); }
-        public File(File parent, string child) : this(parent.Path, child) { }
         public string Path { get; }
         public string AbsolutePath => System.IO.Path.GetFullPath(Path);
-        public string Name => System.IO.Path.GetFileName(Path);
-        public string Parent => System.IO.Path.GetDirectoryName(Path);
         public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
-        public long Length() => System.IO.File.Exists(Path) ? new System.IO.FileInfo(Path).Length : 0;
         public bool Delete()
         {
             if (System.IO.File.Exists(Path)) { System.IO.File.Delete(Path); return true; }
@@ -125,12 +98,6 @@ namespace Java.IO
             return false;
         }
         public void DeleteOnExit() { }
-        public bool CreateNewFile()
-        {
-            if (System.IO.File.Exists(Path)) return false;
-            System.IO.File.WriteAllBytes(Path, new byte[0]);
-            return true;
-        }
         public static File CreateTempFile(string prefix, string suffix, File directory = null)
         {
             var dir = directory?.Path ?? System.IO.Path.GetTempPath();
@@ -153,8 +120,6 @@ namespace Java.IO
         public FileOutputStream(File file) : this(file.Path) { }
         public FileOutputStream(string path) { stream = new System.IO.FileStream(path, System.IO.FileMode.Create); }
         public void Write(byte[] buffer) => stream.Write(buffer, 0, buffer.Length);
-        public void Write(byte[] buffer, int offset, int count) => stream.Write(buffer, offset, count);
-        public void Flush() => stream.Flush();
         public void Close() => stream.Dispose();
         protected override void Dispose(bool disposing) => stream.Dispose();
     }
@@ -169,20 +134,13 @@ namespace Java.IO
             this.path = path;
         }
         public FileDescriptor FD => new FileDescriptor { Path = path };
-        public void Close() { }
     }
 }
 
 namespace Java.Util
 {
-
     public sealed class Locale : Java.Lang.Object
     {
-        readonly string tag;
-        public Locale(string language) { tag = language; }
-        public Locale(string language, string country) { tag = language + "_" + country; }
-        public static Locale Default => new Locale("fa", "IR");
-        public override string ToString() => tag;
     }
 }
 
@@ -190,8 +148,6 @@ namespace Java.Net
 {
     public class MalformedURLException : Java.IO.IOException
     {
-        public MalformedURLException() { }
-        public MalformedURLException(string message) : base(message) { }
     }
 }
 
@@ -199,9 +155,6 @@ namespace Java.Text
 {
     public class SimpleDateFormat : Java.Lang.Object
     {
-        readonly string pattern;
-        public SimpleDateFormat(string pattern) { this.pattern = pattern; }
-        public override string ToString() => pattern;
     }
 }
 
@@ -214,8 +167,5 @@ namespace Java.Nio
 {
     public class ByteBuffer : Java.Lang.Object
     {
-        public byte[] Array { get; }
-        ByteBuffer(int size) { Array = new byte[size]; }
-        public static ByteBuffer Allocate(int size) => new ByteBuffer(size);
     }
 }

@@ -6,21 +6,18 @@ using Android.Content;
 
 namespace Android.App
 {
-    public enum NotificationImportance { Unspecified = -1000, None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
-    [Flags] public enum NotificationFlags { AutoCancel = 16, OngoingEvent = 2, NoClear = 32, Insistent = 4 }
+    public enum NotificationImportance { Default = 3 }
 
     public class Notification : Java.Lang.Object
     {
         public int Id { get; internal set; }
         public string Tag { get; internal set; }
-        public string ChannelId { get; internal set; }
         public string Title { get; internal set; }
         public string Text { get; internal set; }
         public string BigText { get; internal set; }
         public int SmallIcon { get; internal set; }
         public bool AutoCancel { get; internal set; }
         public PendingIntent ContentIntent { get; set; }
-        public NotificationFlags Flags { get; set; }
         public Android.Net.Uri Sound { get; set; }
         public override string ToString() => $"{Title}: {BigText ?? Text}";
     }
@@ -28,7 +25,6 @@ namespace Android.App
     public class NotificationChannel : Java.Lang.Object
     {
         public NotificationChannel(string id, string name, NotificationImportance importance) { Id = id; Name = name; Importance = importance; }
-        public NotificationChannel(string id, Java.Lang.ICharSequence name, NotificationImportance importance) : this(id, name?.ToString(), importance) { }
         public string Id { get; }
         public string Name { get; }
         public NotificationImportance Importance { get; }
@@ -47,24 +43,22 @@ namespace Android.App
             notification.Tag = tag;
             lock (Host.Notifications) Host.Notifications.Add(notification);
         }
-        public void Cancel(int id) { lock (Host.Notifications) Host.Notifications.RemoveAll(n => n.Id == id); }
     }
 
     [Flags]
-    public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x08000000, Immutable = 0x04000000, Mutable = 0x02000000 }
+    public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x08000000 }
 
     /// <summary>An intent to be sent later (by a notification or an alarm): the activity, broadcast or service it names.</summary>
     public sealed class PendingIntent : Java.Lang.Object
     {
-        enum Kind { Activity, Broadcast, Service }
+        enum Kind { Activity, Broadcast }
         static readonly List<PendingIntent> live = new List<PendingIntent>();
         readonly Kind kind;
         readonly int requestCode;
-        readonly Context context;
 
-        PendingIntent(Kind kind, Context context, int requestCode, Intent intent)
+        PendingIntent(Kind kind, int requestCode, Intent intent)
         {
-            this.kind = kind; this.context = context; this.requestCode = requestCode; Intent = intent;
+            this.kind = kind; this.requestCode = requestCode; Intent = intent;
         }
 
         public Intent Intent { get; private set; }
@@ -81,7 +75,7 @@ namespace Android.App
                     return same;
                 }
                 if (flags.HasFlag(PendingIntentFlags.NoCreate)) return null;
-                var p = new PendingIntent(kind, context, requestCode, new Intent(intent));
+                var p = new PendingIntent(kind, requestCode, new Intent(intent));
                 live.Add(p);
                 return p;
             }
@@ -89,8 +83,6 @@ namespace Android.App
 
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => Get(Kind.Activity, context, requestCode, intent, flags);
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => Get(Kind.Broadcast, context, requestCode, intent, flags);
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => Get(Kind.Service, context, requestCode, intent, flags);
-        internal static PendingIntent ForActivities(Context context, int requestCode, Intent[] intents, PendingIntentFlags flags) => Get(Kind.Activity, context, requestCode, intents.Last(), flags);
 
         public void Cancel()
         {
@@ -100,7 +92,7 @@ namespace Android.App
 
         internal static void Reset() { lock (live) live.Clear(); }
 
-        /// <summary>Delivers the intent as Android would: starts the activity or service, or calls the broadcast receiver.</summary>
+        /// <summary>Delivers the intent as Android would: starts the activity, or calls the broadcast receiver.</summary>
         public void Send()
         {
             var intent = new Intent(Intent);
@@ -108,7 +100,6 @@ namespace Android.App
             {
                 case Kind.Activity: ActivityStack.Launch(intent.AddFlags(ActivityFlags.NewTask), null, -1); break;
                 case Kind.Broadcast: ServiceRunner.Broadcast(intent); break;
-                case Kind.Service: ServiceRunner.Start(intent); break;
             }
         }
 
@@ -117,7 +108,7 @@ namespace Android.App
         public override string ToString() => $"PendingIntent {kind} #{requestCode} {Intent}";
     }
 
-    public enum AlarmType { ElapsedRealtime = 3, ElapsedRealtimeWakeup = 2, Rtc = 1, RtcWakeup = 0 }
+    public enum AlarmType { Rtc = 1, RtcWakeup = 0 }
 
     /// <summary>Keeps the alarms that are set; Host.FireAlarm fires the earliest.</summary>
     public class AlarmManager : Java.Lang.Object
@@ -150,9 +141,7 @@ namespace Android.App
         }
 
         public void Set(AlarmType type, long triggerAtMillis, PendingIntent operation) => Add(type, triggerAtMillis, 0, operation);
-        public void SetExact(AlarmType type, long triggerAtMillis, PendingIntent operation) => Add(type, triggerAtMillis, 0, operation);
         public void SetRepeating(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) => Add(type, triggerAtMillis, intervalMillis, operation);
-        public void SetInexactRepeating(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation) => Add(type, triggerAtMillis, intervalMillis, operation);
         public void Cancel(PendingIntent operation) { lock (Alarms) Alarms.RemoveAll(a => a.Operation.Equals(operation)); }
 
         internal static bool FireEarliest()

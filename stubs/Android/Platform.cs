@@ -17,8 +17,7 @@ namespace Android
             public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE", WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE",
                 RecordAudio = "android.permission.RECORD_AUDIO", Camera = "android.permission.CAMERA", AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION",
                 AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION", AccessWifiState = "android.permission.ACCESS_WIFI_STATE",
-                ChangeWifiState = "android.permission.CHANGE_WIFI_STATE", Internet = "android.permission.INTERNET", ReadPhoneState = "android.permission.READ_PHONE_STATE",
-                AccessNetworkState = "android.permission.ACCESS_NETWORK_STATE", Vibrate = "android.permission.VIBRATE", WakeLock = "android.permission.WAKE_LOCK";
+                ChangeWifiState = "android.permission.CHANGE_WIFI_STATE";
         }
     }
 
@@ -27,7 +26,7 @@ namespace Android
     {
         public static class Id
         {
-            public const int Content = 16908290, Home = 16908332, List = 16908298, Text1 = 16908308, Text2 = 16908309, Title = 16908310, Empty = 16908292;
+            public const int Content = 16908290, Home = 16908332, List = 16908298, Text1 = 16908308, Text2 = 16908309, Title = 16908310;
             internal static int ByName(string name)
             {
                 var f = typeof(Id).GetFields().FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
@@ -40,7 +39,7 @@ namespace Android
         {
             public const int SimpleListItem1 = 17367043, SimpleListItem2 = 17367044, SimpleListItemChecked = 17367045, SimpleListItemMultipleChoice = 17367056,
                 SimpleListItemSingleChoice = 17367055, SimpleSpinnerItem = 17367048, SimpleSpinnerDropDownItem = 17367049,
-                SimpleDropDownItem1Line = 17367050, SimpleSelectableListItem = 17367061, SimpleListItemActivated1 = 17367062;
+                SimpleDropDownItem1Line = 17367050;
 
             internal static bool IsFramework(int id) => id >= 17367040 && id < 17367100;
 
@@ -68,12 +67,7 @@ namespace Android
 
         public static class Style
         {
-            public const int ThemeBlackNoTitleBarFullscreen = 16973831, ThemeDialog = 16973835, ThemeHoloLightDialog = 16973939, ThemeDeviceDefaultLightDialog = 16974130;
-        }
-
-        public static class Color
-        {
-            public const int White = 17170443, Black = 17170444, Transparent = 17170445;
+            public const int ThemeBlackNoTitleBarFullscreen = 16973831;
         }
     }
 }
@@ -82,41 +76,32 @@ namespace Android.Net
 {
     public abstract class Uri : Java.Lang.Object
     {
-        public abstract string Scheme { get; }
         public abstract string Path { get; }
         public abstract string LastPathSegment { get; }
-        public abstract string Host { get; }
-        public abstract string Query { get; }
 
         public static Uri Parse(string uriString) => new StringUri(uriString);
         public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
         public static string Encode(string s) => System.Uri.EscapeDataString(s ?? "");
-        public static string Decode(string s) => System.Uri.UnescapeDataString(s ?? "");
-        public static readonly Uri Empty = new StringUri("");
 
         sealed class StringUri : Uri
         {
             readonly string value;
             readonly System.Uri parsed;
             public StringUri(string v) { value = v ?? ""; System.Uri.TryCreate(value, UriKind.Absolute, out parsed); }
-            public override string Scheme => parsed?.Scheme ?? (value.Contains(':') ? value.Substring(0, value.IndexOf(':')) : null);
             public override string Path => parsed != null ? System.Uri.UnescapeDataString(parsed.AbsolutePath) : value;
             public override string LastPathSegment => Path?.TrimEnd('/').Split('/').LastOrDefault();
-            public override string Host => parsed?.Host;
-            public override string Query => parsed?.Query.TrimStart('?');
             public override string ToString() => value;
             public override bool Equals(object obj) => obj is Uri u && u.ToString() == value;
             public override int GetHashCode() => value.GetHashCode();
         }
     }
 
-    public enum ConnectivityType { Mobile = 0, Wifi = 1, Ethernet = 9 }
+    public enum ConnectivityType { Mobile = 0, Wifi = 1 }
 
     public class NetworkInfo : Java.Lang.Object
     {
         internal NetworkInfo(ConnectivityType type, bool connected) { Type = type; IsConnected = connected; }
         public ConnectivityType Type { get; }
-        public string TypeName => Type == ConnectivityType.Wifi ? "WIFI" : "MOBILE";
         public bool IsConnected { get; }
         public bool IsConnectedOrConnecting => IsConnected;
     }
@@ -124,7 +109,6 @@ namespace Android.Net
     /// <summary>Connected while Host.Connected is true (the default), over wifi.</summary>
     public class ConnectivityManager : Java.Lang.Object
     {
-        public NetworkInfo ActiveNetworkInfo => Host.Connected ? new NetworkInfo(ConnectivityType.Wifi, true) : null;
         public NetworkInfo[] GetAllNetworkInfo() => new[] { new NetworkInfo(ConnectivityType.Wifi, Host.Connected), new NetworkInfo(ConnectivityType.Mobile, false) };
     }
 }
@@ -152,8 +136,7 @@ namespace Android.Provider
 {
     public static class Settings
     {
-        public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS", ActionWifiSettings = "android.settings.WIFI_SETTINGS",
-            ActionSettings = "android.settings.SETTINGS";
+        public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
 
         public static class Secure
         {
@@ -185,7 +168,7 @@ namespace Android.Telephony
 namespace Android.Util
 {
     public interface IAttributeSet { }
-    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
+    public enum ComplexUnitType { Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
 
     public class DisplayMetrics : Java.Lang.Object
     {
@@ -207,15 +190,6 @@ namespace Android.Util
             ComplexUnitType.Mm => value * metrics.Xdpi / 25.4f,
             _ => value,
         };
-
-        internal static float ParseDimension(string value, DisplayMetrics metrics)
-        {
-            value = value?.Trim() ?? "0";
-            foreach (var (suffix, unit) in new[] { ("dip", ComplexUnitType.Dip), ("dp", ComplexUnitType.Dip), ("sp", ComplexUnitType.Sp), ("px", ComplexUnitType.Px), ("pt", ComplexUnitType.Pt), ("mm", ComplexUnitType.Mm), ("in", ComplexUnitType.In) })
-                if (value.EndsWith(suffix) && float.TryParse(value.Substring(0, value.Length - suffix.Length), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v))
-                    return ApplyDimension(unit, v, metrics);
-            return 0;
-        }
     }
 
     /// <summary>Android's log: written to standard error when Log.Echo is on, else dropped.</summary>
@@ -224,7 +198,6 @@ namespace Android.Util
         public static bool Echo { get; set; }
         static int Write(string level, string tag, string msg) { if (Echo) Console.Error.WriteLine($"{level}/{tag}: {msg}"); return 0; }
         public static int Debug(string tag, string msg) => Write("D", tag, msg);
-        public static int Error(string tag, string msg) => Write("E", tag, msg);
     }
 }
 
@@ -233,7 +206,7 @@ namespace Android.Webkit
 
     public class WebSettings : Java.Lang.Object
     {
-        public enum ZoomDensity { Far = 0, Medium = 1, Close = 2 }
+        public enum ZoomDensity { Far = 0 }
         public bool JavaScriptEnabled { get; set; }
         public bool AllowFileAccessFromFileURLs { get; set; }
         public bool AllowUniversalAccessFromFileURLs { get; set; }
@@ -251,23 +224,21 @@ namespace Android.Webkit
     public class WebView : ViewGroup
     {
         public WebView(Context context) : base(context) { }
-        public WebView(Context context, Util.IAttributeSet attrs) : base(context) { }
         public WebSettings Settings { get; } = new WebSettings();
         public string Url { get; private set; }
         public void LoadUrl(string url) => Url = url;
         public void SetWebChromeClient(WebChromeClient client) { }
         public void SetInitialScale(int scaleInPercent) { }
         public void ClearCache(bool includeDiskFiles) { }
-        public void Reload() { }
         internal override string DescribeText() => Url == null ? null : "(url " + Url + ")";
     }
 }
 
 namespace Android.Media
 {
-    public enum Stream { VoiceCall = 0, System = 1, Ring = 2, Music = 3, Alarm = 4, Notification = 5 }
-    [Flags] public enum VolumeNotificationFlags { None = 0, ShowUi = 1, AllowRingerModes = 2, PlaySound = 4, RemoveSoundAndVibrate = 8, Vibrate = 16 }
-    public enum RingtoneType { Ringtone = 1, Notification = 2, Alarm = 4, All = 7 }
+    public enum Stream { Music = 3 }
+    [Flags] public enum VolumeNotificationFlags { ShowUi = 1, PlaySound = 4 }
+    public enum RingtoneType { Notification = 2 }
 
     /// <summary>Keeps a volume per stream.</summary>
     public class AudioManager : Java.Lang.Object
@@ -284,10 +255,7 @@ namespace Android.Media
         string source;
         public bool IsPlaying { get; private set; }
         public static MediaPlayer Create(Context context, int resid) => new MediaPlayer { source = "raw/" + (AppResources.NameOf("Raw", resid) ?? resid.ToString()) };
-        public static MediaPlayer Create(Context context, Net.Uri uri) => new MediaPlayer { source = uri?.ToString() };
-        public void SetDataSource(string path) => source = path;
         public void SetDataSource(Java.IO.FileDescriptor fd) => source = fd.Path;
-        public void SetDataSource(Context context, Net.Uri uri) => source = uri?.ToString();
         public void SetVolume(float leftVolume, float rightVolume) { }
         public void Prepare() { }
         public void Start()
@@ -295,7 +263,6 @@ namespace Android.Media
             IsPlaying = true;
             lock (Host.Played) Host.Played.Add(source);
         }
-        public void Pause() => IsPlaying = false;
         public void Stop() => IsPlaying = false;
         public void Reset() { IsPlaying = false; source = null; }
     }
@@ -310,7 +277,6 @@ namespace Android.Media
             IsPlaying = true;
             lock (Host.Played) Host.Played.Add(uri);
         }
-        public void Stop() => IsPlaying = false;
     }
 
     public static class RingtoneManager
@@ -322,12 +288,6 @@ namespace Android.Media
 
 namespace Android.Locations
 {
-    public class Location : Java.Lang.Object
-    {
-        public double Latitude { get; set; } = 35.6892;
-        public double Longitude { get; set; } = 51.3890;
-    }
-
     public class LocationManager : Java.Lang.Object
     {
     }
@@ -338,7 +298,6 @@ namespace Android.Database
     public abstract class DataSetObserver : Java.Lang.Object
     {
         public virtual void OnChanged() { }
-        public virtual void OnInvalidated() { }
     }
 }
 
@@ -346,7 +305,6 @@ namespace Android.Preferences
 {
     public static class PreferenceManager
     {
-        public static ISharedPreferences GetDefaultSharedPreferences(Context context) => context.GetSharedPreferences(AppResources.PackageName + "_preferences", FileCreationMode.Private);
     }
 }
 

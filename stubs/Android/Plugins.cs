@@ -1,6 +1,5 @@
 // Stand-in for the Android-only plugins and controls no registry serves: Xam.Plugin.Media, Xamarin.Plugin.FilePicker, Xam.Plugins.DownloadManager, Plugin.AudioRecorder, Xamarin.FFImageLoading, Refractored.Controls.CircleImageView, PagerSlidingTabStrip (com.refractored), Xamarin.Forms (Forms.Init), Xamarin.Essentials
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -15,7 +14,6 @@ namespace Plugin.Media.Abstractions
     {
         public MediaFile(string path) { Path = path; }
         public string Path { get; }
-        public Stream GetStream() => File.OpenRead(Path);
         public void Dispose() { }
     }
     public class PickMediaOptions { }
@@ -27,9 +25,6 @@ namespace Plugin.Media.Abstractions
     public class StoreVideoOptions : StoreCameraMediaOptions { }
     public interface IMedia
     {
-        bool IsPickPhotoSupported { get; }
-        bool IsTakePhotoSupported { get; }
-        Task<bool> Initialize();
         Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
         Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
         Task<MediaFile> TakeVideoAsync(StoreVideoOptions options);
@@ -46,9 +41,6 @@ namespace Plugin.Media
         public static IMedia Current { get; } = new Impl();
         sealed class Impl : IMedia
         {
-            public bool IsPickPhotoSupported => true;
-            public bool IsTakePhotoSupported => true;
-            public Task<bool> Initialize() => Task.FromResult(true);
             public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Task.FromResult(Host.NextFileToPick() is string p ? new MediaFile(p) : null);
             public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => PickPhotoAsync();
             public Task<MediaFile> TakeVideoAsync(StoreVideoOptions options) => PickPhotoAsync();
@@ -60,11 +52,9 @@ namespace Plugin.FilePicker.Abstractions
 {
     public class FileData : IDisposable
     {
-        public FileData(string filePath, string fileName, Func<Stream> streamGetter) { FilePath = filePath; FileName = fileName; getter = streamGetter; }
-        readonly Func<Stream> getter;
+        public FileData(string filePath, string fileName) { FilePath = filePath; FileName = fileName; }
         public string FilePath { get; }
         public string FileName { get; }
-        public Stream GetStream() => getter();
         public void Dispose() { }
     }
     public interface IFilePicker
@@ -86,7 +76,7 @@ namespace Plugin.FilePicker
             public Task<FileData> PickFile(string[] allowedTypes = null)
             {
                 var path = Host.NextFileToPick();
-                return Task.FromResult(path == null ? null : new FileData(path, Path.GetFileName(path), () => File.OpenRead(path)));
+                return Task.FromResult(path == null ? null : new FileData(path, Path.GetFileName(path)));
             }
         }
     }
@@ -94,17 +84,8 @@ namespace Plugin.FilePicker
 
 namespace Plugin.DownloadManager.Abstractions
 {
-    public interface IDownloadFile
-    {
-        string Url { get; }
-        IDictionary<string, string> Headers { get; }
-    }
     public interface IDownloadManager
     {
-        IEnumerable<IDownloadFile> Queue { get; }
-        IDownloadFile CreateDownloadFile(string url);
-        void Start(IDownloadFile file, bool mobileNetworkAllowed = true);
-        Func<IDownloadFile, string> PathNameForDownloadedFile { get; set; }
     }
 }
 
@@ -115,17 +96,7 @@ namespace Plugin.DownloadManager
     /// <summary>Downloads nothing: a started download is kept in Queue.</summary>
     public class DownloadManagerImplementation : IDownloadManager
     {
-        readonly List<IDownloadFile> queue = new List<IDownloadFile>();
         public bool IsVisibleInDownloadsUi { get; set; }
-        public IEnumerable<IDownloadFile> Queue => queue;
-        public Func<IDownloadFile, string> PathNameForDownloadedFile { get; set; }
-        public IDownloadFile CreateDownloadFile(string url) => new File { Url = url };
-        public void Start(IDownloadFile file, bool mobileNetworkAllowed = true) => queue.Add(file);
-        sealed class File : IDownloadFile
-        {
-            public string Url { get; set; }
-            public IDictionary<string, string> Headers { get; } = new Dictionary<string, string>();
-        }
     }
 
     public static class CrossDownloadManager
@@ -146,7 +117,6 @@ namespace Plugin.AudioRecorder
             lock (Host.Played) Host.Played.Add(pathToAudioFile);
         }
         public void Pause() => IsPlaying = false;
-        public void Stop() => IsPlaying = false;
     }
 
     /// <summary>Records nothing: what the user "says" is the next of Host.FilesToPick, copied to FilePath when recording stops (none: an empty recording).</summary>
@@ -178,7 +148,6 @@ namespace FFImageLoading.Views
     public class ImageViewAsync : ImageView
     {
         public ImageViewAsync(Context context) : base(context) { }
-        public ImageViewAsync(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
     }
 }
 
@@ -203,7 +172,6 @@ namespace FFImageLoading
     {
         public static ImageService Instance { get; } = new ImageService();
         public TaskParameter LoadFile(string filepath) => new TaskParameter(filepath);
-        public TaskParameter LoadUrl(string url) => new TaskParameter(url);
     }
 }
 
@@ -217,7 +185,6 @@ namespace Refractored.Controls
     public class CircleImageView : ImageView
     {
         public CircleImageView(Context context) : base(context) { }
-        public CircleImageView(Context context, Android.Util.IAttributeSet attrs) : base(context) { }
     }
 }
 
@@ -231,7 +198,6 @@ namespace com.refractored
         Android.Support.V4.View.ViewPager pager;
         readonly Forward forward;
         public PagerSlidingTabStrip(Context context) : base(context) { forward = new Forward(this); }
-        public PagerSlidingTabStrip(Context context, Android.Util.IAttributeSet attrs) : this(context) { }
 
         public IOnTabReselectedListener OnTabReselectedListener { get; set; }
         public Android.Support.V4.View.ViewPager.IOnPageChangeListener OnPageChangeListener { get; set; }
@@ -296,6 +262,5 @@ namespace Xamarin.Essentials
 {
     public static class Platform
     {
-        public static void Init(Activity activity, Android.OS.Bundle bundle) { }
     }
 }

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Text;
 using Android.App;
 using Android.Content;
-using Android.Graphics.Drawables;
-using Android.OS;
 using Android.Views;
 using Android.Widget;
 
@@ -15,41 +13,11 @@ namespace Android.Support.V4.App
     public class Fragment : Runtime.FragmentCore
     {
         public FragmentActivity Activity => host as FragmentActivity;
-        public FragmentManager FragmentManager => (FragmentManager)manager;
-        public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager(host);
-        FragmentManager childManager;
     }
 
     public class FragmentManager : Runtime.FragmentManagerCore
     {
         internal FragmentManager(Android.App.Activity activity) : base(activity) { }
-        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
-        public Fragment FindFragmentByTag(string tag) => (Fragment)FindByTag(tag);
-    }
-
-    public class FragmentTransaction : Runtime.FragmentTransactionCore<FragmentTransaction, Fragment>
-    {
-        internal FragmentTransaction(FragmentManager manager) : base(manager) { }
-    }
-
-    public class DialogFragment : Fragment
-    {
-        public Dialog Dialog => dialog;
-        public bool Cancelable { get; set; } = true;
-        public bool ShowsDialog { get; set; } = true;
-        internal override bool ShowsAsDialog => ShowsDialog;
-        internal override bool CancelableCore => Cancelable;
-        internal override Dialog CreateDialogCore(Bundle savedInstanceState) => OnCreateDialog(savedInstanceState);
-        internal override void OnDismissCore(IDialogInterface d) => OnDismiss(d);
-        internal override void OnCancelCore(IDialogInterface d) => OnCancel(d);
-        public void SetStyle(int style, int theme) { }
-        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
-        public virtual void OnDismiss(IDialogInterface dialog) { }
-        public virtual void OnCancel(IDialogInterface dialog) { }
-        public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
-        public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
-        public virtual void Dismiss() => UiContext.Run(DismissCore);
-        public virtual void DismissAllowingStateLoss() => Dismiss();
     }
 
     public class FragmentActivity : Android.App.Activity
@@ -94,9 +62,7 @@ namespace Android.Support.V4.App
         {
             readonly Notification n = new Notification();
             public Builder(Context context) { }
-            public Builder(Context context, string channelId) { n.ChannelId = channelId; }
             public Builder SetContentTitle(string title) { n.Title = title; return this; }
-            public Builder SetContentTitle(Java.Lang.ICharSequence title) { n.Title = title?.ToString(); return this; }
             public Builder SetContentText(string text) { n.Text = text; return this; }
             public Builder SetContentText(Java.Lang.ICharSequence text) { n.Text = text?.ToString(); return this; }
             public Builder SetSmallIcon(int icon) { n.SmallIcon = icon; return this; }
@@ -104,7 +70,6 @@ namespace Android.Support.V4.App
             public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
             public Builder SetStyle(Style style) { n.BigText = style?.Text; return this; }
             public Builder SetSound(global::Android.Net.Uri sound) { n.Sound = sound; return this; }
-            public Builder SetPriority(int priority) => this;
             public Notification Build() => n;
         }
     }
@@ -117,7 +82,6 @@ namespace Android.Support.V4.App
         TaskStackBuilder(Context context) { this.context = context; }
         public static TaskStackBuilder Create(Context context) => new TaskStackBuilder(context);
         public TaskStackBuilder AddParentStack(Java.Lang.Class sourceActivityClass) => this;
-        public TaskStackBuilder AddParentStack(Android.App.Activity sourceActivity) => this;
         public TaskStackBuilder AddNextIntent(Intent nextIntent) { intents.Add(nextIntent); return this; }
         public PendingIntent GetPendingIntent(int requestCode, int flags) =>
             intents.Count == 0 ? null : PendingIntent.GetActivity(context, requestCode, intents.Last(), (PendingIntentFlags)flags);
@@ -133,8 +97,6 @@ namespace Android.Support.V4.Content
     public static class ContextCompat
     {
         public static global::Android.Content.PM.Permission CheckSelfPermission(Context context, string permission) => global::Android.Content.PM.Permission.Granted;
-        public static int GetColor(Context context, int id) => context.Resources.GetColor(id).ToArgb();
-        public static Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
     }
 
     public class FileProvider : Java.Lang.Object
@@ -176,7 +138,6 @@ namespace Android.Support.V4.View
 {
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1, PositionNone = -2;
         internal event Action Changed;
         public abstract int Count { get; }
         public abstract bool IsViewFromObject(Android.Views.View view, Java.Lang.Object @object);
@@ -184,8 +145,6 @@ namespace Android.Support.V4.View
         public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
         public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
-        public virtual void NotifyDataSetChanged() => Changed?.Invoke();
     }
 
     /// <summary>Holds every page the adapter makes; shows the current one.</summary>
@@ -197,7 +156,6 @@ namespace Android.Support.V4.View
         int current;
 
         public ViewPager(Context context) : base(context) { }
-        public ViewPager(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<PageSelectedEventArgs> PageSelected;
         public int PageMargin { get; set; }
@@ -236,7 +194,6 @@ namespace Android.Support.V4.View
         }
 
         internal override bool Shows(Android.Views.View child) => pages.Count == 0 || (current < pages.Count && pages[current].view == child);
-        internal int PageCount => pages.Count;
 
         public int CurrentItem
         {
@@ -281,22 +238,15 @@ namespace Android.Support.V7.App
 {
     public class ActionBar : Java.Lang.Object
     {
-        internal string title;
         public virtual void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) { }
         public virtual void SetHomeButtonEnabled(bool enabled) { }
-        public virtual void Hide() { }
-        public virtual void Show() { }
-        public virtual string Title { get => title; set => title = value; }
     }
 
-    /// <summary>An activity with the support fragment manager and an action bar (always there; SetSupportActionBar takes a Toolbar).</summary>
+    /// <summary>An activity with the support fragment manager and an action bar (always there).</summary>
     public class AppCompatActivity : V4.App.FragmentActivity
     {
         readonly ActionBar actionBar = new ActionBar();
-        V7.Widget.Toolbar toolbar;
         public ActionBar SupportActionBar => actionBar;
-        public void SetSupportActionBar(V7.Widget.Toolbar toolbar) => this.toolbar = toolbar;
-        internal override string TitleText => actionBar.title ?? toolbar?.Title ?? base.TitleText;
     }
 
 }
@@ -305,32 +255,11 @@ namespace Android.Support.V7.View
 {
     public class ContextThemeWrapper : ContextWrapper
     {
-        public ContextThemeWrapper(Context baseContext, int themeResId) : base(baseContext) { }
     }
 }
 
 namespace Android.Support.V7.Widget
 {
-    public class Toolbar : ViewGroup
-    {
-        public Toolbar(Context context) : base(context) { }
-        public Toolbar(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
-        public string Title { get; set; }
-        internal override string DescribeText() => Title == null ? null : "\"" + Title + "\"";
-    }
-
-    public class CardView : FrameLayout
-    {
-        public CardView(Context context) : base(context) { }
-        public CardView(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
-    }
-
-    public class AppCompatTextView : TextView
-    {
-        public AppCompatTextView(Context context) : base(context) { }
-        public AppCompatTextView(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
-    }
-
     /// <summary>Every row the adapter has is created and bound (OnCreateViewHolder + OnBindViewHolder) and kept as a child.</summary>
     public class RecyclerView : ViewGroup, global::Android.Widget.IPickable
     {
@@ -339,11 +268,8 @@ namespace Android.Support.V7.Widget
         bool queued;
 
         public RecyclerView(Context context) : base(context) { }
-        public RecyclerView(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
 
-        LayoutManager layoutManager;
-        public void SetLayoutManager(LayoutManager layout) => layoutManager = layout;
-        public bool HasFixedSize { get; set; }
+        public void SetLayoutManager(LayoutManager layout) { }
         public void SetAdapter(Adapter adapter)
         {
             if (this.adapter != null) this.adapter.Changed -= rebuild;
@@ -370,7 +296,6 @@ namespace Android.Support.V7.Widget
                 ViewHolder holder = null;
                 Host.Safe(() => holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(pos)));
                 if (holder == null) continue;
-                holder.position = pos;
                 Host.Safe(() => adapter.OnBindViewHolder(holder, pos));
                 if (holder.ItemView.Parent is ViewGroup p) p.RemoveView(holder.ItemView);
                 AddView(holder.ItemView);
@@ -388,23 +313,18 @@ namespace Android.Support.V7.Widget
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
             public virtual int GetItemViewType(int position) => 0;
-            public virtual long GetItemId(int position) => -1;
-            public void NotifyDataSetChanged() => Changed?.Invoke();
         }
 
         public abstract class ViewHolder : Java.Lang.Object
         {
-            internal int position = -1;
             protected ViewHolder(Android.Views.View itemView) { ItemView = itemView; }
             public Android.Views.View ItemView { get; }
-            public int AdapterPosition => position;
         }
     }
 
     public class LinearLayoutManager : RecyclerView.LayoutManager
     {
-        public const int Horizontal = 0, Vertical = 1;
-        public LinearLayoutManager(Context context) { }
+        public const int Vertical = 1;
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { }
     }
 
@@ -415,77 +335,6 @@ namespace Android.Support.Design.Widget
     public class TextInputEditText : EditText
     {
         public TextInputEditText(Context context) : base(context) { }
-        public TextInputEditText(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
-    }
-
-    /// <summary>The container layouts put around a TextInputEditText.</summary>
-    public class TextInputLayout : LinearLayout
-    {
-        public TextInputLayout(Context context) : base(context) { }
-        public TextInputLayout(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
-    }
-
-    /// <summary>Tabs: one per page title of the pager it is set up with; Pick selects a tab.</summary>
-    public class TabLayout : HorizontalScrollView, global::Android.Widget.IPickable
-    {
-        readonly List<Tab> tabs = new List<Tab>();
-        V4.View.ViewPager pager;
-        int selected = -1;
-
-        public TabLayout(Context context) : base(context) { }
-        public TabLayout(Context context, global::Android.Util.IAttributeSet attrs) : base(context) { }
-
-        public event EventHandler<TabSelectedEventArgs> TabSelected;
-        public event EventHandler<TabReselectedEventArgs> TabReselected;
-        public event EventHandler<TabUnselectedEventArgs> TabUnselected;
-        public Tab NewTab() => new Tab(this);
-        public void AddTab(Tab tab)
-        {
-            tab.Position = tabs.Count;
-            tabs.Add(tab);
-            if (selected < 0) Select(tab);
-        }
-        public void RemoveAllTabs() { tabs.Clear(); selected = -1; }
-        public void SetupWithViewPager(V4.View.ViewPager viewPager)
-        {
-            pager = viewPager;
-            RemoveAllTabs();
-            for (int i = 0; i < (viewPager.Adapter?.Count ?? 0); i++) AddTab(NewTab().SetText(viewPager.Adapter.GetPageTitle(i)));
-            viewPager.PageSelected += (s, e) => { if (e.Position != selected) Select(tabs[e.Position]); };
-        }
-
-        internal void Select(Tab tab)
-        {
-            if (tab.Position == selected) { TabReselected?.Invoke(this, new TabReselectedEventArgs(tab)); return; }
-            if (selected >= 0 && selected < tabs.Count) TabUnselected?.Invoke(this, new TabUnselectedEventArgs(tabs[selected]));
-            selected = tab.Position;
-            TabSelected?.Invoke(this, new TabSelectedEventArgs(tab));
-            if (pager != null && pager.CurrentItem != selected) pager.CurrentItem = selected;
-        }
-
-        void global::Android.Widget.IPickable.Pick(string which)
-        {
-            var tab = tabs.FirstOrDefault(t => t.Text == which) ?? (int.TryParse(which, out var i) && i >= 0 && i < tabs.Count ? tabs[i] : null)
-                      ?? throw new Android.App.NoSuchRowException($"no tab '{which}'");
-            Select(tab);
-        }
-
-        internal override string DescribeText() => string.Join(" ", tabs.Select(t => (t.Position == selected ? "[" : "") + t.Text + (t.Position == selected ? "]" : "")));
-
-        public sealed class Tab : Java.Lang.Object
-        {
-            readonly TabLayout parent;
-            internal Tab(TabLayout parent) { this.parent = parent; }
-            public int Position { get; internal set; }
-            public string Text { get; private set; }
-            public Java.Lang.Object Tag { get; set; }
-            public Tab SetText(string text) { Text = text; return this; }
-            public Tab SetIcon(int resId) => this;
-            public void Select() => parent.Select(this);
-        }
-        public class TabSelectedEventArgs : EventArgs { public TabSelectedEventArgs(Tab tab) { Tab = tab; } public Tab Tab { get; } }
-        public class TabReselectedEventArgs : EventArgs { public TabReselectedEventArgs(Tab tab) { Tab = tab; } public Tab Tab { get; } }
-        public class TabUnselectedEventArgs : EventArgs { public TabUnselectedEventArgs(Tab tab) { Tab = tab; } public Tab Tab { get; } }
     }
 }
 
@@ -499,8 +348,6 @@ namespace Android.Support.Animation
             internal ViewProperty(Action<Android.Views.View, float> set) { Set = set; }
         }
         public static readonly ViewProperty TranslationY = new ViewProperty((v, f) => v.TranslationY = f);
-        public static readonly ViewProperty TranslationX = new ViewProperty((v, f) => v.TranslationX = f);
-        public static readonly ViewProperty Alpha = new ViewProperty((v, f) => v.Alpha = f);
     }
 
     public class SpringForce : Java.Lang.Object
@@ -520,6 +367,5 @@ namespace Android.Support.Animation
         public SpringForce Spring { get; } = new SpringForce();
         public SpringAnimation SetStartVelocity(float startVelocity) => this;
         public void Start() => property.Set(view, finalPosition);
-        public void Cancel() { }
     }
 }

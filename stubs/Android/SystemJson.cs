@@ -1,10 +1,7 @@
 // Stand-in for System.Json (shipped with Xamarin.Android; NuGet serves no System.Json): the app only imports the namespace
 namespace System.Json
 {
-    public enum JsonType { String, Number, Object, Array, Boolean }
-
     public abstract class JsonValue
     {
-        public abstract JsonType JsonType { get; }
     }
 }

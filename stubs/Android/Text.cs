@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 
@@ -11,14 +10,11 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4,
-        NumberFlagSigned = 4096, NumberFlagDecimal = 8192, NumberVariationPassword = 16,
-        TextVariationPassword = 128, TextVariationEmailAddress = 32, TextVariationPersonName = 96, TextFlagMultiLine = 131072,
-        TextFlagCapSentences = 16384, TextFlagNoSuggestions = 524288, DatetimeVariationDate = 16, DatetimeVariationTime = 32,
+        ClassNumber = 2, NumberFlagDecimal = 8192,
     }
 
-    [Flags] public enum SpanTypes { ExclusiveExclusive = 33, ExclusiveInclusive = 34, InclusiveExclusive = 17, InclusiveInclusive = 18 }
-    [Flags] public enum FromHtmlOptions { ModeLegacy = 0, ModeCompact = 63 }
+    [Flags] public enum SpanTypes { }
+    [Flags] public enum FromHtmlOptions { ModeLegacy = 0 }
 
     public interface ISpanned : Java.Lang.ICharSequence { }
     public interface ISpannable : ISpanned { void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags); }
@@ -50,8 +46,6 @@ namespace Android.Text
         {
             if (source is SpannedString s) { Urls.AddRange(s.Urls); Spans.AddRange(s.Spans); }
         }
-        public int Length() => text.Length;
-        public char CharAt(int index) => text[index];
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) => Spans.Add((what, start, end));
         public override string ToString() => text;
         public IEnumerator<char> GetEnumerator() => text.GetEnumerator();
@@ -61,7 +55,6 @@ namespace Android.Text
     public class SpannableString : SpannedString
     {
         public SpannableString(string text) : base(text) { }
-        public SpannableString(Java.Lang.ICharSequence source) : base(source) { }
     }
 
     public class SpannableStringBuilder : SpannedString
@@ -70,7 +63,6 @@ namespace Android.Text
         public SpannableStringBuilder(string text) : base(text) { }
         public SpannableStringBuilder(Java.Lang.ICharSequence text) : base(text) { }
         public SpannableStringBuilder(Java.Lang.ICharSequence text, int start, int end) : base(text?.ToString().Substring(start, end - start)) { }
-        public SpannableStringBuilder Append(string s) { text += s; return this; }
         public SpannableStringBuilder Append(Java.Lang.ICharSequence s)
         {
             if (s is SpannedString sp) Urls.AddRange(sp.Urls);
@@ -98,15 +90,12 @@ namespace Android.Text
 
     public static class TextUtils
     {
-        public static bool IsEmpty(string str) => string.IsNullOrEmpty(str);
-        public static bool IsEmpty(Java.Lang.ICharSequence str) => str == null || str.Length() == 0;
         public static Java.Lang.ICharSequence ConcatFormatted(params Java.Lang.ICharSequence[] text)
         {
             var b = new SpannableStringBuilder();
             foreach (var t in text) b.Append(t);
             return b;
         }
-        public static string Join(string delimiter, IEnumerable tokens) => string.Join(delimiter, tokens.Cast<object>());
     }
 }
 
@@ -121,7 +110,6 @@ namespace Android.Text.Method
 
     public class ScrollingMovementMethod : Java.Lang.Object, IMovementMethod
     {
-        public static IMovementMethod Instance { get; } = new ScrollingMovementMethod();
     }
 
 }
@@ -132,7 +120,6 @@ namespace Android.Text.Style
     public class ForegroundColorSpan : CharacterStyle
     {
         public ForegroundColorSpan(Graphics.Color color) { ForegroundColor = color; }
-        public ForegroundColorSpan(int color) { ForegroundColor = new Graphics.Color(color); }
         public Graphics.Color ForegroundColor { get; }
     }
 }
@@ -147,9 +134,7 @@ namespace Android.Text.Format
 
 namespace Android.Text.Util
 {
-    [Flags] public enum MatchOptions { WebUrls = 1, EmailAddresses = 2, PhoneNumbers = 4, All = 15 }
     public static class Linkify
     {
-        public static bool AddLinks(Widget.TextView text, MatchOptions mask) => true;
     }
 }

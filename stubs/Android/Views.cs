@@ -17,18 +17,12 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17,
-        Start = 8388611, End = 8388613, FillHorizontal = 7, FillVertical = 112, Fill = 119,
+        Right = 5, Center = 17,
     }
 
-    public enum TextAlignment { Inherit = 0, Gravity = 1, TextStart = 2, TextEnd = 3, Center = 4, ViewStart = 5, ViewEnd = 6 }
-    public enum DescendantFocusability { BeforeDescendants = 0, AfterDescendants = 1, BlockDescendants = 2 }
-    public enum LayoutDirection { Ltr = 0, Rtl = 1, Inherit = 2, Locale = 3 }
-    public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4 }
-    [Flags] public enum SoftInput { StateUnspecified = 0, StateUnchanged = 1, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, StateAlwaysVisible = 5, AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48 }
-    [Flags] public enum WindowManagerFlags { Fullscreen = 1024, KeepScreenOn = 128, NotTouchable = 16, Secure = 8192, DrawsSystemBarBackgrounds = int.MinValue, TranslucentStatus = 67108864, ShowWhenLocked = 524288, TurnScreenOn = 2097152, DismissKeyguard = 4194304 }
-    public enum WindowFeatures { NoTitle = 1, ActionBar = 8, ContentTransitions = 12 }
-    [Flags] public enum ShowAsAction { Never = 0, IfRoom = 1, Always = 2, WithText = 4, CollapseActionView = 8 }
+    public enum TextAlignment { ViewEnd = 6 }
+    public enum MotionEventActions { Down = 0, Up = 1 }
+    [Flags] public enum SoftInput { StateAlwaysHidden = 3, StateAlwaysVisible = 5 }
 
     public class InflateException : Java.Lang.RuntimeException
     {
@@ -36,36 +30,22 @@ namespace Android.Views
     }
 
     public interface IViewParent { }
-    public interface IWindowManager { Display DefaultDisplay { get; } }
-
-    public class Display : Java.Lang.Object
-    {
-        public int Width => 1080;
-        public int Height => 1920;
-    }
 
     public class MotionEvent : Java.Lang.Object
     {
         public MotionEventActions Action { get; internal set; }
-        public float RawX { get; internal set; }
-        public float RawY { get; internal set; }
     }
 
     public class View : Java.Lang.Object, IViewParent
     {
         public const int NoId = -1;
-        static int nextGeneratedId = 1;
         readonly Context context;
         ViewStates visibility = ViewStates.Visible;
         bool enabled = true;
         internal bool focused;
         IOnClickListener clickListener;
-        IOnLongClickListener longClickListener;
-        IOnTouchListener touchListener;
 
         public View(Context context) { this.context = context; }
-        public View(Context context, Util.IAttributeSet attrs) : this(context) { }
-        public View(Context context, Util.IAttributeSet attrs, int defStyleAttr) : this(context) { }
 
         public Context Context => context;
         public virtual int Id { get; set; } = NoId;
@@ -78,28 +58,16 @@ namespace Android.Views
         public bool Focusable { get; set; }
         public virtual bool FocusableInTouchMode { get; set; }
         public bool Selected { get; set; }
-        public bool IsFocused => focused;
-        public bool HasFocus => focused || (this is ViewGroup g && g.FindFocus() != null);
-        public bool IsShown { get { View v = this; while (v != null) { if (v.Visibility != ViewStates.Visible) return false; v = v.Parent as View; } return true; } }
         public Drawable Background { get; set; } = new ColorDrawable(Graphics.Color.Transparent);
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public Animation Animation { get; private set; }
-        public float Alpha { get; set; } = 1;
-        public float TranslationX { get; set; }
         public float TranslationY { get; set; }
-        public float Elevation { get; set; }
-        public int Width => 1080;
-        public int Height => 120;
-        public int ScrollX { get; set; }
-        public int ScrollY { get; set; }
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
         public TextAlignment TextAlignment { get; set; }
-        public LayoutDirection LayoutDirection { get; set; }
         public Android.OS.IBinder WindowToken { get; } = new Token();
-        public Content.Res.Resources Resources => Content.Res.Resources.Instance;
         public virtual bool HasOnClickListeners => clickListener != null || ClickHandlers != null;
         sealed class Token : Java.Lang.Object, Android.OS.IBinder { }
 
@@ -122,7 +90,6 @@ namespace Android.Views
         public virtual bool PerformLongClick()
         {
             if (!Enabled) return false;
-            if (longClickListener != null && longClickListener.OnLongClick(this)) return true;
             if (LongClick == null) return false;
             var e = new LongClickEventArgs(true);
             LongClick(this, e);
@@ -132,13 +99,12 @@ namespace Android.Views
         /// <summary>A tap as the user makes it: touch down and up, focus for a field, then click.</summary>
         internal virtual void Tap()
         {
-            if (touchListener != null || Touch != null)
+            if (Touch != null)
             {
                 bool handled = false;
                 foreach (var action in new[] { MotionEventActions.Down, MotionEventActions.Up })
                 {
                     var ev = new MotionEvent { Action = action };
-                    if (touchListener != null && touchListener.OnTouch(this, ev)) { handled = true; continue; }
                     if (Touch != null)
                     {
                         var args = new TouchEventArgs(true, ev);
@@ -161,7 +127,6 @@ namespace Android.Views
             SetFocused(true);
             return true;
         }
-        public void ClearFocus() { if (focused) SetFocused(false); }
         internal void SetFocused(bool on)
         {
             focused = on;
@@ -178,10 +143,6 @@ namespace Android.Views
         public void SetBackgroundResource(int resid) => Background = Drawable.FromResource(resid);
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public static View Inflate(Context context, int resource, ViewGroup root) => new LayoutInflater(context).Inflate(resource, root);
-        public bool Post(Action action) { UiContext.Instance.Post(_ => action(), null); return true; }
-        public bool Post(Java.Lang.IRunnable r) => Post(r.Run);
-        public bool PostDelayed(Action action, long delayMillis) { UiContext.RunLater(action, delayMillis); return true; }
-        public bool PostDelayed(Java.Lang.IRunnable r, long delayMillis) => PostDelayed(r.Run, delayMillis);
 
         public void StartAnimation(Animation animation)
         {
@@ -195,8 +156,6 @@ namespace Android.Views
         internal virtual void FinishInflate(XElement element) { }
 
         public interface IOnClickListener { void OnClick(View v); }
-        public interface IOnLongClickListener { bool OnLongClick(View v); }
-        public interface IOnTouchListener { bool OnTouch(View v, MotionEvent e); }
 
         public class LongClickEventArgs : EventArgs
         {
@@ -221,10 +180,8 @@ namespace Android.Views
         internal readonly List<View> Children = new List<View>();
 
         public ViewGroup(Context context) : base(context) { }
-        public ViewGroup(Context context, Util.IAttributeSet attrs) : base(context) { }
 
         public int ChildCount => Children.Count;
-        public DescendantFocusability DescendantFocusability { get; set; }
         public View GetChildAt(int index) => index >= 0 && index < Children.Count ? Children[index] : null;
 
         public virtual void AddView(View child) => AddView(child, -1);
@@ -234,9 +191,6 @@ namespace Android.Views
             child.Parent = this;
             if (index < 0 || index > Children.Count) Children.Add(child); else Children.Insert(index, child);
         }
-        public virtual void AddView(View child, LayoutParams @params) { child.LayoutParameters = @params; AddView(child, -1); }
-        public virtual void AddView(View child, int index, LayoutParams @params) { child.LayoutParameters = @params; AddView(child, index); }
-        public virtual void AddView(View child, int width, int height) => AddView(child, new LayoutParams(width, height));
         public virtual void RemoveView(View view)
         {
             if (Children.Remove(view)) view.Parent = null;
@@ -283,9 +237,8 @@ namespace Android.Views
 
         public class LayoutParams : Java.Lang.Object
         {
-            public const int MatchParent = -1, FillParent = -1, WrapContent = -2;
+            public const int MatchParent = -1;
             public LayoutParams(int width, int height) { Width = width; Height = height; }
-            public LayoutParams(LayoutParams source) : this(source.Width, source.Height) { }
             public int Width { get; set; }
             public int Height { get; set; }
         }
@@ -293,7 +246,6 @@ namespace Android.Views
         public class MarginLayoutParams : LayoutParams
         {
             public MarginLayoutParams(int width, int height) : base(width, height) { }
-            public MarginLayoutParams(LayoutParams source) : base(source) { }
             public int LeftMargin { get; set; }
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
@@ -309,7 +261,6 @@ namespace Android.Views
         readonly Context context;
 
         public LayoutInflater(Context context) { this.context = context; }
-        public Context Context => context;
         public static LayoutInflater From(Context context) => new LayoutInflater(context);
 
         public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
@@ -439,7 +390,6 @@ namespace Android.Views
             void OnDestroyActionMode(ActionMode mode);
             bool OnPrepareActionMode(ActionMode mode, IMenu menu);
         }
-        public abstract void Finish();
     }
 
     public interface IMenuItem
@@ -448,43 +398,24 @@ namespace Android.Views
         int GroupId { get; }
         Java.Lang.ICharSequence TitleFormatted { get; }
         bool IsVisible { get; }
-        bool IsEnabled { get; }
         IMenuItem SetVisible(bool visible);
-        IMenuItem SetEnabled(bool enabled);
-        IMenuItem SetTitle(string title);
-        IMenuItem SetIcon(int iconRes);
-        IMenuItem SetShowAsActionFlags(ShowAsAction actionEnum);
     }
 
     public interface IMenu
     {
-        IMenuItem Add(string title);
         IMenuItem Add(int groupId, int itemId, int order, string title);
-        IMenuItem FindItem(int id);
-        IMenuItem GetItem(int index);
-        int Size();
-        void Clear();
-        void RemoveItem(int id);
     }
 
     /// <summary>An options menu (the activity's): items added by code or read from Resources/menu/NAME.xml.</summary>
     internal sealed class Menu : Java.Lang.Object, IMenu
     {
         internal readonly List<MenuItem> Items = new List<MenuItem>();
-        internal readonly Activity Owner;
-        public Menu(Activity owner) { Owner = owner; }
-        public IMenuItem Add(string title) => Add(0, 0, 0, title);
         public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
             var item = new MenuItem { ItemId = itemId, GroupId = groupId, Title = title };
             Items.Add(item);
             return item;
         }
-        public IMenuItem FindItem(int id) => Items.FirstOrDefault(i => i.ItemId == id);
-        public IMenuItem GetItem(int index) => Items[index];
-        public int Size() => Items.Count;
-        public void Clear() => Items.Clear();
-        public void RemoveItem(int id) => Items.RemoveAll(i => i.ItemId == id);
         internal IMenuItem Find(string name) => Items.FirstOrDefault(i => i.IsVisible && (AppResources.NameOf("id", i.ItemId) == name || i.Title == name));
     }
 
@@ -495,18 +426,11 @@ namespace Android.Views
         public string Title { get; set; }
         public Java.Lang.ICharSequence TitleFormatted => new Java.Lang.String(Title);
         public bool IsVisible { get; private set; } = true;
-        public bool IsEnabled { get; private set; } = true;
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
-        public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
-        public IMenuItem SetTitle(string title) { Title = title; return this; }
-        public IMenuItem SetIcon(int iconRes) => this;
-        public IMenuItem SetShowAsActionFlags(ShowAsAction actionEnum) => this;
     }
 
     public class MenuInflater : Java.Lang.Object
     {
-        readonly Context context;
-        public MenuInflater(Context context) { this.context = context; }
         public void Inflate(int menuRes, IMenu menu)
         {
             var root = XDocument.Load(AppResources.FilePath("Menu", menuRes, ".xml")).Root;
@@ -522,77 +446,42 @@ namespace Android.Views
     public class WindowManagerLayoutParams : ViewGroup.LayoutParams
     {
         public WindowManagerLayoutParams() : base(MatchParent, MatchParent) { }
-        public GravityFlags Gravity { get; set; }
-        public int X { get; set; }
-        public WindowManagerFlags Flags { get; set; }
         public SoftInput SoftInputMode { get; set; }
     }
 
     public class Window : Java.Lang.Object
     {
-        readonly Activity activity;
-        internal Window(Activity activity) { this.activity = activity; }
-        public View DecorView => activity?.ContentRoot;
+        internal Window() { }
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
-        public IWindowManager WindowManager { get; } = new WindowManagerImpl();
         public void SetLayout(int width, int height) { Attributes.Width = width; Attributes.Height = height; }
         public void SetSoftInputMode(SoftInput mode) => Attributes.SoftInputMode = mode;
-        public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
-        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
-        public void SetBackgroundDrawable(Drawable drawable) { }
-        public void SetGravity(GravityFlags gravity) => Attributes.Gravity = gravity;
-        public bool RequestFeature(WindowFeatures featureId) => true;
-        public void SetTitle(Java.Lang.ICharSequence title) { }
-
-        sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager
-        {
-            public Display DefaultDisplay { get; } = new Display();
-        }
     }
 }
 
 namespace Android.Views.Animations
 {
-
-    public enum RepeatMode { Restart = 1, Reverse = 2 }
-    public enum Dimension { Absolute = 0, RelativeToSelf = 1, RelativeToParent = 2 }
-
     /// <summary>An animation ends at once: AnimationStart and AnimationEnd fire on the UI thread.</summary>
     public class Animation : Java.Lang.Object
     {
-        public const int Infinite = -1;
         public long Duration { get; set; }
-        public bool FillAfter { get; set; }
-        public RepeatMode RepeatMode { get; set; } = RepeatMode.Restart;
         public bool HasStarted { get; private set; }
         public bool HasEnded { get; private set; }
         public event EventHandler<AnimationStartEventArgs> AnimationStart;
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
-        IAnimationListener listener;
 
         public void Reset() { HasStarted = HasEnded = false; }
-        public void Start() => Run();
-        public void Cancel() => HasEnded = true;
 
         internal void Run()
         {
             HasStarted = true; HasEnded = false;
             UiContext.Instance.Post(_ =>
             {
-                listener?.OnAnimationStart(this);
                 AnimationStart?.Invoke(this, new AnimationStartEventArgs(this));
                 HasEnded = true;
-                listener?.OnAnimationEnd(this);
                 AnimationEnd?.Invoke(this, new AnimationEndEventArgs(this));
             }, null);
         }
 
-        public interface IAnimationListener
-        {
-            void OnAnimationEnd(Animation animation);
-            void OnAnimationRepeat(Animation animation);
-            void OnAnimationStart(Animation animation);
-        }
         public class AnimationStartEventArgs : EventArgs { public AnimationStartEventArgs(Animation a) { Animation = a; } public Animation Animation { get; } }
         public class AnimationEndEventArgs : EventArgs { public AnimationEndEventArgs(Animation a) { Animation = a; } public Animation Animation { get; } }
     }
@@ -604,7 +493,6 @@ namespace Android.Views.Animations
     public class RotateAnimation : Animation
     {
         public RotateAnimation(float fromDegrees, float toDegrees) { }
-        public RotateAnimation(float fromDegrees, float toDegrees, Dimension pivotXType, float pivotXValue, Dimension pivotYType, float pivotYValue) { }
     }
     public class TranslateAnimation : Animation
     {
@@ -619,7 +507,6 @@ namespace Android.Views.Animations
         readonly List<Animation> animations = new List<Animation>();
         public AnimationSet(bool shareInterpolator) { }
         public void AddAnimation(Animation a) => animations.Add(a);
-        public IList<Animation> Animations => animations;
     }
 
     public static class AnimationUtils
@@ -651,8 +538,8 @@ namespace Android.Views.Animations
 
 namespace Android.Views.InputMethods
 {
-    [Flags] public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
-    [Flags] public enum ShowFlags { Implicit = 1, Forced = 2 }
+    [Flags] public enum HideSoftInputFlags { None = 0 }
+    [Flags] public enum ShowFlags { Forced = 2 }
 
     /// <summary>The soft keyboard: there is none; it only remembers whether it was asked to show.</summary>
     public class InputMethodManager : Java.Lang.Object

@@ -18,28 +18,22 @@ namespace Android.Widget
     internal interface IPickable { void Pick(string rowTextOrIndex); }
 
     public enum ToastLength { Short = 0, Long = 1 }
-    public enum Orientation { Horizontal = 0, Vertical = 1 }
-    public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
+    public enum Orientation { Vertical = 1 }
+    public enum ChoiceMode { None = 0, Single = 1 }
 
     public class Toast : Java.Lang.Object
     {
-        readonly Context context;
         string text;
-        public Toast(Context context) { this.context = context; }
+        public Toast(Context context) { }
         public ToastLength Duration { get; set; }
         public View View { get; set; }
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(context) { text = text, Duration = duration };
-        public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) => MakeText(context, text?.ToString(), duration);
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => MakeText(context, context.GetString(resId), duration);
-        public void SetText(string s) => text = s;
-        public void SetText(int resId) => text = context.GetString(resId);
         public void SetGravity(GravityFlags gravity, int xOffset, int yOffset) { }
         public void Show()
         {
             var shown = View != null ? string.Join(" ", Host.RowTexts(View)) : text;
             lock (Host.Toasts) Host.Toasts.Add(shown ?? "");
         }
-        public void Cancel() { }
     }
 
     // ---- text ---------------------------------------------------------------------------------
@@ -50,9 +44,8 @@ namespace Android.Widget
         Java.Lang.ICharSequence formatted;
 
         public TextView(Context context) : base(context) { }
-        public TextView(Context context, Util.IAttributeSet attrs) : base(context) { }
 
-        public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
+        public enum BufferType { Spannable = 1 }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
@@ -68,11 +61,8 @@ namespace Android.Widget
         public Typeface Typeface { get; set; }
         public InputTypes InputType { get; set; }
         public Text.Method.IMovementMethod MovementMethod { get; set; }
-        public int MaxLines { get; set; }
         public ActionMode.ICallback CustomSelectionActionModeCallback { get; set; }
         public int Length() => text.Length;
-        public bool IsTextSelectable { get; set; }
-        public PaintFlags PaintFlags { get; set; }
 
         void SetTextCore(string value, Java.Lang.ICharSequence spanned)
         {
@@ -88,12 +78,8 @@ namespace Android.Widget
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(editable));
         }
 
-        public void SetText(string text, BufferType type) => Text = text;
         public void SetText(Java.Lang.ICharSequence text, BufferType type) => TextFormatted = text;
-        public void SetText(int resid) => Text = Context.GetString(resid);
-        public void Append(string s) => Text = text + s;
         public void SetTextColor(Color color) => CurrentTextColor = color;
-        public void SetTextColor(Content.Res.ColorStateList colors) => CurrentTextColor = new Color(colors.DefaultColor);
         public void SetTextSize(Util.ComplexUnitType unit, float size) => TextSize = size;
         public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
@@ -123,31 +109,22 @@ namespace Android.Widget
     public class EditText : TextView
     {
         public EditText(Context context) : base(context) { FocusableInTouchMode = true; Focusable = true; }
-        public EditText(Context context, Util.IAttributeSet attrs) : this(context) { }
-        public int SelectionStart { get; private set; }
-        public int SelectionEnd { get; private set; }
-        public void SetSelection(int index) { SelectionStart = SelectionEnd = index; }
-        public void SetSelection(int start, int stop) { SelectionStart = start; SelectionEnd = stop; }
     }
 
     public class CheckedTextView : TextView
     {
         public CheckedTextView(Context context) : base(context) { }
-        public bool Checked { get; set; }
-        public void Toggle() => Checked = !Checked;
     }
 
     public class Button : TextView
     {
         public Button(Context context) : base(context) { }
-        public Button(Context context, Util.IAttributeSet attrs) : base(context) { }
     }
 
     public class CompoundButton : Button
     {
         bool isChecked;
         public CompoundButton(Context context) : base(context) { }
-        public CompoundButton(Context context, Util.IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
         public virtual bool Checked
@@ -182,32 +159,22 @@ namespace Android.Widget
     public class CheckBox : CompoundButton
     {
         public CheckBox(Context context) : base(context) { }
-        public CheckBox(Context context, Util.IAttributeSet attrs) : base(context) { }
     }
 
     public class RadioButton : CompoundButton
     {
         public RadioButton(Context context) : base(context) { }
-        public RadioButton(Context context, Util.IAttributeSet attrs) : base(context) { }
         public override void Toggle() { if (!Checked) Checked = true; }
-    }
-
-    public class Switch : CompoundButton
-    {
-        public Switch(Context context) : base(context) { }
-        public Switch(Context context, Util.IAttributeSet attrs) : base(context) { }
     }
 
     public class ToggleButton : CompoundButton
     {
         public ToggleButton(Context context) : base(context) { }
-        public ToggleButton(Context context, Util.IAttributeSet attrs) : base(context) { }
     }
 
     public class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
-        public ImageView(Context context, Util.IAttributeSet attrs) : base(context) { }
 
         /// <summary>What is shown: a drawable's name, a file path or URI, or "bitmap".</summary>
         public string ImageSource { get; private set; }
@@ -224,8 +191,7 @@ namespace Android.Widget
         {
             readonly string name;
             ScaleType(string n) { name = n; }
-            public static readonly ScaleType Center = new ScaleType("CENTER"), CenterCrop = new ScaleType("CENTER_CROP"), CenterInside = new ScaleType("CENTER_INSIDE"),
-                FitCenter = new ScaleType("FIT_CENTER"), FitXy = new ScaleType("FIT_XY"), FitStart = new ScaleType("FIT_START"), FitEnd = new ScaleType("FIT_END"), Matrix = new ScaleType("MATRIX");
+            public static readonly ScaleType CenterCrop = new ScaleType("CENTER_CROP");
             public override string ToString() => name;
         }
     }
@@ -233,7 +199,6 @@ namespace Android.Widget
     public class ImageButton : ImageView
     {
         public ImageButton(Context context) : base(context) { }
-        public ImageButton(Context context, Util.IAttributeSet attrs) : base(context) { }
     }
 
     // ---- layouts ------------------------------------------------------------------------------
@@ -241,16 +206,11 @@ namespace Android.Widget
     public class LinearLayout : ViewGroup
     {
         public LinearLayout(Context context) : base(context) { }
-        public LinearLayout(Context context, Util.IAttributeSet attrs) : base(context) { }
         public Orientation Orientation { get; set; }
-        public void SetGravity(GravityFlags gravity) { }
 
         public new class LayoutParams : MarginLayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, float weight) : base(width, height) { Weight = weight; }
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
-            public float Weight { get; set; }
             public GravityFlags Gravity { get; set; }
         }
     }
@@ -258,62 +218,31 @@ namespace Android.Widget
     public class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
-        public RelativeLayout(Context context, Util.IAttributeSet attrs) : base(context) { }
-        public void SetGravity(GravityFlags gravity) { }
-        public new class LayoutParams : MarginLayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
-        }
     }
 
     public class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
-        public FrameLayout(Context context, Util.IAttributeSet attrs) : base(context) { }
-        public new class LayoutParams : MarginLayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, GravityFlags gravity) : base(width, height) { Gravity = gravity; }
-            public GravityFlags Gravity { get; set; }
-        }
     }
 
     public class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context) { }
-        public ScrollView(Context context, Util.IAttributeSet attrs) : base(context) { }
-        public void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
     }
 
     public class HorizontalScrollView : FrameLayout
     {
         public HorizontalScrollView(Context context) : base(context) { }
-        public HorizontalScrollView(Context context, Util.IAttributeSet attrs) : base(context) { }
-        public void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
     }
 
     public class TableLayout : LinearLayout
     {
         public TableLayout(Context context) : base(context) { }
-        public TableLayout(Context context, Util.IAttributeSet attrs) : base(context) { }
-        public new class LayoutParams : LinearLayout.LayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, float weight) : base(width, height, weight) { }
-        }
     }
 
     public class TableRow : LinearLayout
     {
         public TableRow(Context context) : base(context) { }
-        public TableRow(Context context, Util.IAttributeSet attrs) : base(context) { }
-        public new class LayoutParams : LinearLayout.LayoutParams
-        {
-            public LayoutParams(int width, int height) : base(width, height) { }
-            public LayoutParams(int width, int height, float weight) : base(width, height, weight) { }
-            public LayoutParams(int column) : base(MatchParent, WrapContent) { }
-        }
     }
 
     // ---- pickers, bars ----------------------------------------------------------------------------
@@ -321,29 +250,22 @@ namespace Android.Widget
     public class NumberPicker : LinearLayout
     {
         int value;
-        string[] displayed;
         public NumberPicker(Context context) : base(context) { }
-        public NumberPicker(Context context, Util.IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<ValueChangeEventArgs> ValueChanged;
         int min, max;
         public int MinValue { get => min; set { min = value; if (max < min) max = min; if (this.value < min) this.value = min; } }
         public int MaxValue { get => max; set { max = value; if (min > max) min = max; if (this.value > max) this.value = max; } }
-        public bool WrapSelectorWheel { get; set; } = true;
         public int Value
         {
             get => value;
             set => this.value = Math.Max(MinValue, Math.Min(MaxValue, value));
         }
-        public void SetDisplayedValues(string[] values) => displayed = values;
 
-        /// <summary>The user turns the wheel to this value (a number, or one of the displayed values).</summary>
+        /// <summary>The user turns the wheel to this value.</summary>
         internal void TypeValue(string text)
         {
-            int v;
-            var i = displayed == null ? -1 : Array.IndexOf(displayed, text);
-            if (i >= 0) v = MinValue + i;
-            else if (!int.TryParse(text, out v)) throw new NoSuchRowException($"'{text}' is not a value of this picker");
+            if (!int.TryParse(text, out var v)) throw new NoSuchRowException($"'{text}' is not a value of this picker");
             var old = value;
             Value = v;
             if (old == value) return;
@@ -352,8 +274,7 @@ namespace Android.Widget
 
         internal override string DescribeText()
         {
-            var shown = displayed != null && value - MinValue >= 0 && value - MinValue < displayed.Length ? displayed[value - MinValue] : value.ToString();
-            return $"\"{shown}\" ({MinValue}..{MaxValue})";
+            return $"\"{value}\" ({MinValue}..{MaxValue})";
         }
 
         public class ValueChangeEventArgs : EventArgs
@@ -367,7 +288,6 @@ namespace Android.Widget
     public class TimePicker : FrameLayout
     {
         public TimePicker(Context context) : base(context) { }
-        public TimePicker(Context context, Util.IAttributeSet attrs) : base(context) { }
         public int Hour { get; set; }
         public int Minute { get; set; }
         public bool Is24HourView { get; private set; }
@@ -378,10 +298,8 @@ namespace Android.Widget
     public class ProgressBar : View
     {
         public ProgressBar(Context context) : base(context) { }
-        public ProgressBar(Context context, Util.IAttributeSet attrs) : base(context) { }
         public virtual int Progress { get; set; }
         public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
     }
 
     public class SeekBar : ProgressBar
@@ -389,7 +307,6 @@ namespace Android.Widget
         int progress;
         IOnSeekBarChangeListener listener;
         public SeekBar(Context context) : base(context) { }
-        public SeekBar(Context context, Util.IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
         public event EventHandler<StartTrackingTouchEventArgs> StartTrackingTouch;
@@ -439,10 +356,8 @@ namespace Android.Widget
         int checkedId = NoId;
         bool updating;
         public RadioGroup(Context context) : base(context) { }
-        public RadioGroup(Context context, Util.IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
-        public int CheckedRadioButtonId => checkedId;
 
         public override void AddView(View child, int index)
         {
@@ -464,21 +379,6 @@ namespace Android.Widget
             if (notify) CheckedChange?.Invoke(this, new CheckedChangeEventArgs(checkedId));
         }
 
-        public void Check(int id)
-        {
-            var rb = Children.OfType<RadioButton>().FirstOrDefault(r => r.Id == id);
-            if (rb != null) Select(rb, true);
-        }
-
-        public void ClearCheck()
-        {
-            updating = true;
-            foreach (var r in Children.OfType<RadioButton>()) r.Checked = false;
-            updating = false;
-            checkedId = NoId;
-            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(NoId));
-        }
-
         void IPickable.Pick(string which)
         {
             var radios = Children.OfType<RadioButton>().ToList();
@@ -497,7 +397,6 @@ namespace Android.Widget
     public class VideoView : View
     {
         public VideoView(Context context) : base(context) { }
-        public VideoView(Context context, Util.IAttributeSet attrs) : base(context) { }
         public string VideoSource { get; private set; }
         public bool IsPlaying { get; private set; }
         public void SetVideoURI(Net.Uri uri) => VideoSource = uri?.ToString();
@@ -506,25 +405,16 @@ namespace Android.Widget
             IsPlaying = true;
             lock (Host.Played) Host.Played.Add(VideoSource);
         }
-        public void Pause() => IsPlaying = false;
         internal override string DescribeText() => VideoSource == null ? null : $"(video {VideoSource}{(IsPlaying ? ", playing" : "")})";
     }
 
     /// <summary>A popup shown as a dialog would be: open while showing, its content view readable and clickable.</summary>
     public class PopupWindow : Java.Lang.Object
     {
-        public PopupWindow() { }
         public PopupWindow(View contentView, int width, int height) { ContentView = contentView; }
-        public PopupWindow(View contentView, int width, int height, bool focusable) { ContentView = contentView; Focusable = focusable; }
-        public PopupWindow(Context context) { }
         public View ContentView { get; set; }
         public bool OutsideTouchable { get; set; }
-        public bool Focusable { get; set; }
-        public int Width { get; set; }
-        public int Height { get; set; }
-        public bool IsShowing => Host.IsOpen(this);
         public event EventHandler DismissEvent;
-        public void SetBackgroundDrawable(Drawable background) { }
         internal Activity Owner { get; private set; }
         public void ShowAsDropDown(View anchor) { Owner = anchor?.Context as Activity; Host.AddDialog(this); }
         public void ShowAsDropDown(View anchor, int xoff, int yoff) => ShowAsDropDown(anchor);
@@ -544,17 +434,11 @@ namespace Android.Widget
         Java.Lang.Object GetItem(int position);
         long GetItemId(int position);
         View GetView(int position, View convertView, ViewGroup parent);
-        bool HasStableIds { get; }
-        bool IsEmpty { get; }
-        int ViewTypeCount { get; }
-        int GetItemViewType(int position);
         void RegisterDataSetObserver(Database.DataSetObserver observer);
         void UnregisterDataSetObserver(Database.DataSetObserver observer);
     }
     public interface IListAdapter : IAdapter
     {
-        bool AreAllItemsEnabled();
-        bool IsEnabled(int position);
     }
     public interface ISpinnerAdapter : IAdapter
     {
@@ -570,16 +454,9 @@ namespace Android.Widget
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
         public virtual View GetDropDownView(int position, View convertView, ViewGroup parent) => GetView(position, convertView, parent);
-        public virtual bool HasStableIds => false;
-        public virtual bool IsEmpty => Count == 0;
-        public virtual int ViewTypeCount => 1;
-        public virtual int GetItemViewType(int position) => 0;
-        public virtual bool AreAllItemsEnabled() => true;
-        public virtual bool IsEnabled(int position) => true;
         public virtual void RegisterDataSetObserver(Database.DataSetObserver observer) => observers.Add(observer);
         public virtual void UnregisterDataSetObserver(Database.DataSetObserver observer) => observers.Remove(observer);
         public virtual void NotifyDataSetChanged() { foreach (var o in observers.ToList()) o.OnChanged(); }
-        public virtual void NotifyDataSetInvalidated() { foreach (var o in observers.ToList()) o.OnInvalidated(); }
     }
 
     public abstract class BaseAdapter<T> : BaseAdapter
@@ -591,7 +468,6 @@ namespace Android.Widget
     public abstract class Filter : Java.Lang.Object
     {
         public void InvokeFilter(string constraint) => Apply(constraint);
-        public void InvokeFilter(Java.Lang.ICharSequence constraint) => Apply(constraint?.ToString());
         internal abstract void Apply(string constraint);
     }
 
@@ -603,35 +479,22 @@ namespace Android.Widget
         readonly Context context;
         readonly int resource, textViewId;
         int dropDownResource;
-        bool notifyOnChange = true;
         Filter filter;
 
-        public ArrayAdapter(Context context, int resource) : this(context, resource, 0, (IEnumerable)null) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId) : this(context, resource, textViewResourceId, (IEnumerable)null) { }
         public ArrayAdapter(Context context, int resource, IList objects) : this(context, resource, 0, (IEnumerable)objects) { }
         public ArrayAdapter(Context context, int resource, int textViewResourceId, IList objects) : this(context, resource, textViewResourceId, (IEnumerable)objects) { }
-        public ArrayAdapter(Context context, int resource, Java.Lang.Object[] objects) : this(context, resource, 0, (IEnumerable)objects) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId, Java.Lang.Object[] objects) : this(context, resource, textViewResourceId, (IEnumerable)objects) { }
         internal ArrayAdapter(Context context, int resource, int textViewResourceId, IEnumerable objects)
         {
             this.context = context; this.resource = resource; textViewId = textViewResourceId; dropDownResource = resource;
             if (objects != null) foreach (var o in objects) all.Add(o);
         }
 
-        public Context Context => context;
         internal IList<object> Items => shown ?? all;
         public override int Count => Items.Count;
         public override Java.Lang.Object GetItem(int position) => Java.Lang.Object.Wrap(Items[position]);
         public override long GetItemId(int position) => position;
-        public override bool HasStableIds => true;
         public void SetDropDownViewResource(int resource) => dropDownResource = resource;
         public Filter Filter => filter ??= new ArrayFilter(this);
-        public override void NotifyDataSetChanged() { notifyOnChange = true; base.NotifyDataSetChanged(); }
-        internal void Changed() { if (notifyOnChange) base.NotifyDataSetChanged(); }
-
-        public void Add(Java.Lang.Object item) { all.Add(item); shown = null; Changed(); }
-        public void Clear() { all.Clear(); shown = null; Changed(); }
-        public void Remove(Java.Lang.Object item) { all.Remove(item); shown?.Remove(item); Changed(); }
 
         public override View GetView(int position, View convertView, ViewGroup parent) => Row(position, convertView, parent, resource);
         public override View GetDropDownView(int position, View convertView, ViewGroup parent) => Row(position, convertView, parent, dropDownResource);
@@ -670,18 +533,9 @@ namespace Android.Widget
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int resource) : base(context, resource, 0, (IEnumerable)null) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId) : base(context, resource, textViewResourceId, (IEnumerable)null) { }
         public ArrayAdapter(Context context, int resource, IList<T> objects) : base(context, resource, 0, (IEnumerable)objects) { }
         public ArrayAdapter(Context context, int resource, T[] objects) : base(context, resource, 0, (IEnumerable)objects) { }
         public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects) : base(context, resource, textViewResourceId, (IEnumerable)objects) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId, T[] objects) : base(context, resource, textViewResourceId, (IEnumerable)objects) { }
-
-        public new T GetItem(int position) => (T)Items[position];
-        public void Add(T item) { all.Add(item); shown = null; Changed(); }
-        public void Insert(T item, int index) { all.Insert(index, item); shown = null; Changed(); }
-        public void Remove(T item) { all.Remove(item); shown?.Remove(item); Changed(); }
-        public int GetPosition(T item) => Items.IndexOf(item);
     }
 
     // ---- adapter views -------------------------------------------------------------------------------
@@ -699,8 +553,6 @@ namespace Android.Widget
         public IOnItemLongClickListener OnItemLongClickListener { get; set; }
         public IOnItemSelectedListener OnItemSelectedListener { get; set; }
 
-        internal abstract IAdapter RawAdapter { get; }
-        public int Count => RawAdapter?.Count ?? 0;
         public View EmptyView { get; set; }
 
         internal bool RaiseItemClick(View row, int position, long id)
@@ -786,7 +638,6 @@ namespace Android.Widget
         bool queued;
         public AdapterObserver(Action changed) { this.changed = changed; }
         public override void OnChanged() => Queue();
-        public override void OnInvalidated() => Queue();
         internal void Queue()
         {
             if (queued) return;
@@ -805,7 +656,6 @@ namespace Android.Widget
 
         protected AbsListView(Context context) : base(context) { }
 
-        internal override IAdapter RawAdapter => adapter;
         public IListAdapter Adapter
         {
             get => adapter;
@@ -822,7 +672,6 @@ namespace Android.Widget
         /// <summary>The row last clicked (rows are not selected by keys here).</summary>
         public View SelectedView => lastClicked;
         View lastClicked;
-        public int CheckedItemPosition => checkedPositions.Count == 0 ? InvalidPosition : checkedPositions.Min();
         public bool IsItemChecked(int position) => checkedPositions.Contains(position);
         public void SetItemChecked(int position, bool value)
         {
@@ -896,14 +745,12 @@ namespace Android.Widget
     public class ListView : AbsListView
     {
         public ListView(Context context) : base(context) { }
-        public ListView(Context context, Util.IAttributeSet attrs) : base(context) { }
         public override void SetSelection(int position) { }
     }
 
     public class GridView : AbsListView
     {
         public GridView(Context context) : base(context) { }
-        public GridView(Context context, Util.IAttributeSet attrs) : base(context) { }
         public int NumColumns { get; set; } = 1;
         internal override void FinishInflate(XElement e)
         {
@@ -922,9 +769,7 @@ namespace Android.Widget
         readonly List<View> dropRows = new List<View>();
 
         public Spinner(Context context) : base(context) { }
-        public Spinner(Context context, Util.IAttributeSet attrs) : base(context) { }
 
-        internal override IAdapter RawAdapter => adapter;
         public ISpinnerAdapter Adapter
         {
             get => adapter;
@@ -1013,10 +858,8 @@ namespace Android.Widget
         bool dropDownShown;
 
         public AutoCompleteTextView(Context context) : base(context) { TextChanged += (s, e) => Refilter(); }
-        public AutoCompleteTextView(Context context, Util.IAttributeSet attrs) : this(context) { }
 
         public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
-        public event EventHandler<AdapterView.ItemSelectedEventArgs> ItemSelected;
         public AdapterView.IOnItemClickListener OnItemClickListener { get; set; }
         public int Threshold { get; set; } = 2;
         public bool IsPopupShowing => dropDownShown && rows.Count > 0;
@@ -1031,7 +874,6 @@ namespace Android.Widget
                 adapter?.RegisterDataSetObserver(observer);
             }
         }
-        public void SetAdapter<T>(T adapter) where T : IListAdapter, IFilterable => Adapter = adapter;
 
         void Refilter()
         {
