@@ -43,12 +43,6 @@ namespace Jalbero.Apk.NobatDarman.Server
 
         static readonly Dictionary<string, Conn> conns = new Dictionary<string, Conn>();
 
-        public static List<string> ConnectedUsers()
-        {
-            lock (conns)
-                return conns.Values.Where(c => !c.Closed && c.User != null).Select(c => c.User).Distinct().ToList();
-        }
-
         public static void Shutdown()
         {
             lock (conns)
@@ -203,9 +197,6 @@ namespace Jalbero.Apk.NobatDarman.Server
             List<Conn> targets;
             lock (conns)
                 targets = conns.Values.Where(c => !c.Closed && (c == caller || c.User != null && (c.User == who || c.User == caller.User))).ToList();
-            var state = ServerHost.State;
-            lock (state.Lock)
-                state.Chat.Add(new ChatMessage { from = user ?? caller.User, to = who, text = text, tag = tag, reqId = reqId, time = state.Now, delivered = targets.Any(c => c.User == who && c != caller) });
             foreach (var c in targets)
                 c.Push(update);
             return reply;

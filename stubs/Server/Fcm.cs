@@ -46,8 +46,8 @@ namespace Jalbero.Apk.NobatDarman.Server
                     bool known = !string.IsNullOrEmpty(to) && state.Devices.Any(d => d.token == to);
                     var msg = new FcmMessage
                     {
-                        to = to, title = (string)data["title"], body = (string)data["body"], priority = (string)data["priority"], json = body.ToString(Formatting.None),
-                        delivered = known, time = state.Now, messageId = known ? "0:" + DateTime.UtcNow.Ticks + "%" + Guid.NewGuid().ToString("N").Substring(0, 16) : null
+                        to = to, title = (string)data["title"], body = (string)data["body"],
+                        messageId = known ? "0:" + DateTime.UtcNow.Ticks + "%" + Guid.NewGuid().ToString("N").Substring(0, 16) : null
                     };
                     state.FcmMessages.Add(msg);
                     Console.WriteLine("fcm to " + to + ": " + msg.title + " " + msg.body);

@@ -77,8 +77,6 @@ namespace Jalbero.Apk.NobatDarman.Server
                 device = new Device { serial = serial, ntlId = NatinalCode, active = true };
                 s.Devices.Add(device);
             }
-            device.model = model;
-            device.brand = brand;
             if (!string.IsNullOrEmpty(tokenId))
                 device.token = tokenId;
             return "Login";
@@ -94,7 +92,7 @@ namespace Jalbero.Apk.NobatDarman.Server
                 d.active = false;
             var old = s.Devices.FirstOrDefault(x => x.serial == serial);
             s.Devices.RemoveAll(x => x.serial == serial);
-            s.Devices.Add(new Device { serial = serial, model = model, brand = brand, ntlId = natinalCode, token = old?.token, active = true });
+            s.Devices.Add(new Device { serial = serial, ntlId = natinalCode, token = old?.token, active = true });
             return "success";
         }
 
@@ -132,7 +130,7 @@ namespace Jalbero.Apk.NobatDarman.Server
             int code;
             lock (random)
                 code = random.Next(10000, 100000);
-            s.SmsMessages.Add(new Sms { mobile = mobile, code = code, text = "کد فعال سازی شما " + code + " می باشد", time = s.Now });
+            s.SmsMessages.Add(new Sms { mobile = mobile, code = code, text = "کد فعال سازی شما " + code + " می باشد" });
             Console.WriteLine("sms to " + mobile + ": " + s.SmsMessages.Last().text);
             return code;
         }
@@ -665,8 +663,8 @@ namespace Jalbero.Apk.NobatDarman.Server
             s.Suggestions.RemoveAll(x => x.ntlId == sug.ntlId && x.grpId == sug.SuggGrpId && x.appMessageId == sug.appMessageId);
             s.Suggestions.Add(new SuggestionRecord
             {
-                id = s.NextId(s.Suggestions, x => x.id), grpId = sug.SuggGrpId, hsptId = sug.HsptId, appMessageId = sug.appMessageId, ntlId = sug.ntlId, tel = sug.tel,
-                cmnt = sug.cmnt, date = sug.D, score = score, answers = answers
+                id = s.NextId(s.Suggestions, x => x.id), grpId = sug.SuggGrpId, appMessageId = sug.appMessageId, ntlId = sug.ntlId,
+                cmnt = sug.cmnt, answers = answers
             });
             return score;
         }

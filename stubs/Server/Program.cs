@@ -40,11 +40,6 @@ namespace Jalbero.Apk.NobatDarman.Server
             }
         }
 
-        public static bool Running
-        {
-            get { lock (sync) return app != null; }
-        }
-
         public static void Start()
         {
             Start(false);

@@ -39,7 +39,6 @@ namespace Jalbero.Apk.NobatDarman.Server
 
         public List<FcmMessage> FcmMessages = new List<FcmMessage>();
         public List<Sms> SmsMessages = new List<Sms>();
-        public List<ChatMessage> Chat = new List<ChatMessage>();
 
         [JsonIgnore]
         public Func<DateTime> Clock = () => DateTime.Now;
@@ -236,8 +235,6 @@ namespace Jalbero.Apk.NobatDarman.Server
     public class Device
     {
         public string serial;
-        public string model;
-        public string brand;
         public string ntlId;
         public string token;
         public bool active;
@@ -304,13 +301,9 @@ namespace Jalbero.Apk.NobatDarman.Server
     {
         public long id;
         public long grpId;
-        public int hsptId;
         public long appMessageId;
         public string ntlId;
-        public string tel;
         public string cmnt;
-        public DateTime date;
-        public double score;
         public List<long> answers = new List<long>();
     }
 
@@ -422,11 +415,7 @@ namespace Jalbero.Apk.NobatDarman.Server
         public string to;
         public string title;
         public string body;
-        public string priority;
-        public string json;
-        public bool delivered;
         public string messageId;
-        public DateTime time;
     }
 
     public class Sms
@@ -434,17 +423,5 @@ namespace Jalbero.Apk.NobatDarman.Server
         public string mobile;
         public string text;
         public int code;
-        public DateTime time;
-    }
-
-    public class ChatMessage
-    {
-        public string from;
-        public string to;
-        public string text;
-        public int tag;
-        public int reqId;
-        public bool delivered;
-        public DateTime time;
     }
 }
