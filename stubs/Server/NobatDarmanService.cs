@@ -576,8 +576,8 @@ namespace Jalbero.Apk.NobatDarman.Server
         NobatWcfService.Advice[] Advices(string ntlId, Func<Advice, bool> kind)
         {
             var dr = DoctorOf(ntlId).name;
-            return s.Advices.Where(a => a.dr == dr && kind(a)).Select(a => new { a, p = s.Patient(a.ntlId) })
-                .Select(x => new NobatWcfService.Advice { dat = x.a.dat, dr = x.a.dr, hsp = x.a.hsp, wrd = x.a.wrd, pntnm = x.p == null ? null : x.p.name + " " + x.p.family }).ToArray();
+            return s.Advices.Where(a => a.dr == dr && kind(a))
+                .Select(a => new NobatWcfService.Advice { dat = a.dat, dr = a.dr, hsp = a.hsp, wrd = a.wrd, pntnm = s.Patient(a.ntlId) is Person p ? p.name + " " + p.family : null }).ToArray();
         }
 
         public NobatWcfService.Advice[] Gethsyipdcnclt(string ntlId)
