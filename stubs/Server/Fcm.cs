@@ -16,6 +16,7 @@ namespace Jalbero.Apk.NobatDarman.Server
 
         public static async Task Handle(HttpContext ctx)
         {
+            await ServerHost.State.Hold("fcm/send");
             string auth = ctx.Request.Headers["Authorization"];
             if (auth == null || !auth.StartsWith("key="))
             {

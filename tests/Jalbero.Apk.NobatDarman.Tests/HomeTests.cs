@@ -69,23 +69,68 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
-        public void WithoutTokensTheUserConfirmsTheActivation()
+        public void WithoutTokensNoCodeCanBeSentAndTheAccountStaysOnTheOldDevice()
         {
             App.StartFresh();
             ServerHost.State.Devices.Single(d => d.serial == "HESTA-H2").token = null;
 
             App.LogIn("0442987651", "1360", "دی", "30");
             Assert.Empty(ServerHost.State.FcmMessages);
-            Assert.Contains("آیا مایل به فعال سازی این کاربر میباشید؟", Host.Describe());
+            Assert.Contains("امکان ارسال کد فعال سازی به دستگاه قبلی شما وجود ندارد.", Host.Describe());
+            Host.PressDialogButton("positive");
+
+            Assert.Equal("MainActivity", App.Screen);
+            Assert.Empty(Host.OpenDialogs);
+            Assert.True(ServerHost.State.Devices.Single(d => d.serial == "HESTA-H2").active);
+            Assert.DoesNotContain(ServerHost.State.Devices, d => d.serial == "HESTA-NEW");
+        }
+
+        static Func<string, Task> Failing(string op) => o => o == op ? Task.FromException(new Exception("سرور در دسترس نیست")) : Task.CompletedTask;
+
+        [Fact]
+        public void AFailedTokenRequestShowsTheErrorAlone()
+        {
+            App.StartFresh();
+            ServerHost.State.Hold = Failing("GetMobileToken");
+
+            App.LogIn("0442987651", "1360", "دی", "30");
+
+            Assert.Contains("سرور در دسترس نیست", Host.Describe());
+            Assert.Single(Host.OpenDialogs);
+        }
+
+        [Fact]
+        public void AFailedPushIsShownAndFreesTheForm()
+        {
+            App.StartFresh();
+            ServerHost.State.Hold = Failing("fcm/send");
+
+            App.LogIn("0442987651", "1360", "دی", "30");
+
+            Assert.Empty(Host.Errors);
+            Assert.Empty(Host.OpenDialogs);
+            Assert.Single(Host.Toasts);
+            Assert.Equal("MainActivity", App.Screen);
+        }
+
+        [Fact]
+        public void DeviceWithoutSerialIsActivatedUnderItsAndroidId()
+        {
+            App.StartFresh("unknown");
+
+            App.LogIn("0442987651", "1360", "دی", "30");
+            Host.Type(DialogInput(), PushedCode());
             Host.PressDialogButton("positive");
 
             Assert.Equal("HomeActivity", App.Screen);
-            Assert.False(ServerHost.State.Devices.Single(d => d.serial == "HESTA-H2").active);
+            Assert.DoesNotContain(ServerHost.State.Devices, d => d.serial == "unknown");
         }
 
-        static void OpenRegistration()
+        static void OpenRegistration(string serial = "HESTA-NEW", string failing = null)
         {
-            App.StartFresh();
+            App.StartFresh(serial);
+            if (failing != null)
+                ServerHost.State.Hold = Failing(failing);
             App.LogIn("1273456785", "1370", "فروردین", "25");
             Host.Type("txtPhoneNum", "03132221100");
             Host.Type("txtMobileNum", "09351112233");
@@ -113,6 +158,40 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal("محمدی", user.family);
             Assert.Equal(2, user.insuranceType);
             Assert.Equal("HESTA-NEW", ServerHost.State.Devices.Single(d => d.ntlId == "1273456785").serial);
+        }
+
+        [Fact]
+        public void DeviceWithoutSerialStaysSignedInAfterRegistering()
+        {
+            OpenRegistration("unknown");
+            Host.Click("btn_sabtNam");
+            Host.Type(DialogInput(), ServerHost.State.SmsMessages.Single().code.ToString());
+            Host.PressDialogButton("positive");
+
+            App.Restart();
+            Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        [Fact]
+        public void WithoutTheInsuranceListTheKnownInsuranceIsSaved()
+        {
+            OpenRegistration(failing: "GetInsuranceType");
+            Host.Click("btn_sabtNam");
+            Host.Type(DialogInput(), ServerHost.State.SmsMessages.Single().code.ToString());
+            Host.PressDialogButton("positive");
+
+            Assert.Equal("HomeActivity", App.Screen);
+            Assert.Equal(2, ServerHost.State.User("1273456785").insuranceType);
+        }
+
+        [Fact]
+        public void AFailedSmsCodeRequestFreesTheForm()
+        {
+            OpenRegistration(failing: "sendverifayCode");
+            Host.Click("btn_sabtNam");
+
+            Assert.Equal("RegisterActivity", App.Screen);
+            Assert.Empty(Host.OpenDialogs);
         }
 
         [Fact]
@@ -180,6 +259,22 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal("05138887766", user.phone);
             Assert.Equal(2, user.insuranceType);
             Assert.Equal("نوری", user.family);
+        }
+
+        [Fact]
+        public void AFailedProfileSaveStaysOnTheForm()
+        {
+            App.StartFresh();
+            App.LogIn("3124567897", "1368", "اردیبهشت", "20");
+            ServerHost.State.Hold = Failing("SetToPntApp");
+
+            Host.Click("btnEdit");
+            Host.Type("txtEmail", "reza.nouri@example.com");
+            Host.Type("txtPhoneNum", "05138887766");
+            Host.Click("btn_sabtNam");
+
+            Assert.Equal("RegisterActivity", App.Screen);
+            Assert.Contains("سرور در دسترس نیست", Host.Toasts);
         }
     }
 

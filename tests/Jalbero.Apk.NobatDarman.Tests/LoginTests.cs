@@ -1,4 +1,7 @@
+using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading.Tasks;
 using Android.App;
 using Jalbero.Apk.NobatDarman.Server;
 using Xunit;
@@ -31,6 +34,40 @@ namespace Jalbero.Apk.NobatDarman.Tests
             App.Restart();
 
             Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        [Fact]
+        public void PersianDeviceCultureLogsIn()
+        {
+            App.StartFresh();
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("fa-IR");
+            try
+            {
+                App.LogIn("3124567897", "1368", "اردیبهشت", "20");
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+            }
+
+            Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        [Theory]
+        [InlineData("GetPntAppInfo")]
+        [InlineData("LoadMsgTodb")]
+        [InlineData("CheckVersionApp")]
+        public void AFailedStepOnTheWayHomeFreesTheForm(string op)
+        {
+            App.StartFresh();
+            ServerHost.State.Hold = o => o == op ? Task.FromException(new Exception("سرور در دسترس نیست")) : Task.CompletedTask;
+
+            App.LogIn("3124567897", "1368", "اردیبهشت", "20");
+
+            Assert.Equal("MainActivity", App.Screen);
+            Assert.DoesNotContain(Host.OpenDialogs, d => d is ProgressDialog);
+            Assert.DoesNotContain("UpdateMobileTokenIdCompleted", Host.Toasts);
         }
 
         [Fact]

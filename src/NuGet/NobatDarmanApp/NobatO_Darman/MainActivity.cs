@@ -458,13 +458,14 @@ namespace Jalbero.Apk.NobatDarman
                     if (!string.IsNullOrEmpty(msg))
                     {
                         ToastNotification.ToastNoti(this, "checkVersion error");
+                        mDialog.Dismiss();
                         return;
                     }
 
                     //مقایسه برنامه با تغییرات جدید
-                    var localVersion = (int)double.Parse(Application.Context.ApplicationContext.PackageManager
+                    var localVersion = int.Parse(Application.Context.ApplicationContext.PackageManager
                         .GetPackageInfo(Application.Context.ApplicationContext.PackageName, 0)
-                        .VersionName);
+                        .VersionName.Split('.')[0], CultureInfo.InvariantCulture);
 
                     if (localVersion < verNum)
                     {
@@ -580,22 +581,34 @@ namespace Jalbero.Apk.NobatDarman
                         builderz.SetCancelable(false);
                         builderz.Show();
                         mDialog.Dismiss();
+                        return;
                     }
 
                     if (tokenList != null && tokenList.Length > 0)
                     {
-                        SendNotificationVerifyCode(msgActiveUser, tokenList);
+                        Task.Run(() =>
+                        {
+                            try
+                            {
+                                SendNotificationVerifyCode(msgActiveUser, tokenList);
+                            }
+                            catch (Exception ex)
+                            {
+                                RunOnUiThread(() =>
+                                {
+                                    ToastNotification.ToastNoti(this, ex.Message);
+                                    mDialog.Dismiss();
+                                });
+                            }
+                        });
                     }
                     else
                     {
+                        // بدون دستگاه دیگری برای دریافت کد، فعال سازی ممکن نیست
                         AlertDialog.Builder builderz = new AlertDialog.Builder(this);
-                        builderz.SetMessage(msgActiveUser);
+                        builderz.SetMessage("امکان ارسال کد فعال سازی به دستگاه قبلی شما وجود ندارد.");
                         builderz.SetIcon(Resource.Drawable.calculator);
                         builderz.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
-                        {
-                            _client.ActiveUserAccountAsync(txtNatinalCode.Text, Build.Serial, Build.Model, Build.Brand);
-                        });
-                        builderz.SetNegativeButton("خیر", (Activity, args) =>
                         {
                             mDialog.Dismiss();
                         });
@@ -674,7 +687,7 @@ namespace Jalbero.Apk.NobatDarman
 
             }
 
-            showVerifyDialog(num);
+            RunOnUiThread(() => showVerifyDialog(num));
 
 
 
@@ -702,7 +715,7 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     if (userInput.Text == num.ToString())
                     {
-                        _client.ActiveUserAccountAsync(txtNatinalCode.Text, Build.Serial, Build.Model, Build.Brand);
+                        _client.ActiveUserAccountAsync(txtNatinalCode.Text, ser, model, brand);
                     }
                     else
                     {
@@ -746,6 +759,7 @@ namespace Jalbero.Apk.NobatDarman
                     if (!string.IsNullOrEmpty(msg))
                     {
                         ToastNotification.ToastNoti(this, "!خطا در ورود");
+                        mDialog.Dismiss();
                         return;
                     }
                     _client.checkRegisterInfo2Async(txtNatinalCode.Text, txtBirth.Text, ser, model, brand, tokenId, versionNum);
@@ -812,6 +826,7 @@ namespace Jalbero.Apk.NobatDarman
                 if (!string.IsNullOrEmpty(msg))
                 {
                     ToastNotification.ToastNoti(this, msg);
+                    mDialog.Dismiss();
                     return;
                 }
 
@@ -948,19 +963,22 @@ namespace Jalbero.Apk.NobatDarman
             catch (Exception ex)
             {
                 var msg = ex.Message;
-                mDialog.Dismiss();
-                AlertDialog.Builder builderz = new AlertDialog.Builder(this);
-                builderz.SetMessage(
-                    string.Format(
-                        "امکان اجرا شدن برنامه بر روی گوشی شما به دلیل عدم پشتیبانی از سرویس گوگل وجود ندارد."));
-                builderz.SetIcon(Resource.Drawable.calculator);
-                builderz.SetPositiveButton("تایید",
-                    (AppointmentTimeListActivity, args) =>
-                    {
-                        FinishAffinity();
-                    });
-                builderz.SetCancelable(false);
-                builderz.Show();
+                RunOnUiThread(() =>
+                {
+                    mDialog.Dismiss();
+                    AlertDialog.Builder builderz = new AlertDialog.Builder(this);
+                    builderz.SetMessage(
+                        string.Format(
+                            "امکان اجرا شدن برنامه بر روی گوشی شما به دلیل عدم پشتیبانی از سرویس گوگل وجود ندارد."));
+                    builderz.SetIcon(Resource.Drawable.calculator);
+                    builderz.SetPositiveButton("تایید",
+                        (AppointmentTimeListActivity, args) =>
+                        {
+                            FinishAffinity();
+                        });
+                    builderz.SetCancelable(false);
+                    builderz.Show();
+                });
             }
 
         }
@@ -1048,7 +1066,8 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     if (!string.IsNullOrEmpty(msg))
                     {
-                        ToastNotification.ToastNoti(this, "UpdateMobileTokenIdCompleted");
+                        ToastNotification.ToastNoti(this, msg);
+                        mDialog.Dismiss();
                         return;
                     }
 

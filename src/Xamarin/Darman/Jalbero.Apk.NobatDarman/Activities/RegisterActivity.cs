@@ -225,7 +225,7 @@ namespace Jalbero.Apk.NobatDarman
                     memModel.RelativeId = 7;
                     db.InsertToMembers(memModel);
                 }
-                var insType = ligeneral.Where(a => a.Title == FindViewById<Spinner>(Resource.Id.spInsurance).SelectedItem.ToString()).FirstOrDefault();
+                var insType = ligeneral.Where(a => a.Title == FindViewById<Spinner>(Resource.Id.spInsurance).SelectedItem?.ToString()).FirstOrDefault();
                 pntApp = new pntApp()
                 {
                     name = FindViewById<EditText>(Resource.Id.txtname).Text,
@@ -234,7 +234,7 @@ namespace Jalbero.Apk.NobatDarman
                     birthDate = FindViewById<EditText>(Resource.Id.txtDateBirth).Text,
                     sex = FindViewById<Spinner>(Resource.Id.spGender).SelectedItem.ToString() == "زن" ? false : true,
                     nationalCode = FindViewById<EditText>(Resource.Id.txtCodeMli).Text,
-                    insuranceType = insType.id,
+                    insuranceType = insType?.id ?? pntInfo.insuranceType,
                     phone = FindViewById<EditText>(Resource.Id.txtPhoneNum).Text,
                     mobile = FindViewById<EditText>(Resource.Id.txtMobileNum).Text,
                     email = FindViewById<EditText>(Resource.Id.txtEmail).Text,
@@ -416,6 +416,7 @@ namespace Jalbero.Apk.NobatDarman
                     if (!string.IsNullOrEmpty(msg))
                     {
                         ToastNotification.ToastNoti(this, msg);
+                        mDialog.Dismiss();
                         return;
                     }
                     showVerifyDialog(result);
@@ -653,7 +654,7 @@ namespace Jalbero.Apk.NobatDarman
             {
                 if (isEditmode == "false")
                 {
-                    string serialTablet = Android.OS.Build.Serial;
+                    string serialTablet = MainActivity.ser;
                     string modelTablet = Android.OS.Build.Model;
                     string brandTablet = Android.OS.Build.Brand;
                     string versionM = PackageManager.GetPackageInfo(ApplicationContext.PackageName, 0).VersionName;
@@ -674,7 +675,7 @@ namespace Jalbero.Apk.NobatDarman
                     ToastNotification.ToastNoti(this, msg);
                 }
                 mDialog.Dismiss();
-                if (isEditmode == "false") return; // ثبت نام: ورود پس از checkRegisterInfo2
+                if (isEditmode == "false" || !string.IsNullOrEmpty(msg)) return; // ثبت نام: ورود پس از checkRegisterInfo2؛ خطا: ماندن در فرم
                 var toHomeAct = new Intent(this, typeof(HomeActivity));
                 toHomeAct.PutExtra("ntId", ntId);
                 toHomeAct.PutExtra("mobile", FindViewById<EditText>(Resource.Id.txtMobileNum).Text);
