@@ -14,6 +14,7 @@ namespace Java.Lang
         protected virtual void Dispose(bool disposing) { }
 
         public static implicit operator Object(int value) => new Integer(value);
+        public static explicit operator int(Object value) => int.Parse(value.ToString());
 
         /// <summary>A .NET value held as a Java object (what adapters hand out as GetItem).</summary>
         internal sealed class Wrapped : Object

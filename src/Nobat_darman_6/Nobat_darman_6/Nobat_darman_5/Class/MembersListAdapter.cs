@@ -57,12 +57,14 @@ namespace Jalbero.Apk.NobatDarman.Class
             code.Text = item.natinalNUmber;
 
             var er_datePick = view.FindViewById<Button>(Resource.Id.pb_deletemember);
+            er_datePick.Tag = position;
 
+            if (convertView == null) // a recycled row keeps its handler; Tag holds its position
             er_datePick.Click += (a, e) =>
                 {
                     DataBaseHelper db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
 
-                    string res = db.DeleteSelectedMember(items[position]);
+                    string res = db.DeleteSelectedMember(items[(int)er_datePick.Tag]);
 
                     if (res != "true")
                     {
