@@ -22,7 +22,22 @@ namespace Jalbero.Apk.NobatDarman.Class
 
         public static SuperAwesomeCardFragment NewInstance(int position, string mobile, string ntId, int typ)
         {
-            return new SuperAwesomeCardFragment { _position = position, _mobile = mobile, _ntId = ntId, _typ = typ };
+            //در Arguments تا پس از ساخت دوباره زبانه (چرخش، بازگشت برنامه) بماند
+            var args = new Bundle();
+            args.PutInt("position", position);
+            args.PutString("mobile", mobile);
+            args.PutString("ntId", ntId);
+            args.PutInt("typ", typ);
+            return new SuperAwesomeCardFragment { Arguments = args };
+        }
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            _position = Arguments.GetInt("position", 0);
+            _mobile = Arguments.GetString("mobile");
+            _ntId = Arguments.GetString("ntId");
+            _typ = Arguments.GetInt("typ", 0);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
