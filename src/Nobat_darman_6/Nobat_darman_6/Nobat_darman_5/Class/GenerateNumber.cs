@@ -26,8 +26,9 @@ namespace Jalbero.Apk.NobatDarman.Class
                 {
                     fs = File.Open(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
                 }
-                catch
+                catch (IOException) when (File.Exists(fileName))
                 {
+                    // پرونده در دست دیگری است: دوباره؛ خطای دیگر (مسیر غیرقابل نوشتن) بالا می رود
                 }
             }
             using (fs)
