@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.App;
+using Jalbero.Apk.NobatDarman.DataHelper;
 using Jalbero.Apk.NobatDarman.Server;
 using Xunit;
 
@@ -234,6 +235,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Contains("کد وارد شده اشتباه است ، دوباره سعی کنید!", Host.Toasts);
             Assert.Null(ServerHost.State.User("1273456785"));
             Assert.Equal("RegisterActivity", App.Screen);
+            Assert.Single(new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db")).GetMembersList());
         }
 
         [Fact]

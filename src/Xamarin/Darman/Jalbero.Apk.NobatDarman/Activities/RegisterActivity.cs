@@ -216,7 +216,7 @@ namespace Jalbero.Apk.NobatDarman
                 mDialog.SetCancelable(false);
                 mDialog.Show();
 
-                if (isEditmode == "false")
+                if (isEditmode == "false" && db.UniqeNatinalCode(FindViewById<EditText>(Resource.Id.txtCodeMli).Text) != "True")
                 {
                     DataModel.Members memModel = new DataModel.Members();
                     memModel.family = FindViewById<EditText>(Resource.Id.txtLastName).Text;
