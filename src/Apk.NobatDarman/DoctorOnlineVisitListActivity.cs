@@ -60,6 +60,8 @@ namespace Jalbero.Apk.NobatDarman
             }
             catch (Exception exp)
             {
+                mDialog?.Dismiss();
+                ToastNotification.ToastNoti(this, exp.Message);
             }
         }
         private void PationListClick(object sender, AdapterView.ItemClickEventArgs e)
@@ -151,7 +153,7 @@ namespace Jalbero.Apk.NobatDarman
             {
                 listString = new List<string>();
                 ligeneral = new List<generalType>();
-                foreach (var item in e.Result)
+                foreach (var item in e.Result ?? new genaralType[0])
                 {
                     generalType g = new generalType();
                     g.id = item.id;
@@ -175,7 +177,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void MedicalCenterItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            orgnId = ligeneral.Where(a => a.Title.Contains((sender as Spinner).SelectedItem.ToString())).FirstOrDefault().id;
+            orgnId = ligeneral.Where(a => a.Title == (sender as Spinner).SelectedItem.ToString()).FirstOrDefault().id;
         }
 
         private void GetProvinceListCompleted(object sender, GetProvinceOnlineListCompletedEventArgs e)

@@ -358,7 +358,7 @@ namespace Jalbero.Apk.NobatDarman
         }
         private void doctorItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            phyId = doctorList.Where(a => a.Title.Contains(((Spinner)sender).SelectedItem.ToString())).FirstOrDefault().id;
+            phyId = doctorList.Where(a => a.Title == ((Spinner)sender).SelectedItem.ToString()).FirstOrDefault().id;
             if(phyId>0)
             {
                 phyNm = ((Spinner)sender).SelectedItem.ToString();
@@ -411,8 +411,8 @@ namespace Jalbero.Apk.NobatDarman
         }
         private void ClinicItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            clinicId = cliniclGeneral.Where(a => a.Title.Contains(((Spinner)sender).SelectedItem.ToString())).FirstOrDefault().id;
-            var typ = cliniclGeneral.Where(a => a.Title.Contains(((Spinner)sender).SelectedItem.ToString())).FirstOrDefault().typ;
+            clinicId = cliniclGeneral.Where(a => a.Title == ((Spinner)sender).SelectedItem.ToString()).FirstOrDefault().id;
+            var typ = cliniclGeneral.Where(a => a.Title == ((Spinner)sender).SelectedItem.ToString()).FirstOrDefault().typ;
             if (clinicId > 0)
             {
                 _client.GetDoctorAsync(clinicId, orgnId, prvId, IP,typ);
@@ -468,7 +468,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void MedicalCenterItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            orgnId = ligeneral.Where(a => a.Title.Contains(((Spinner)sender).SelectedItem.ToString())).FirstOrDefault().id;
+            orgnId = ligeneral.Where(a => a.Title == ((Spinner)sender).SelectedItem.ToString()).FirstOrDefault().id;
             if (orgnId > 0)
             {
                 _client.GetTimeOrgnAsync(orgnId, IP);

@@ -308,7 +308,7 @@ namespace Jalbero.Apk.NobatDarman
                         ToastNotification.ToastNoti(this, "کد ملی وارد شده معتبر نمی باشد!");
                     });
                 }
-                else if (string.IsNullOrEmpty(spProvince.SelectedItem.ToString()))
+                else if (string.IsNullOrEmpty(spProvince.SelectedItem?.ToString()))
                 {
                     RunOnUiThread(() =>
                     {
@@ -316,7 +316,7 @@ namespace Jalbero.Apk.NobatDarman
                         ToastNotification.ToastNoti(this, "استان را انتخاب نمایید!");
                     });
                 }
-                else if (string.IsNullOrEmpty(spMedicalCenter.SelectedItem.ToString()))
+                else if (string.IsNullOrEmpty(spMedicalCenter.SelectedItem?.ToString()))
                 {
                     RunOnUiThread(() =>
                     {
@@ -324,7 +324,7 @@ namespace Jalbero.Apk.NobatDarman
                         ToastNotification.ToastNoti(this, "مرکز درمانی را انتخاب نمایید!");
                     });
                 }
-                else if (string.IsNullOrEmpty(spClinik.SelectedItem.ToString()))
+                else if (string.IsNullOrEmpty(spClinik.SelectedItem?.ToString()))
                 {
                     RunOnUiThread(() =>
                     {
@@ -332,7 +332,7 @@ namespace Jalbero.Apk.NobatDarman
                         ToastNotification.ToastNoti(this, "مرکز درمانی را انتخاب نمایید!");
                     });
                 }
-                else if (string.IsNullOrEmpty(spDoctor.SelectedItem.ToString()))
+                else if (string.IsNullOrEmpty(spDoctor.SelectedItem?.ToString()))
                 {
                     RunOnUiThread(() =>
                     {
@@ -379,6 +379,8 @@ namespace Jalbero.Apk.NobatDarman
             }
             catch (Exception msg)
             {
+                mDialog.Dismiss();
+                ToastNotification.ToastNoti(this, msg.Message);
             }
         }
 
@@ -804,7 +806,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void MedicalCenterItemSelected(object sender, ItemSelectedEventArgs e)
         {
-            orgnId = ligeneral.FirstOrDefault(m => m.Title.Contains((sender as Spinner).SelectedItem.ToString())).id;
+            orgnId = ligeneral.FirstOrDefault(m => m.Title == (sender as Spinner).SelectedItem.ToString()).id;
             if (orgnId > 0)
                 _client.GetClinikOnlineAsync(orgnId, prvId, IP, AppointmentService.orgnType.Online);
         }
@@ -868,8 +870,8 @@ namespace Jalbero.Apk.NobatDarman
 
         private void ClinicItemSelected(object sender, ItemSelectedEventArgs e)
         {
-            clinicId = cliniclGeneral.Where(m => m.Title.Contains((sender as Spinner).SelectedItem.ToString())).FirstOrDefault().id;
-            string typ = cliniclGeneral.Where(m => m.Title.Contains((sender as Spinner).SelectedItem.ToString())).FirstOrDefault().typ;
+            clinicId = cliniclGeneral.Where(m => m.Title == (sender as Spinner).SelectedItem.ToString()).FirstOrDefault().id;
+            string typ = cliniclGeneral.Where(m => m.Title == (sender as Spinner).SelectedItem.ToString()).FirstOrDefault().typ;
             if (clinicId > 0)
                 _client.GetDoctorAsync(clinicId, orgnId, prvId, IP, typ);
         }
@@ -932,7 +934,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void doctorItemSelected(object sender, ItemSelectedEventArgs e)
         {
-            phyId = doctorList.Where(m => m.Title.Contains((sender as Spinner).SelectedItem.ToString())).FirstOrDefault().id;
+            phyId = doctorList.Where(m => m.Title == (sender as Spinner).SelectedItem.ToString()).FirstOrDefault().id;
             if (phyId > 0)
             {
                 phyNm = (sender as Spinner).SelectedItem.ToString();

@@ -62,6 +62,7 @@ namespace Jalbero.Apk.NobatDarman.Server
             object result;
             try
             {
+                await state.Hold(op);
                 lock (state.Lock)
                 {
                     var api = new Api(state, ServerHost.Service);

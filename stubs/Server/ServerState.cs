@@ -42,7 +42,7 @@ namespace Jalbero.Apk.NobatDarman.Server
 
         [JsonIgnore]
         public Func<DateTime> Clock = () => DateTime.Now;
-        // awaited before a SOAP operation (by name) runs: a test may hold one answer back
+        // awaited before a SOAP or REST operation (by name) runs: a test may hold one answer back
         [JsonIgnore]
         public Func<string, Task> Hold = op => Task.CompletedTask;
         [JsonIgnore]

@@ -41,10 +41,22 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Click("btnNobat");
         }
 
+        /// <summary>Look-alikes listed first: a centre, clinics and doctors whose titles hold the ones the tests pick.</summary>
+        static void LookAlikes()
+        {
+            var s = ServerHost.State;
+            s.Centres.Insert(0, new Centre { id = 13, prvId = 1, Title = "بیمارستان امام خمینی شمال", IP = "192.0.2.13" });
+            s.Clinics.InsertRange(0, new[] { new Clinic { id = 1301, orgnId = 13, Title = "ویزیت آنلاین", typ = "O" }, new Clinic { id = 1302, orgnId = 13, Title = "درمانگاه عمومی", typ = "K" },
+                new Clinic { id = 104, orgnId = 11, Title = "درمانگاه داخلی کودکان", typ = "K" }, new Clinic { id = 1037, orgnId = 11, Title = "ویزیت آنلاین قلب و عروق کودکان", typ = "O" } });
+            s.Doctors.InsertRange(0, new[] { new Doctor { id = 506, name = "دکتر رضا حسینی نژاد", Hours = { new Hours { clinicId = 101 } } },
+                new Doctor { id = 507, name = "دکتر مریم احمدی نیا", Hours = { new Hours { clinicId = 1036 } } } });
+        }
+
         [Fact]
         public void BookATurnForYourselfAMemberAndANewCode()
         {
             SignedIn();
+            LookAlikes();
 
             ChooseDoctor("0061234567");
             Assert.Equal("AppointmentTimeListActivity", App.Screen);
@@ -104,6 +116,50 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Assert.Contains("تعداد نوبت انتخابی شما تمام شده است!", Host.Describe());
             Assert.DoesNotContain(ServerHost.State.Reservations, r => r.ntlId == "2298765431" && !r.online);
+        }
+
+        [Fact]
+        public void TheTimesScreenIsNotHeldByTheInsuranceCheck()
+        {
+            SignedIn();
+            bool free = false;
+            ServerHost.State.Hold = op =>
+            {
+                if (op != "CheckHealth3") return System.Threading.Tasks.Task.CompletedTask;
+                var ui = new System.Threading.Tasks.TaskCompletionSource<bool>();
+                Host.CurrentActivity.RunOnUiThread(() => ui.TrySetResult(true));
+                return System.Threading.Tasks.Task.WhenAny(ui.Task, System.Threading.Tasks.Task.Delay(3000)).ContinueWith(t => free = ui.Task.IsCompleted);
+            };
+            ChooseDoctor("0061234567");
+
+            Assert.True(free);
+            Assert.Equal("AppointmentTimeListActivity", App.Screen);
+        }
+
+        [Fact]
+        public void ATurnIsBookedWhenTheInsuranceCheckFails()
+        {
+            SignedIn();
+            ServerHost.State.Hold = op => op == "CheckHealth3" ? System.Threading.Tasks.Task.FromException(new Exception("down")) : System.Threading.Tasks.Task.CompletedTask;
+            ChooseDoctor("0061234567");
+            Host.Pick("listAppointment", "0");
+            Host.Click("btnSave");
+
+            Assert.Equal("شماره نوبت:1برای شما رزرو گردید.", App.Text("TextView1"));
+        }
+
+        [Fact]
+        public void SavingWithoutThePatientsFileSaysSo()
+        {
+            SignedIn();
+            ServerHost.State.Hold = op => op == "GetPationInfo" && App.Screen == "AppointmentTimeListActivity"
+                ? System.Threading.Tasks.Task.FromException(new Exception("down")) : System.Threading.Tasks.Task.CompletedTask;
+            ChooseDoctor("0061234567");
+            Host.Pick("listAppointment", "0");
+            Host.Click("btnSave");
+
+            Assert.Contains("!عدم برقراری ارتباط با سرویس لطفا دقایقی بعد مجداد سعی کنید", Host.Toasts);
+            Assert.Empty(Host.Errors);
         }
 
         [Fact]
@@ -197,6 +253,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void RequestAnOnlineVisitWithFiles()
         {
             SignedIn();
+            LookAlikes();
             ChooseOnlineDoctor();
             Host.FilesToPick.Enqueue(NewFile("ecg.png", 3000));
             Host.Click("btnAttachFile");
@@ -217,6 +274,22 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal(5000, Convert.FromBase64String(request.files[1].data).Length);
             Host.PressDialogButton("positive");
             Assert.Equal("HomeActivity", App.Screen);
+        }
+
+        [Fact]
+        public void ARejectedFileIsNotShownAsSaved()
+        {
+            SignedIn();
+            ServerHost.State.Hold = op => op == "setOnlineReqFile" ? System.Threading.Tasks.Task.FromException(new Exception("rejected")) : System.Threading.Tasks.Task.CompletedTask;
+            ChooseOnlineDoctor();
+            Host.FilesToPick.Enqueue(NewFile("ecg.png", 3000));
+            Host.Click("btnAttachFile");
+            Host.Click("btnAppointment");
+            Host.Pick("listAppointment", "1");
+            Host.Click("btnSave");
+
+            Assert.Contains("سیستم ثبت با خطا مواجه گردید!", Host.Toasts);
+            Assert.DoesNotContain("برای شما ذخیره گردید", Host.Describe());
         }
 
         [Fact]
@@ -248,6 +321,26 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Assert.StartsWith("برای این کد ملی یک درخواست ویزیت آنلاین در تاریخ", App.Text("errorTxt"));
             Assert.False(Host.Find("btnAppointment").Enabled);
+        }
+
+        [Fact]
+        public void ARequestThatCannotGoOnSaysWhy()
+        {
+            SignedIn();
+            ServerHost.State.Doctors.Single(d => d.id == 505).Hours.RemoveAll(h => h.clinicId == 302);
+            Open<ReservationOnlineActivity>();
+            Host.Pick("spProvince", "اصفهان");
+            Host.Click("btnAppointment");
+            Assert.Contains("پزشک را انتخاب نمایید!", Host.Toasts);
+
+            ChooseOnlineDoctor();
+            var file = NewFile("ecg.png", 3000);
+            Host.FilesToPick.Enqueue(file);
+            Host.Click("btnAttachFile");
+            System.IO.File.Delete(file);
+            Host.Click("btnAppointment");
+            Assert.Empty(Host.OpenDialogs);
+            Assert.Contains("ecg.png", Host.Toasts.Last());
         }
 
         /// <summary>The doctor's phone: a second connection to the chat hub, keeping what reaches it.</summary>
@@ -344,6 +437,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         {
             BaseActivity.chatproxy = null;
             App.StartFresh("HESTA-D1");
+            LookAlikes();
             Open<DoctorOnlineVisitListActivity>("0123456789", "09127654321");
             Host.Pick("spProvince", "تهران");
             Host.Pick("spMedicalCenter", "بیمارستان امام خمینی");

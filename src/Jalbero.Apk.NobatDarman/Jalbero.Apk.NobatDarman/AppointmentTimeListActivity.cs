@@ -54,7 +54,7 @@ namespace Jalbero.Apk.NobatDarman
         private CheckHealthReturnDto pntInfo;
         private reqParaAptDto request;
 
-        protected override void OnCreate(Bundle savedInstanceState)
+        protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.appointmentTimeList);
@@ -72,15 +72,15 @@ namespace Jalbero.Apk.NobatDarman
             if (formType == "online")
                 request = reqonlineDto;
 
-            var res = GetEstehaghInfo(pntNt);
+            var res = await GetEstehaghInfo(pntNt);
 
 
-            if (res.Result.info.Message == "")
+            if (res == null || res.info.Message == "")
                 FindViewById<TextView>(Resource.Id.txtMassage).Visibility = ViewStates.Gone;
             else
             {
                 FindViewById<TextView>(Resource.Id.txtMassage).Visibility = ViewStates.Visible;
-                FindViewById<TextView>(Resource.Id.txtMassage).Text = res.Result.info.Message;
+                FindViewById<TextView>(Resource.Id.txtMassage).Text = res.info.Message;
             }
 
             _client.GetPationInfoAsync(pntNt, IP);
@@ -135,6 +135,11 @@ namespace Jalbero.Apk.NobatDarman
                     return;
                 }
 
+                if (pationInfo == null)
+                {
+                    ToastNotification.ToastNoti(this, "!عدم برقراری ارتباط با سرویس لطفا دقایقی بعد مجداد سعی کنید");
+                    return;
+                }
                 DateTime _aptInsD = DateTime.Now;
                 try
                 {
@@ -199,6 +204,7 @@ namespace Jalbero.Apk.NobatDarman
                     {
                         JObject rss = JObject.Parse(await response.Content.ReadAsStringAsync());
                         var reqid = JsonConvert.DeserializeObject<int>(rss["result"].ToString());
+                        iscompleted = true;
 
                         foreach (var x in request.images)
                         {
@@ -209,11 +215,10 @@ namespace Jalbero.Apk.NobatDarman
                                 "\"file\"",
                                 $"\"{x.path}\"");
 
-                            await client.PostAsync("setOnlineReqFile?reqid=" + reqid.ToString(), multipartContent);
+                            iscompleted &= (await client.PostAsync("setOnlineReqFile?reqid=" + reqid.ToString(), multipartContent)).IsSuccessStatusCode;
                         }
                     }
                 }
-                iscompleted = true;
                 RunOnUiThread(() =>
                 {
                     mDialog.Dismiss();
@@ -569,7 +574,7 @@ namespace Jalbero.Apk.NobatDarman
                     .Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 HttpContent postBody = new StringContent(json, Encoding.UTF8, "application/json");
 
-                var response = client.PostAsync("CheckHealth3 ", postBody).Result;
+                var response = await client.PostAsync("CheckHealth3 ", postBody);
                 if (response.ReasonPhrase == "OK")
                 {
                     JObject rss = JObject.Parse(await response.Content.ReadAsStringAsync());
