@@ -166,6 +166,13 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.PressDialogButton("positive");
             Assert.Equal("NotificationListActivity", App.Screen);
             Assert.True(ServerHost.State.Reservations.Single(r => r.id == 1).admitted);
+
+            // again with the server out of reach: no acceptance shown
+            ServerHost.Stop();
+            Kiosk("sataksk");
+            ServerHost.Start();
+            Assert.Contains("خطا در برقراری ارتباط دوباره سعی کنید", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
         }
 
         [Fact]
@@ -175,6 +182,16 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Kiosk("HomeNet");
             Assert.Contains("دوباره سعی کنید!", Host.Toasts);
             Assert.False(ServerHost.State.Reservations.Single(r => r.id == 1).admitted);
+        }
+
+        [Fact]
+        public void TheProgressShowsWhileTheKioskIsLookedFor()
+        {
+            SignedIn();
+            var checkIn = System.Threading.Tasks.Task.Run(() => Kiosk("sataksk"));
+            System.Threading.SpinWait.SpinUntil(() => App.Screen == "AppointmentAdmission" && Host.OpenDialogs.Any(d => d is ProgressDialog), 10000);
+            Assert.Contains("در حال پذیرش...", Host.Describe());
+            checkIn.Wait();
         }
             static string NewFile(string name, int size)
         {

@@ -90,7 +90,7 @@ namespace Jalbero.Apk.NobatDarman
         #region dialog method
 
         //Show Dialog For Send Order To There Server
-        private void AcceptAdmission(EditText kioskIdEditText, Spinner ntlIdSpinner)
+        private async void AcceptAdmission(EditText kioskIdEditText, Spinner ntlIdSpinner)
         {
             if (!string.IsNullOrEmpty(kioskIdEditText.Text))
             {
@@ -101,7 +101,7 @@ namespace Jalbero.Apk.NobatDarman
                         wifiManager.SetWifiEnabled(true);
                         wifi_previous_state = false;
                     }
-                    Thread.Sleep(5000);
+                    await System.Threading.Tasks.Task.Delay(5000);
                     var results = wifiManager.ScanResults.ToList();
 
                     int intKioskCode;
@@ -173,6 +173,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private async void RegistrationAcceptance(string natinalId, string WifiName, int kskcode, string mobile)
         {
+            resultAccept = "error";
             using (var client = new HttpClient())
             {
                 var uri = new System.Uri(
@@ -183,12 +184,19 @@ namespace Jalbero.Apk.NobatDarman
                 client.BaseAddress = new System.Uri(Constants.apiAddress);
                 client.DefaultRequestHeaders.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(nnn, null);
-                if (response.IsSuccessStatusCode)
+                try
                 {
-                    var JsonRes = Newtonsoft.Json.Linq.JObject.Parse(await response.Content.ReadAsStringAsync());
-                    var res = JsonRes["result"];
-                    resultAccept = res.ToString();
+                    HttpResponseMessage response = await client.PostAsync(nnn, null);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        var JsonRes = Newtonsoft.Json.Linq.JObject.Parse(await response.Content.ReadAsStringAsync());
+                        var res = JsonRes["result"];
+                        resultAccept = res.ToString();
+                    }
+                }
+                catch (Exception)
+                {
+                    // no answer, or one without a result: resultAccept stays "error"
                 }
             }
             RunOnUiThread(() =>
