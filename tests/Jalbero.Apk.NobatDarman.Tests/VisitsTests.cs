@@ -148,6 +148,18 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Contains("در ساعت '16:00 در  بیمارستان امام خمینی در  درمانگاه داخلی وقت رزرو نموده اید پزشک شما  دکتر رضا حسینی می باشد وشماره نوبت شما  '1 می باشد.", Host.Describe());
         }
 
+        [Fact]
+        public void ShowWithoutTheProvinceListLeavesNoProgressOpen()
+        {
+            SignedIn();
+            ServerHost.State.Hold = op => op == "GetProvinceList" ? System.Threading.Tasks.Task.FromException(new Exception("خطا")) : System.Threading.Tasks.Task.CompletedTask;
+            Open<ReservationRptActivity>();
+            Host.Click("btnShowReservate");
+
+            Assert.Equal("ReservationRptActivity", App.Screen);
+            Assert.Empty(Host.OpenDialogs);
+        }
+
         static void Kiosk(params string[] networks)
         {
             Android.Net.Wifi.WifiManager.VisibleNetworks.Clear();

@@ -20,7 +20,7 @@ namespace Jalbero.Apk.NobatDarman
         private ProgressDialog mDialog;
         List<ReservationInfo> listReserv;
         Spinner spProvince;
-        List<genaralType> listspProvince;
+        List<genaralType> listspProvince = new List<genaralType>();
         ReservationInfo selectedItem;
         long pntId = 0;
         int prvId = 0;
@@ -66,14 +66,16 @@ namespace Jalbero.Apk.NobatDarman
             mDialog.SetCancelable(false);
             mDialog.Show();
 
-            prvId = (from a in listspProvince where a.Title == spProvince.SelectedItem.ToString() select a).FirstOrDefault().id;
-            Ip = (from a in listspProvince where a.Title == spProvince.SelectedItem.ToString() select a).FirstOrDefault().IP;
+            prvId = (from a in listspProvince where a.Title == spProvince.SelectedItem.ToString() select a).FirstOrDefault()?.id ?? 0;
+            Ip = (from a in listspProvince where a.Title == spProvince.SelectedItem.ToString() select a).FirstOrDefault()?.IP;
             if (prvId > 0)
             {
                 _client.GetPationInfoAsync(Intent.GetStringExtra("ntId"), Ip);
 
 
             }
+            else
+                mDialog.Dismiss();
         }
 
         void InitializeClient()
@@ -268,7 +270,7 @@ namespace Jalbero.Apk.NobatDarman
                 msg = e.Error.Message;
             else if (e.Cancelled)
                 msg = "Request was cancelled.";
-            else
+            else if (e.Result != null)
             {
                 listReserv = new List<ReservationInfo>();
                 if (e.Result.Count() > 0)
@@ -279,6 +281,8 @@ namespace Jalbero.Apk.NobatDarman
                     }
                 }
             }
+            else
+                msg = "خطا در دریافت اطلاعات";
 
             RunOnUiThread(() =>
             {
