@@ -397,6 +397,21 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
+        public void ARequestWhoseDetailsDoNotComeStillOpensItsChat()
+        {
+            BaseActivity.chatproxy = null;
+            App.StartFresh("HESTA-D1");
+            ServerHost.Stop();
+            Host.Run(() => Host.CurrentActivity.StartActivity(new Intent(Host.CurrentActivity, typeof(pationOnlineDetailActivity)).PutExtra("pntOnline", "{\"ntlid\":\"2298765431\",\"name\":\"سارا رضایی\",\"reqId\":3}")));
+            ServerHost.Start();
+
+            Assert.Contains("خطا در دریافت اطلاعات", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+            Host.Click("btn_chat");
+            Assert.Equal("ChatActivity", App.Screen);
+        }
+
+        [Fact]
         public void ACentreWithoutTheDoctorsVisitsListsNobody()
         {
             App.StartFresh("HESTA-D1");

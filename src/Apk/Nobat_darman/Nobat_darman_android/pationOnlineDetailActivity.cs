@@ -51,8 +51,10 @@ namespace Jalbero.Apk.NobatDarman
             img4 = this.FindViewById<ImageButton>(Resource.Id.img4);
             img5 = this.FindViewById<ImageButton>(Resource.Id.img5);
             reqParaAptDto final_para = await GetReqFile(pntOnline.reqId);
-            this.FindViewById<Android.Support.Design.Widget.TextInputEditText>(Resource.Id.reqNote_t).Text = final_para.reqNote;
-            foreach (reqParaAptImgDto item in final_para.images)
+            if (final_para == null)
+                ToastNotification.ToastNoti(this, "خطا در دریافت اطلاعات");
+            this.FindViewById<Android.Support.Design.Widget.TextInputEditText>(Resource.Id.reqNote_t).Text = final_para?.reqNote;
+            foreach (reqParaAptImgDto item in final_para?.images ?? Enumerable.Empty<reqParaAptImgDto>())
             {
                 int ext_index = item.imgNm.IndexOf('.');
                 string ext = item.imgNm.Substring(ext_index);
@@ -183,7 +185,7 @@ namespace Jalbero.Apk.NobatDarman
         {
             try
             {
-                reqParaAptDto requests = new reqParaAptDto();
+                reqParaAptDto requests = null;
                 using (HttpClient client = new HttpClient())
                 {
                     var uri = new Uri("GetAptPntReqInfoById?reqId=" + Uri.EscapeDataString(reqId.ToString()), UriKind.Relative).ToString();
