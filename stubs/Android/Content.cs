@@ -40,6 +40,7 @@ namespace Android.Content
         public virtual string PackageName => AppResources.PackageName;
         public virtual ContentResolver ContentResolver => ContentResolver.Instance;
         public virtual Java.IO.File FilesDir => Dir("files");
+        public virtual Java.IO.File CacheDir => Dir("cache");
         public virtual Java.IO.File ExternalCacheDir => Dir("external-cache");
         public virtual Java.IO.File[] GetExternalCacheDirs() => new[] { ExternalCacheDir };
 
@@ -201,6 +202,8 @@ namespace Android.Content
     public class ContentResolver : Java.Lang.Object
     {
         internal static readonly ContentResolver Instance = new ContentResolver();
+        /// <summary>A file Uri's file, or the file a FileProvider Uri (content://authority/files/path) stands for.</summary>
+        public Stream OpenInputStream(Net.Uri uri) => File.OpenRead(uri.Scheme == "content" ? uri.Path.Substring("/files".Length) : uri.Path);
     }
 
     public interface ISharedPreferences

@@ -78,6 +78,7 @@ namespace Android.Net
     {
         public abstract string Path { get; }
         public abstract string LastPathSegment { get; }
+        public abstract string Scheme { get; }
 
         public static Uri Parse(string uriString) => new StringUri(uriString);
         public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
@@ -90,6 +91,7 @@ namespace Android.Net
             public StringUri(string v) { value = v ?? ""; System.Uri.TryCreate(value, UriKind.Absolute, out parsed); }
             public override string Path => parsed != null ? System.Uri.UnescapeDataString(parsed.AbsolutePath) : value;
             public override string LastPathSegment => Path?.TrimEnd('/').Split('/').LastOrDefault();
+            public override string Scheme => parsed?.Scheme;
             public override string ToString() => value;
             public override bool Equals(object obj) => obj is Uri u && u.ToString() == value;
             public override int GetHashCode() => value.GetHashCode();

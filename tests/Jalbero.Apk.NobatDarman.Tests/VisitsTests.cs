@@ -368,6 +368,16 @@ namespace Jalbero.Apk.NobatDarman.Tests
             System.IO.File.WriteAllBytes(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAgAAAAICAIAAABLbSncAAAAEUlEQVR4nGN4tkUDK2IYWhIAJNxwge/HPP4AAAAASUVORK5CYII="));
             return path;
         }
+
+        [Fact]
+        public void AnImagePickedAsContentIsReadAsAFile()
+        {
+            App.StartFresh();
+            var png = Png("ecg.png");
+            var picked = Android.Support.V4.Content.FileProvider.GetUriForFile(Host.CurrentActivity, "hesta.fileprovider", new Java.IO.File(png));
+            var path = Host.Run(() => new Class.FileHandler().GetPathToImage(picked, Host.CurrentActivity));
+            Assert.Equal(System.IO.File.ReadAllBytes(png), System.IO.File.ReadAllBytes(path));
+        }
             [Fact]
         public void DoctorSeesTheRequestsAndOpensOneAndItsChat()
         {

@@ -17,7 +17,14 @@ namespace Jalbero.Apk.NobatDarman.Class
         // مسیر فایل تصویری که کاربر انتخاب کرده است
         public string GetPathToImage(Android.Net.Uri uri, Activity activity)
         {
-            return uri.Path;
+            if (uri.Scheme != "content")
+                return uri.Path;
+            // آدرس content (آنچه انتخابگر سیستم برمی گرداند) مسیر فایل ندارد: محتوای آن در پوشه cache برنامه کپی می شود
+            string path = Path.Combine(activity.CacheDir.AbsolutePath, Guid.NewGuid().ToString());
+            using (var input = activity.ContentResolver.OpenInputStream(uri))
+            using (var output = File.Create(path))
+                input.CopyTo(output);
+            return path;
         }
 
         public int GetFilesize(string path)
