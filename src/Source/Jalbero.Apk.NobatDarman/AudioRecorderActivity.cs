@@ -64,9 +64,11 @@ namespace Jalbero.Apk.NobatDarman
             return view;
         }
 
-        public override void OnDismiss(IDialogInterface dialog)
+        public override async void OnDismiss(IDialogInterface dialog)
         {
             base.OnDismiss(dialog);
+            if (recorder.IsRecording)
+                await recorder.StopRecording();
             DialogDayClosed?.Invoke(this, new DialogEventArgs
             {
                 ReturnValue = isActive,
