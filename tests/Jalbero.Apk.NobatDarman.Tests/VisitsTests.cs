@@ -204,6 +204,18 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Contains("در ساعت '16:00 در  بیمارستان امام خمینی در  درمانگاه داخلی وقت رزرو نموده اید پزشک شما  دکتر رضا حسینی می باشد وشماره نوبت شما  '1 می باشد.", Host.Describe());
         }
 
+        [Fact]
+        public void ShowWithoutTheProvinceListLeavesNoProgressOpen()
+        {
+            SignedIn();
+            ServerHost.State.Hold = op => op == "GetProvinceList" ? System.Threading.Tasks.Task.FromException(new Exception("خطا")) : System.Threading.Tasks.Task.CompletedTask;
+            Open<ReservationRptActivity>();
+            Host.Click("btnShowReservate");
+
+            Assert.Equal("ReservationRptActivity", App.Screen);
+            Assert.Empty(Host.OpenDialogs);
+        }
+
         static void Kiosk(params string[] networks)
         {
             Android.Net.Wifi.WifiManager.VisibleNetworks.Clear();
@@ -222,6 +234,13 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.PressDialogButton("positive");
             Assert.Equal("NotificationListActivity", App.Screen);
             Assert.True(ServerHost.State.Reservations.Single(r => r.id == 1).admitted);
+
+            // again with the server out of reach: no acceptance shown
+            ServerHost.Stop();
+            Kiosk("sataksk");
+            ServerHost.Start();
+            Assert.Contains("خطا در برقراری ارتباط دوباره سعی کنید", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
         }
 
         [Fact]
@@ -231,6 +250,16 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Kiosk("HomeNet");
             Assert.Contains("دوباره سعی کنید!", Host.Toasts);
             Assert.False(ServerHost.State.Reservations.Single(r => r.id == 1).admitted);
+        }
+
+        [Fact]
+        public void TheProgressShowsWhileTheKioskIsLookedFor()
+        {
+            SignedIn();
+            var checkIn = System.Threading.Tasks.Task.Run(() => Kiosk("sataksk"));
+            System.Threading.SpinWait.SpinUntil(() => App.Screen == "AppointmentAdmission" && Host.OpenDialogs.Any(d => d is ProgressDialog), 10000);
+            Assert.Contains("در حال پذیرش...", Host.Describe());
+            checkIn.Wait();
         }
             static string NewFile(string name, int size)
         {
@@ -432,6 +461,16 @@ namespace Jalbero.Apk.NobatDarman.Tests
             System.IO.File.WriteAllBytes(path, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAgAAAAICAIAAABLbSncAAAAEUlEQVR4nGN4tkUDK2IYWhIAJNxwge/HPP4AAAAASUVORK5CYII="));
             return path;
         }
+
+        [Fact]
+        public void AnImagePickedAsContentIsReadAsAFile()
+        {
+            App.StartFresh();
+            var png = Png("ecg.png");
+            var picked = Android.Support.V4.Content.FileProvider.GetUriForFile(Host.CurrentActivity, "hesta.fileprovider", new Java.IO.File(png));
+            var path = Host.Run(() => new Class.FileHandler().GetPathToImage(picked, Host.CurrentActivity));
+            Assert.Equal(System.IO.File.ReadAllBytes(png), System.IO.File.ReadAllBytes(path));
+        }
             [Fact]
         public void DoctorSeesTheRequestsAndOpensOneAndItsChat()
         {
@@ -459,6 +498,21 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Click("btn_chat");
             Assert.Equal("ChatActivity", App.Screen);
             Assert.Equal("نام:سارا رضایی", App.Text("txt_Chat_name"));
+        }
+
+        [Fact]
+        public void ARequestWhoseDetailsDoNotComeStillOpensItsChat()
+        {
+            BaseActivity.chatproxy = null;
+            App.StartFresh("HESTA-D1");
+            ServerHost.Stop();
+            Host.Run(() => Host.CurrentActivity.StartActivity(new Intent(Host.CurrentActivity, typeof(pationOnlineDetailActivity)).PutExtra("pntOnline", "{\"ntlid\":\"2298765431\",\"name\":\"سارا رضایی\",\"reqId\":3}")));
+            ServerHost.Start();
+
+            Assert.Contains("خطا در دریافت اطلاعات", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+            Host.Click("btn_chat");
+            Assert.Equal("ChatActivity", App.Screen);
         }
 
         [Fact]
