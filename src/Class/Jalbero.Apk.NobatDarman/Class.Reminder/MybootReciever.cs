@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using Android.Content;
 using Jalbero.Apk.NobatDarman.Class.Reminder.Common;
 using Jalbero.Apk.NobatDarman.Class.Reminder.Service;
@@ -10,7 +12,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
     {
         public override void OnReceive(Context context, Intent intent)
         {
-            new ReminderService().GetActiveAlarm().ForEach(x => { CommonUtills.SetScheduleAlarm(x.StartDate,x.interval , x.AlarmId, context);});
+            new ReminderService().GetActiveAlarm().Where(x => x.interval != null || x.StartDate > DateTime.Now).ToList().ForEach(x => { CommonUtills.SetScheduleAlarm(x.StartDate,x.interval , x.AlarmId, context);});
         }
     }
 }

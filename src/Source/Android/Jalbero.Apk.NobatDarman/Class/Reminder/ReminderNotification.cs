@@ -20,7 +20,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             {
                 if (intent.Action == "android.intent.action.BOOT_COMPLETED")
                 {
-                    context.ApplicationContext.StartService(new Intent(context,typeof(ReminderNotification)));
+                    context.ApplicationContext.SendBroadcast(new Intent(context,typeof(MybootReciever)));
                 }
             }
 
