@@ -751,7 +751,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 }
                 else
                 {
-                    _timeDisplay.Text = time.ToString("hh:mm");
+                    _timeDisplay.Text = time.ToString("HH:mm");
                 }
 
             }).Show(FragmentManager, TimePickerFragment.TAG);

@@ -337,7 +337,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 if (time.ConvertDateToString().Length > 5)
                     txtTimeHeart.Text = time.ToString("hh:mm tt");
                 else
-                    txtTimeHeart.Text = time.ToString("hh:mm");
+                    txtTimeHeart.Text = time.ToString("HH:mm");
 
             }).Show(FragmentManager, TimePickerFragment.TAG);
         }
