@@ -542,7 +542,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         {
             if (DialogOrderUseClosed != null)
             {
-                this.DialogOrderUseClosed(this, new DialogEventArgOrderUse { alarmDtos = GetAlarms() });
+                if (isConfirm) this.DialogOrderUseClosed(this, new DialogEventArgOrderUse { alarmDtos = GetAlarms() });
 
                 base.OnDismiss(dialog);
             }

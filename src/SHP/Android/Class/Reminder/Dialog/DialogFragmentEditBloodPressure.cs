@@ -19,6 +19,7 @@ namespace Jalbero.Apk.NobatDarman.Class
         List<string> listTem2;
         List<string> listTem3;
         EditText txtT;
+        bool isConfirm;
         public event EventHandler<DialogEventArgBloodPressure> DialogClosed;
         public static DialogFragmentEditBloodPressure NewInstance(Bundle bundle, Context pagecontext, Activity activity)
         {
@@ -99,6 +100,7 @@ namespace Jalbero.Apk.NobatDarman.Class
 
         private void Btn_Click(object sender, EventArgs e)
         { 
+            isConfirm = true;
             this.Dismiss();
         }
         private void List1_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
@@ -138,7 +140,7 @@ namespace Jalbero.Apk.NobatDarman.Class
         }
         public override void OnDismiss(IDialogInterface dialog)
         {
-            if (DialogClosed != null)
+            if (isConfirm && DialogClosed != null)
                 DialogClosed(this, new DialogEventArgBloodPressure() { ReturnValue = txtT.Text });
 
             base.OnDismiss(dialog);
