@@ -27,13 +27,14 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         public static DialogFragmentDayREminder NewInstance(Bundle bundle, Context pagecontext, Activity activity, int countDay)
         {
             DialogFragmentDayREminder fragment = new DialogFragmentDayREminder();
-            fragment.Arguments = bundle;
-            fragment.countDay = countDay;
+            fragment.Arguments = bundle ?? new Bundle();
+            fragment.Arguments.PutInt("countDay", countDay);
             return fragment;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
+            countDay = Arguments.GetInt("countDay", 0);
             View view = inflater.Inflate(Resource.Layout.DialogDayReminder, container, false);
             var days = new List<string>();
             for (int i = 1; i <= countDay; i++)
