@@ -22,6 +22,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             path = dbPath;
             var db = new SQLiteConnection(path);
             db.CreateTable<ViewModelAlarm>();
+            db.Close();
         }
 
         public AlarmRepository()
@@ -73,7 +74,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             {
                 var reminder = conn.Table<ViewModelAlarm>().SingleOrDefault(x => x.AlarmId == id) ;
                 conn.Close();
-                return ConvertFromAlarmEntity(reminder);
+                return reminder == null ? null : ConvertFromAlarmEntity(reminder);
             }
         }
 

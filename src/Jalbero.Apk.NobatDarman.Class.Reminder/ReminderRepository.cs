@@ -22,6 +22,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             path = dbPath;
             var db = new SQLiteConnection(path);
             db.CreateTable<ViewModelReminder>();
+            db.Close();
         }
 
         public ReminderRepository()
@@ -143,6 +144,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 ShapeDrugType=reminderEntity.ShapeDrugType,
                 USeType=reminderEntity.USeType,
                 DrugOfStock=reminderEntity.DrugOfStock,
+                Time=ExtentionUtils.ConvertAgainToTime(reminderEntity.Time.Substring(0,5)),
                 ReminderId=reminderEntity.ReminderId
             };
         }

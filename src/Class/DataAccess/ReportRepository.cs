@@ -22,6 +22,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.DataAccess
               
             var connection = new SQLiteConnection(path);
             connection.CreateTable<ViewModelReport>();
+            connection.Close();
             
         }
         public ReportRepository()
@@ -89,7 +90,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.DataAccess
 
                 var ListReportRes = con.Table<ViewModelReport>().SingleOrDefault(x => x.ReportID == id);
                 con.Close();
-                return ConvertFromReportEntity(ListReportRes);
+                return ListReportRes == null ? null : ConvertFromReportEntity(ListReportRes);
             }
         }
         public bool ExitId(int id)
