@@ -31,7 +31,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 view = _context.LayoutInflater.Inflate(Resource.Layout.Reminder_My_Program_List_Item, null);
             var item = this._list[position];
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = item.MainTitle;
-            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = item.Title;
+            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = item.Title;
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_Description).Text = item.Description;
      
             return view;
