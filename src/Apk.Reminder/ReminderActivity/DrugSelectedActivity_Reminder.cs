@@ -181,6 +181,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 txtEndDay.Text = dayE;
                 txtEndMonth.Text = montthE;
                 txtEndYear.Text = yearE;
+                endYearNum = yearE;
+                endCountDay = p.GetDaysInMonth(p.GetYear(reminder.EndDate), p.GetMonth(reminder.EndDate));
 
 
                 var dated2 = Convert.ToString(reminder.StartDate).Split('/');

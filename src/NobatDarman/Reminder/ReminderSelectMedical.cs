@@ -143,6 +143,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 txtEndDay.Text = endDay;
                 txtEndMonth.Text = endMonth;
                 txtEndYear.Text = endYear;
+                endYearNum = endYear;
+                endCountDay = pc.GetDaysInMonth(pc.GetYear(reminder.EndDate), pc.GetMonth(reminder.EndDate));
 
                 string[] startdateSplit = Convert.ToString(reminder.StartDate).Split('/');
 
