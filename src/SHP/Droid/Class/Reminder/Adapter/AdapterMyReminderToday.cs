@@ -69,7 +69,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                     {
                         view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                     }
-                    if (nhour < hour)
+                    else
                     {
                         view.SetBackgroundColor(Color.White);
                     }
@@ -92,7 +92,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                     {
                         view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                     }
-                    if (nhour < hour)
+                    else
                     {
                         view.SetBackgroundColor(Color.White);
                     }
@@ -118,7 +118,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 {
                     view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                 }
-                if (nhour < hour)
+                else
                 {
                     view.SetBackgroundColor(Color.White);
                 }
