@@ -264,6 +264,7 @@ namespace Android.Media
             lock (Host.Played) Host.Played.Add(source);
         }
         public void Stop() => IsPlaying = false;
+        public void Release() => IsPlaying = false;
         public void Reset() { IsPlaying = false; source = null; }
     }
 

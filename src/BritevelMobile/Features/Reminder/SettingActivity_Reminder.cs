@@ -158,6 +158,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             }
 
             _player.Stop();
+            _player.Release();
             _player = MediaPlayer.Create(this, Resource.Raw.audionesiahr);
             _player.Start();
         }
@@ -180,6 +181,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             }
 
             _player.Stop();
+            _player.Release();
             _player = MediaPlayer.Create(this, Resource.Raw.audiomamoseady);
             _player.Start();
         }
@@ -201,6 +203,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             }
 
             _player.Stop();
+            _player.Release();
             _player = MediaPlayer.Create(this, Resource.Raw.Audiotaminmobile);
             _player.Start();
 

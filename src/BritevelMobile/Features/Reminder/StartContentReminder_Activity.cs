@@ -133,6 +133,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             if (_player != null)
             {
                 _player.Stop();
+                _player.Release();
                 _player = null;
 
                 Intent intent = new Intent(this, typeof(ReminderContentActivity));
@@ -158,6 +159,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             if (_player != null)
             {
                 _player.Stop();
+                _player.Release();
                 _player = null;
                 Intent intent = new Intent(this, typeof(ReminderContentActivity));
                 intent.PutExtra("reminder", JsonConvert.SerializeObject(reminder));
@@ -182,6 +184,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             if (_player != null)
             {
                 _player.Stop();
+                _player.Release();
                 _player = null;
                 StartActivity(typeof(MainReminderActivity_Reminder));
             }
