@@ -181,6 +181,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 txtEndDay.Text = dayE;
                 txtEndMonth.Text = montthE;
                 txtEndYear.Text = yearE;
+                endYearNum = yearE;
+                endCountDay = p.GetDaysInMonth(p.GetYear(reminder.EndDate), p.GetMonth(reminder.EndDate));
 
 
                 var dated2 = Convert.ToString(reminder.StartDate).Split('/');
@@ -751,7 +753,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 }
                 else
                 {
-                    _timeDisplay.Text = time.ToString("hh:mm");
+                    _timeDisplay.Text = time.ToString("HH:mm");
                 }
 
             }).Show(FragmentManager, TimePickerFragment.TAG);

@@ -143,6 +143,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 txtEndDay.Text = endDay;
                 txtEndMonth.Text = endMonth;
                 txtEndYear.Text = endYear;
+                endYearNum = endYear;
+                endCountDay = pc.GetDaysInMonth(pc.GetYear(reminder.EndDate), pc.GetMonth(reminder.EndDate));
 
                 string[] startdateSplit = Convert.ToString(reminder.StartDate).Split('/');
 
@@ -337,7 +339,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 if (time.ConvertDateToString().Length > 5)
                     txtTimeHeart.Text = time.ToString("hh:mm tt");
                 else
-                    txtTimeHeart.Text = time.ToString("hh:mm");
+                    txtTimeHeart.Text = time.ToString("HH:mm");
 
             }).Show(FragmentManager, TimePickerFragment.TAG);
         }
