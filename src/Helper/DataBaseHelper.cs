@@ -49,7 +49,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بازیابی اطلاعات";
                 return null;
@@ -67,7 +67,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا درذخیره اطلاعات";
                 return ErrorException;
@@ -93,7 +93,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
                 return null;
@@ -114,7 +114,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا درذخیره اطلاعات";
                 return ErrorException;
@@ -132,7 +132,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بازیابی اطلاعات";
                 return null;
@@ -151,7 +151,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در حذف اطلاعات";
                 return ErrorException;
@@ -193,7 +193,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بازیابی اطلاعات";
                 return ErrorException;
@@ -214,7 +214,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
             }
@@ -233,7 +233,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
 
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
@@ -251,7 +251,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
                 return false;
@@ -272,7 +272,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
                 return null;
@@ -290,7 +290,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
                 return null;
@@ -308,7 +308,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
                 return null;
@@ -325,8 +325,8 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                     {
                         if (item.Lat != null && item.Long != null)
                         {
-                            var latCompare = double.Parse(item.Lat.Trim().Replace(".", "/"));
-                            var longCompare = double.Parse(item.Long.Trim().Replace(".", "/"));
+                            var latCompare = double.Parse(item.Lat.Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                            var longCompare = double.Parse(item.Long.Trim(), System.Globalization.CultureInfo.InvariantCulture);
                             if (Math.Truncate(latCompare) == Math.Truncate(lat) && Math.Truncate(longCompare) == Math.Truncate(longg))
                             {
                                 return item.CityEn;
@@ -339,7 +339,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بارگذاری اطلا عات نسبت";
                 return "";
@@ -435,7 +435,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا درذخیره اطلاعات";
                 return -1;
@@ -494,7 +494,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در حذف اطلاعات";
                 return ErrorException;
@@ -517,7 +517,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در حذف اطلاعات";
                 return ErrorException;
@@ -538,7 +538,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا درذخیره اطلاعات";
                 return ErrorException;
@@ -556,7 +556,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا در بازیابی اطلاعات";
                 return null;
@@ -577,7 +577,7 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                 }
 
             }
-            catch (SqLiteException)
+            catch (SQLiteException)
             {
                 ErrorException = $"خطا درذخیره اطلاعات";
                 return ErrorException;

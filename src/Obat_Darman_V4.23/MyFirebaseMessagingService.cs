@@ -68,7 +68,7 @@ namespace Jalbero.Apk.NobatDarman
 					intent.PutExtra("extras", d);
 				}
 				intent.PutExtra("message", messageBody);
-				var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot);
+				var pendingIntent = PendingIntent.GetActivity(this, new Random().Next(), intent, PendingIntentFlags.OneShot);
 				var notificationBuilder = new NotificationCompat.Builder(this)
 						  .SetSound(RingtoneManager.GetDefaultUri(RingtoneType.Notification))
 						  .SetContentTitle(messageTitle)

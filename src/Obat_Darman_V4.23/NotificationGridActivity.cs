@@ -47,6 +47,7 @@ namespace Jalbero.Apk.NobatDarman
 
             if (listMsg.Count() % 10 == 0)
                 totalPages--;
+            nextBtn.Enabled = totalPages > 0;
 
             gv.ItemClick += OnListItemClick;
 
@@ -116,10 +117,9 @@ namespace Jalbero.Apk.NobatDarman
         }
         void OnListItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            var currentPg = currentPage * 10;
             listMsg = db.GetMessageList();
-            _client.setReadMsgAsync(listMsg[currentPg + e.Position].appMsgNumId);
-            db.setReadMsg(listMsg[currentPg + e.Position].id);
+            _client.setReadMsgAsync(listMsg[e.Position].appMsgNumId);
+            db.setReadMsg(listMsg[e.Position].id);
             var transaction = FragmentManager.BeginTransaction();
             Fragment prev = FragmentManager.FindFragmentByTag("dialog");
             if (prev != null)
@@ -127,7 +127,7 @@ namespace Jalbero.Apk.NobatDarman
                 transaction.Remove(prev);
             }
             transaction.AddToBackStack(null);
-            var msgDialog = messageDialogActivity.NewInstance(null,this, listMsg[currentPg + e.Position],
+            var msgDialog = messageDialogActivity.NewInstance(null,this, listMsg[e.Position],
                                           mobile, ntid, NotiAdaptor);
             msgDialog.Show(transaction, "dialog");
 
@@ -145,6 +145,8 @@ namespace Jalbero.Apk.NobatDarman
                     db.DeleteSelectedMessage(it);
                 }
             }
+            NotiAdaptor.DeleteFromList();
+            NotiAdaptor.refreshEvents();
             listMsg = db.GetMessageList();
         }
 

@@ -150,6 +150,41 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
+        public void MessageGridOpensTheTappedMessageOnTheNextPageAndDeletesTheChecked()
+        {
+            StartAsAli();
+            for (int i = 0; i < 9; i++)
+                Host.ReceivePush(Push(20 + i, "پیام " + i, "متن " + i));
+            Open<NotificationGridActivity>();
+
+            Host.Click("nextPage_btn");
+            Host.Pick("gview", "0");
+            Assert.Equal("متن 8", App.Text("speciality_name_txt"));
+            Host.Click("notification_returm");
+
+            Host.Run(() => ((NotificationListAdapter)((GridView)Host.Find("gview")).Adapter).GetItems()[0].isCheck = true);
+            Host.Click("notificat_delete_btn");
+            Assert.Equal(10, Rows("gview"));
+            Host.Pick("gview", "0");
+            Assert.Equal("متن 7", App.Text("speciality_name_txt"));
+        }
+
+        [Fact]
+        public void DatabaseErrorsAreReportedAndCoordinatesRead()
+        {
+            App.StartFresh();
+            using (var conn = new SQLite.SQLiteConnection(FileAccessHelper.GetLocalFilePath("Britevel.db")))
+            {
+                conn.Insert(new DataModel.City { CityID = 1, CityEn = "Tehran", Lat = "35.69", Long = "51.39" });
+                Assert.Equal("Tehran", Db.GetCityNameByLatLang(35.7, 51.4));
+
+                conn.BeginTransaction();
+                conn.Insert(new DataModel.City { CityID = 2, CityEn = "Karaj" });
+                Assert.Equal(-1, Db.InsertToMessage(new DataModel.Message { subject = "پیام", text = "متن" }));
+            }
+        }
+
+        [Fact]
         public void EmptyInboxOpensAnEmptyGrid()
         {
             App.StartFresh();
@@ -157,6 +192,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Assert.Equal("NotificationGridActivity", App.Screen);
             Assert.Equal(0, Rows("gview"));
+            Assert.False(Host.Find("nextPage_btn").Enabled);
             Assert.Empty(Host.Errors);
         }
 
@@ -210,6 +246,11 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.ReceivePush(Push(12, "نوبت", "نوبت دوم"));
             Assert.Equal("پیام فوری", Host.Notifications[0].Title);
             Assert.Equal("شما1 پیام جدید دارید", Host.Notifications[1].Title);
+            separate["appMsgNumid"] = "13";
+            separate["body"] = EncryptText.Encrypt256("متن فوری دوم");
+            Host.ReceivePush(separate);
+            Host.TapNotification();
+            Assert.Contains(Host.Activities, a => a is MainActivity && a.Intent.GetStringExtra("message") == "متن فوری دوم");
 
             var device = ServerHost.State.Devices.Single(d => d.serial == "HESTA-A1");
             device.token = "expired";

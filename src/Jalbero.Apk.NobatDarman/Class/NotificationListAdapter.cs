@@ -108,10 +108,11 @@ namespace Jalbero.Apk.NobatDarman
             else
                 imageView.SetImageResource(Resource.Drawable.messages_icon);
 
-            if (item.text.Length > 80)
-                body.TextFormatted = Android.Text.Html.FromHtml(item.text.Substring(0, 80));
+            var text = Android.Text.Html.FromHtml(item.text);
+            if (text.ToString().Length > 80)
+                body.TextFormatted = new Android.Text.SpannableStringBuilder(text, 0, 80);
             else
-                body.TextFormatted = Android.Text.Html.FromHtml(item.text);
+                body.TextFormatted = text;
             PersianCalendar pc = new PersianCalendar();
             int year = pc.GetYear(item.sndD);
             int month = pc.GetMonth(item.sndD);

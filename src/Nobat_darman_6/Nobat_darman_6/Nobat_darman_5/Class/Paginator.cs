@@ -21,7 +21,7 @@ namespace Jalbero.Apk.NobatDarman.Class
             int firstIndex = currentPage * ITEMS_PER_PAGE;
             List<Jalbero.Apk.NobatDarman.DataModel.MessageFile> page = new List<MessageFile>();
 
-            if (currentPage == LAST_PAGE && ITEMS_REMAINING > 0) {
+            if (currentPage == LAST_PAGE) {
                 for (int i = firstIndex; i < firstIndex + ITEMS_REMAINING; i++)
                 {
                     page.Add(dataList[i]);
