@@ -28,6 +28,7 @@ namespace Jalbero.Apk.NobatDarman
         private ImageAdapter image_adapter;
         private bool selfSend;
         private chatInfoBase chatBase;
+        private IDisposable chatSubscription;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -91,15 +92,26 @@ namespace Jalbero.Apk.NobatDarman
             {
                 string text = txtChat.Text;
                 selfSend = true;
-                await chatproxy.Invoke("SendMessage", text, BackGround, UserName, who, chatBase.reqId);
-                txtChat.Text = "";
+                try
+                {
+                    await chatproxy.Invoke("SendMessage", text, BackGround, UserName, who, chatBase.reqId);
+                    txtChat.Text = "";
+                }
+                catch (Exception)
+                {
+                }
             }
 
         }
 
         private async Task setChatSetting2()
         {
-            chatproxy.On<string, int, string, string, int>("UpdateChatMessage", (message, tag, user, who, reqId) =>
+            if (chatproxy == null)
+            {
+                hubconection = new HubConnection(Constants.Address("http://203.0.113.10:3030"), new Dictionary<string, string> { ["username"] = UserName });
+                chatproxy = hubconection.CreateHubProxy("ChatHub");
+            }
+            chatSubscription = chatproxy.On<string, int, string, string, int>("UpdateChatMessage", (message, tag, user, who, reqId) =>
             {
                 RunOnUiThread(() =>
                 {
@@ -109,14 +121,15 @@ namespace Jalbero.Apk.NobatDarman
                         Intent pushNotificationIntent = new Intent(this, (typeof(MainActivity)));
                         pushNotificationIntent.AddFlags(ActivityFlags.ClearTop);
                         pushNotificationIntent.PutExtra("message", message);
-                        PendingIntent pushNotificationPendingIntent = PendingIntent.GetActivity(this, 0, pushNotificationIntent, PendingIntentFlags.OneShot);
-                        new Android.Support.V4.App.NotificationCompat.Builder(this)
+                        int notificationId = new Random().Next();
+                        PendingIntent pushNotificationPendingIntent = PendingIntent.GetActivity(this, notificationId, pushNotificationIntent, PendingIntentFlags.OneShot);
+                        NotificationManager.FromContext(this).Notify(notificationId, new Android.Support.V4.App.NotificationCompat.Builder(this)
                             .SetSound(RingtoneManager.GetDefaultUri(RingtoneType.Notification))
                             .SetContentTitle(message)
                             .SetStyle(new Android.Support.V4.App.NotificationCompat.BigTextStyle().BigText(message))
                             .SetSmallIcon(Resource.Drawable.logo)
                             .SetAutoCancel(true)
-                            .SetContentIntent(pushNotificationPendingIntent);
+                            .SetContentIntent(pushNotificationPendingIntent).Build());
                     }
 
                     ChatHistory history = new ChatHistory()
@@ -163,6 +176,7 @@ namespace Jalbero.Apk.NobatDarman
                     }
                     else
                     {
+                        string filePath = selfSend && uris.Count > 0 ? uris[uris.Count - 1].ToString() : null;
                         Button btn = new Button(this);
                         Android.Graphics.Drawables.Drawable img = GetDrawable(Resource.Drawable.document_zip);
                         img.SetBounds(0, 0, 60, 60);
@@ -200,19 +214,21 @@ namespace Jalbero.Apk.NobatDarman
                             var fragmentTransaction = FragmentManager.BeginTransaction();
                             var dialogFragment = AttachedImageDialogFragment.newInstance();
                             var bundle = new Bundle();
-                            bundle.PutString("image_uri", uris.Count > 0 ? uris[0].ToString() : null);
+                            bundle.PutString("image_uri", filePath);
                             bundle.PutBoolean("enableDelete", true);
                             dialogFragment.Arguments = bundle;
                             dialogFragment.Show(fragmentTransaction, "dialog");
                         };
                         FindViewById<LinearLayout>(Resource.Id.ll_chat).AddView(btn);
-                        history.filePath = uris.Count > 0 ? uris[0].ToString() : null;
+                        history.filePath = filePath;
                     }
                     var db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
                     db.InsertchatHistory(history);
                 });
 
             });
+            if (hubconection.State == ConnectionState.Disconnected)
+                await hubconection.Start();
         }
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
@@ -271,7 +287,13 @@ namespace Jalbero.Apk.NobatDarman
             {
                 Android.Net.Uri uri = Android.Net.Uri.FromFile(new Java.IO.File(image_path));
                 uris.Add(uri);
-                chatproxy.Invoke("SendMessage", "File", BackGround, UserName, who, chatBase.reqId);
+                try
+                {
+                    chatproxy.Invoke("SendMessage", "File", BackGround, UserName, who, chatBase.reqId);
+                }
+                catch (Exception)
+                {
+                }
                 if (image_adapter == null)
                 {
                     image_adapter = new ImageAdapter(this, uris);
@@ -326,6 +348,7 @@ namespace Jalbero.Apk.NobatDarman
 
         public override void OnBackPressed()
         {
+            chatSubscription.Dispose();
             hubconection.Stop();
             base.OnBackPressed();
         }

@@ -333,6 +333,52 @@ namespace Jalbero.Apk.NobatDarman.Tests
             }
         }
 
+        [Fact]
+        public void TheChatOpenedAgainSendsNotifiesAndKeepsEachImage()
+        {
+            SignedIn();
+            BaseActivity.chatproxy = null;
+            using (var doctor = new OtherSide("0123456789"))
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    if (i > 0)
+                        Host.Back();
+                    Host.Run(() =>
+                    {
+                        var intent = new Intent(Host.CurrentActivity, typeof(ChatActivity));
+                        intent.PutExtra("ntId", "0061234567");
+                        intent.PutExtra("chatInfoBase", "{\"ntlId\":\"0123456789\",\"name\":\"دکتر مریم احمدی\",\"background\":1,\"reqId\":1}");
+                        Host.CurrentActivity.StartActivity(intent);
+                    });
+                    Until(() => BaseActivity.hubconection.State == ConnectionState.Connected);
+                }
+                Host.Type("txt_Chat_Text", "سلام خانم دکتر");
+                Host.Click("btn_Chat_send");
+                Until(() => doctor.Got.Count > 0);
+                doctor.Proxy.Invoke("SendMessage", "سلام", 10, "0123456789", "0061234567", 1).Wait();
+                foreach (var (png, views) in new[] { ("ecg.png", 4), ("xray.png", 5) })
+                {
+                    Host.FilesToPick.Enqueue(Png(png));
+                    Host.Click("btn_Chat_attach");
+                    Until(() => Host.Run(() => ((Android.Widget.LinearLayout)Host.Find("ll_chat")).ChildCount) == views);
+                }
+
+                Assert.Equal("سلام", Host.Notifications.Single().Title);
+                using (var db = new SQLite.SQLiteConnection(DataHelper.FileAccessHelper.GetLocalFilePath("Britevel.db")))
+                {
+                    var history = db.Table<DataModel.ChatHistory>().ToList();
+                    Assert.Equal(new[] { "سلام خانم دکتر", "سلام", null, null }, history.Select(h => h.message));
+                    Assert.Equal(2, history.Where(h => h.filePath != null).Select(h => h.filePath).Distinct().Count());
+                }
+                BaseActivity.hubconection.Stop();
+                Host.Type("txt_Chat_Text", "سلام دوباره");
+                Host.Click("btn_Chat_send");
+                Assert.Equal("سلام دوباره", App.Text("txt_Chat_Text"));
+                Assert.Empty(Host.Errors);
+            }
+        }
+
         static string Png(string name)
         {
             var path = System.IO.Path.Combine(Host.DataDir, name);
