@@ -177,6 +177,25 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
+        public void ARowReusedForAnotherRequestShowsAndOpensThatRequest()
+        {
+            FollowUp(Ali);
+            var row = Host.Run(() =>
+            {
+                var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)typeof(ParaclinicRequestFollowUp)
+                    .GetField("paraclinicRequestAdapter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Host.CurrentActivity);
+                var holder = adapter.OnCreateViewHolder((ViewGroup)Host.Find("recyclerView"), 0);
+                adapter.OnBindViewHolder(holder, 0);
+                adapter.OnBindViewHolder(holder, 1); // scrolled: the row of request 1 now shows request 2
+                return holder.ItemView;
+            });
+            Assert.False(Host.Run(() => row.FindViewById(Resource.Id.pf_Edit).Visibility == ViewStates.Visible || row.FindViewById(Resource.Id.pf_cancel).Visibility == ViewStates.Visible));
+
+            Host.Run(() => row.FindViewById(Resource.Id.pf_Show_More).PerformClick());
+            Assert.Equal("۲", App.Text("textViewId"));
+        }
+
+        [Fact]
         public void ARequestGivenATurnCannotBeEditedOrCancelled()
         {
             FollowUp(Ali);

@@ -67,7 +67,7 @@ namespace Jalbero.Apk.NobatDarman.Class
             var item = items[position];
 
             var holder = viewHolder as ParaclinicRequestAdapterViewHolder;
-          
+            holder.Item = item;
             holder.Request_id.Text = NumberConverter.ConvertENGFA(item.Id.ToString());
             holder.Request_status.Text = item.m.Title;
             PersianCalendar pc = new PersianCalendar();
@@ -81,9 +81,17 @@ namespace Jalbero.Apk.NobatDarman.Class
             {
                 holder.Edit.Visibility = ViewStates.Visible;
             }
+            else
+            {
+                holder.Edit.Visibility = ViewStates.Gone;
+            }
             if (item.m.id != 5 && item.m.id!=7 && item.m.id!=8)//reservedorreject or changed or refer
             {
                 holder.Cancel.Visibility = ViewStates.Visible;
+            }
+            else
+            {
+                holder.Cancel.Visibility = ViewStates.Gone;
             }
 
             if (!holder.Show_more.HasOnClickListeners)
@@ -91,7 +99,7 @@ namespace Jalbero.Apk.NobatDarman.Class
                 holder.Show_more.Click += (sender, e) =>
                 {
                     Intent _intent = new Intent(activity, typeof(ParaclinicRequestDetails));
-                    _intent.PutExtra("request", JsonConvert.SerializeObject(item));
+                    _intent.PutExtra("request", JsonConvert.SerializeObject(holder.Item));
                     _intent.PutExtra("ntId", ((BaseActivity)activity).ntid);
                     _intent.PutExtra("mobile", ((BaseActivity)activity).mobile);
                     activity.StartActivity(_intent);
@@ -104,7 +112,7 @@ namespace Jalbero.Apk.NobatDarman.Class
                 {
                 ThreadPool.QueueUserWorkItem(new WaitCallback((o) =>
                 {
-                    CancelRequest(item);
+                    CancelRequest(holder.Item);
 
                     }));
 
@@ -116,7 +124,7 @@ namespace Jalbero.Apk.NobatDarman.Class
                 holder.Edit.Click += (sender, e) =>
                 {
                     Intent _intent = new Intent(activity, typeof(ParaclinicRequestActivity));
-                    _intent.PutExtra("request", JsonConvert.SerializeObject(item));
+                    _intent.PutExtra("request", JsonConvert.SerializeObject(holder.Item));
                     _intent.PutExtra("ntId", ((BaseActivity)activity).ntid);
                     _intent.PutExtra("mobile", ((BaseActivity)activity).mobile);
                     activity.StartActivity(_intent);
@@ -153,6 +161,7 @@ namespace Jalbero.Apk.NobatDarman.Class
     public class ParaclinicRequestAdapterViewHolder : RecyclerView.ViewHolder
     {
         public View myView { get; set; }
+        public reqParaAptDto Item { get; set; }
         public Button Show_more { get; set; }
 
         public Button Cancel { get; set; }
