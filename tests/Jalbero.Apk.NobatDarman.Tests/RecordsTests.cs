@@ -159,9 +159,10 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.DoesNotContain("1402/05 |", list);
         }
 
-        static void ChooseVisit()
+        static void ChooseVisit(Action serverSetUp = null)
         {
             Open(typeof(FeedBackTypeActivity), Ali);
+            serverSetUp?.Invoke();
             Host.Pick("spFeedType", "نظرسنجی خدمات سرپایی");
             Host.Pick("spFeedHsptName", "بیمارستان امام خمینی");
             Host.Pick("spFeedDate", "1402/05/14");
@@ -206,6 +207,57 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Assert.Contains("امتیاز شما به این مرکز درمانی 100 از 100 می باشد", Host.Describe());
             Assert.Equal(new long[] { 16, 31, 21, 41 }, ServerHost.State.Suggestions.Single().answers);
+        }
+
+        /// <summary>The server answers the operation named with a fault.</summary>
+        static void Failing(string op) => ServerHost.State.Hold = o => o == op ? System.Threading.Tasks.Task.FromException(new Exception("خطای سرور")) : System.Threading.Tasks.Task.CompletedTask;
+
+        [Fact]
+        public void FreeTextQuestionsOneAfterAnotherTakeOneAnswerEach()
+        {
+            ChooseVisit(() => ServerHost.State.Questions.AddRange(new[] {
+                new Question { id = 105, grpId = 1, seq = 5, title = "از چه راهی به مرکز آمدید؟", ansType = 4 },
+                new Question { id = 106, grpId = 1, seq = 6, title = "چه کسی شما را معرفی کرد؟", ansType = 4 } }));
+            Host.Click("btnsogood");
+            Host.Click("btnNo");
+            Host.Click("btnAgree");
+            Host.Click("btn2");
+            Host.Click("btn1");
+            Host.Click("btn3");
+            Host.Click("btnsave");
+
+            Assert.Equal(new long[] { 11, 32, 22, 42, 41, 43 }, ServerHost.State.Suggestions.Single().answers);
+        }
+
+        [Fact]
+        public void AFailedSaveIsToldAndSavedWhenTriedAgain()
+        {
+            ChooseVisit();
+            Host.Click("btnNone");
+            Host.Click("btnYes");
+            Host.Click("btnSoagree");
+            Host.Click("btn1");
+            Failing("SaveSuggestionAnr");
+            Host.Click("btnsave");
+            Assert.Contains("خطای سرور", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+
+            Failing(null);
+            Host.Click("btnsave");
+            Assert.Contains("امتیاز شما به این مرکز درمانی 100 از 100 می باشد", Host.Describe());
+        }
+
+        [Theory]
+        [InlineData("GetSuggAnrs")]
+        [InlineData("GetSuggAnrTyp")]
+        public void QuestionsThatFailToLoadAreToldAndTheWaitEnds(string op)
+        {
+            ChooseVisit(() => Failing(op));
+
+            Assert.Equal("FeedBackQusActivity", App.Screen);
+            Assert.NotEmpty(Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+            Assert.Empty(Host.Errors);
         }
 
         [Fact]

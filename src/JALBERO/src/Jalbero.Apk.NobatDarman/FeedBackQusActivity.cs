@@ -239,6 +239,11 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 RunOnUiThread(() =>
                 {
+                    if (!string.IsNullOrEmpty(msg))
+                    {
+                        ToastNotification.ToastNoti(this, msg);
+                        return;
+                    }
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                     alert.SetMessage($"با سپاس از شرکت در نظر سنجی امتیاز شما به این مرکز درمانی {res} از 100 می باشد.");
                     alert.SetIcon(Resource.Drawable.baseline_check_black_48);
@@ -278,6 +283,12 @@ namespace Jalbero.Apk.NobatDarman
 
                 this.RunOnUiThread(() =>
                 {
+                    if (sagAnrDtlList == null)
+                    {
+                        ToastNotification.ToastNoti(this, "خطا در بارگذاری سوالات نظر سنجی");
+                        mDialog.Dismiss();
+                        return;
+                    }
                     var linearBinar = FindViewById<TableLayout>(Resource.Id.layoutBinary);
                     var linearRating = FindViewById<RelativeLayout>(Resource.Id.ratingBar);
                     var linearImoji = FindViewById<TableLayout>(Resource.Id.layoutOpinion);
@@ -332,6 +343,7 @@ namespace Jalbero.Apk.NobatDarman
                                     if (btnChild is Button && Resources.GetResourceName((btnChild as Button).Id).Contains("btn"))
                                     {
                                         (btnChild as Button).Visibility = ViewStates.Gone;
+                                        (btnChild as Button).Click -= OtherButtonClick;
                                         (btnChild as Button).Click += OtherButtonClick;
                                     }
                                 }
@@ -507,6 +519,10 @@ namespace Jalbero.Apk.NobatDarman
                         lblQus.Text = suggAnrList[seqIndex].AnrTitle;
                         lblNum.Text = "سوال " + (seqIndex + 1).ToString() + " از " + suggAnrList.Count().ToString();
                         _client.GetSuggAnrTypAsync(suggAnrList[seqIndex].id);
+                    }
+                    else
+                    {
+                        mDialog.Dismiss();
                     }
                 });
             }
