@@ -269,5 +269,18 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Contains("لطفا عنوان نظر سنجی را انتخاب نمایید", Host.Toasts);
             Assert.Equal("FeedBackTypeActivity", App.Screen);
         }
+
+        [Fact]
+        public void FeedbackNeedsADateEvenWhenTheDatesFailedToLoad()
+        {
+            Open(typeof(FeedBackTypeActivity), Ali);
+            Failing("GetDateSugg");
+            Host.Pick("spFeedType", "نظرسنجی خدمات سرپایی");
+            Host.Pick("spFeedHsptName", "بیمارستان امام خمینی");
+            Host.Click("btnFeedType");
+
+            Assert.Contains("لطفاتاریخ را انتخاب نمایید", Host.Toasts);
+            Assert.Empty(Host.Errors);
+        }
     }
 }

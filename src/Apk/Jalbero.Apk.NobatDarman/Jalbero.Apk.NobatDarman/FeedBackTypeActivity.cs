@@ -45,17 +45,17 @@ namespace Jalbero.Apk.NobatDarman
 
             FindViewById<Button>(Resource.Id.btnFeedType).Click += (a, e) =>
              {
-                 if (spFeed.SelectedItem.ToString().Contains("انتخاب"))
+                 if (spFeed.SelectedItem == null || spFeed.SelectedItem.ToString().Contains("انتخاب"))
                  {
                      ToastNotification.ToastNoti(this, "لطفا عنوان نظر سنجی را انتخاب نمایید");
                      return;
                  }
-                 if (spHsp.SelectedItem.ToString().Contains("انتخاب"))
+                 if (spHsp.SelectedItem == null || spHsp.SelectedItem.ToString().Contains("انتخاب"))
                  {
                      ToastNotification.ToastNoti(this, "لطفا نام مرکز درمانی را انتخاب نمایید");
                      return;
                  }
-                 if (spDate.SelectedItem.ToString().Contains("انتخاب"))
+                 if (spDate.SelectedItem == null || spDate.SelectedItem.ToString().Contains("انتخاب"))
                  {
                      ToastNotification.ToastNoti(this, "لطفاتاریخ را انتخاب نمایید");
                      return;
@@ -83,6 +83,7 @@ namespace Jalbero.Apk.NobatDarman
                 if (!spHsp.SelectedItem.ToString().Contains("انتخاب"))
                 {
                     mDialog.Show();
+                    spDate.Adapter = null;
                     hspId = sugHspArr.Where(a => a.hspName == spHsp.SelectedItem.ToString()).FirstOrDefault().hspId;
                     _client.GetDateSuggAsync(ntid, suggType, hspId);
                 }
