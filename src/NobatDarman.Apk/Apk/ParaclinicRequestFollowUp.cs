@@ -81,21 +81,28 @@ namespace Jalbero.Apk.NobatDarman
         public async void LoadRequests()
         {
             List<reqParaAptDto> requests = null;
-            using (var client = new HttpClient())
+            try
             {
-                var requestUri = new System.Uri(@"GetParaReqInfo?days_difference="
-                    + System.Uri.EscapeDataString(Constants.RESULT_FOR_PAST_N_DAYS.ToString())
-                    + "&ntlId=" + System.Uri.EscapeDataString(selected_national_id)
-                    , System.UriKind.Relative).ToString();
-                client.BaseAddress = new System.Uri(Constants.apiAddress);
-                client.DefaultRequestHeaders.Clear();
-                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(requestUri, null);
-                if (response.IsSuccessStatusCode)
+                using (var client = new HttpClient())
                 {
-                    JObject rss = JObject.Parse(response.Content.ReadAsStringAsync().Result);
-                    requests = JsonConvert.DeserializeObject<List<reqParaAptDto>>(rss["result"].ToString());
+                    var requestUri = new System.Uri(@"GetParaReqInfo?days_difference="
+                        + System.Uri.EscapeDataString(Constants.RESULT_FOR_PAST_N_DAYS.ToString())
+                        + "&ntlId=" + System.Uri.EscapeDataString(selected_national_id)
+                        , System.UriKind.Relative).ToString();
+                    client.BaseAddress = new System.Uri(Constants.apiAddress);
+                    client.DefaultRequestHeaders.Clear();
+                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                    HttpResponseMessage response = await client.PostAsync(requestUri, null);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        JObject rss = JObject.Parse(response.Content.ReadAsStringAsync().Result);
+                        requests = JsonConvert.DeserializeObject<List<reqParaAptDto>>(rss["result"].ToString());
+                    }
                 }
+            }
+            catch (System.Exception)
+            {
+                // no answer: requests stays null and the error is shown below
             }
 
             RunOnUiThread(() =>

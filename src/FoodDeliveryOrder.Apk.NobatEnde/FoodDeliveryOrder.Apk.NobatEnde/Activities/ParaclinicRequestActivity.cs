@@ -253,15 +253,22 @@ namespace Jalbero.Apk.NobatDarman
         {
             prvList = null;
 
-            using (var client = new HttpClient())
+            try
             {
-                client.BaseAddress = new Uri(Constants.apiAddress);
-                HttpResponseMessage response = await client.PostAsync("GetProvinceList", null);
-                if (response.IsSuccessStatusCode)
+                using (var client = new HttpClient())
                 {
-                    JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                    prvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
+                    client.BaseAddress = new Uri(Constants.apiAddress);
+                    HttpResponseMessage response = await client.PostAsync("GetProvinceList", null);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                        prvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
+                    }
                 }
+            }
+            catch (Exception)
+            {
+                // no answer: prvList stays null and the error is told below
             }
 
             RunOnUiThread(() =>
@@ -298,19 +305,26 @@ namespace Jalbero.Apk.NobatDarman
         {
             hsplList = null;
 
-            using (var client = new HttpClient())
+            try
             {
-                string matchPath = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
-                client.BaseAddress = new Uri(Constants.apiAddress);
-                client.DefaultRequestHeaders.Clear();
-                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(matchPath, null);
-                if (response.IsSuccessStatusCode)
+                using (var client = new HttpClient())
                 {
-                    JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                    hsplList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
-                }
+                    string matchPath = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
+                    client.BaseAddress = new Uri(Constants.apiAddress);
+                    client.DefaultRequestHeaders.Clear();
+                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                    HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                        hsplList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
+                    }
 
+                }
+            }
+            catch (Exception)
+            {
+                // no answer: hsplList stays null and the error is told below
             }
 
             RunOnUiThread(() =>
@@ -345,26 +359,33 @@ namespace Jalbero.Apk.NobatDarman
         {
             srvList = null;
 
-            using (var client = new HttpClient())
+            try
             {
-                int forceIncludeSrvId = 0;
-
-                if (previousReq != null && previousReq.srv != null)
+                using (var client = new HttpClient())
                 {
-                    forceIncludeSrvId = previousReq.srv.id;
-                }
+                    int forceIncludeSrvId = 0;
 
-                string matchPath = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
-                client.BaseAddress = new Uri(Constants.apiAddress);
-                client.DefaultRequestHeaders.Clear();
-                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(matchPath, null);
-                if (response.IsSuccessStatusCode)
-                {
-                    JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                    srvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
-                }
+                    if (previousReq != null && previousReq.srv != null)
+                    {
+                        forceIncludeSrvId = previousReq.srv.id;
+                    }
 
+                    string matchPath = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
+                    client.BaseAddress = new Uri(Constants.apiAddress);
+                    client.DefaultRequestHeaders.Clear();
+                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                    HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                        srvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
+                    }
+
+                }
+            }
+            catch (Exception)
+            {
+                // no answer: srvList stays null and the error is told below
             }
 
             RunOnUiThread(() =>
@@ -584,14 +605,14 @@ namespace Jalbero.Apk.NobatDarman
                     ToastNotification.ToastNoti(this, "کد ملی وارد شده معتبر نمی باشد!");
                 });
             }
-           else if (string.IsNullOrEmpty(province.SelectedItem.ToString()))
+           else if (string.IsNullOrEmpty(province.SelectedItem?.ToString()))
             {
                 RunOnUiThread(() =>
                 {
                     ToastNotification.ToastNoti(this, "استان را انتخاب نمایید!");
                 });
             }
-            else if (string.IsNullOrEmpty(medical_center.SelectedItem.ToString()))
+            else if (string.IsNullOrEmpty(medical_center.SelectedItem?.ToString()))
             {
                 RunOnUiThread(() =>
                 {
@@ -672,33 +693,40 @@ namespace Jalbero.Apk.NobatDarman
                 //-------------
                 // Send req
                 //-------------
-                using (var client = new HttpClient())
+                try
                 {
-                    var content = new StringContent(JsonConvert.SerializeObject(pc, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore }), System.Text.Encoding.UTF8, "application/json");
-
-                    client.BaseAddress = new Uri(Constants.apiAddress);
-                    client.DefaultRequestHeaders.Clear();
-                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-
-                    HttpResponseMessage response;
-
-                    if (previousReq != null)
+                    using (var client = new HttpClient())
                     {
-                        response = await client.PostAsync("UpdateParaRequest", content);
-                    }
-                    else
-                    {
-                        response = await client.PostAsync("SetParaRequest", content);
-                    }
-                    if (response.IsSuccessStatusCode)
-                    {
-                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                        if (bool.Parse(o["result"].ToString()))
+                        var content = new StringContent(JsonConvert.SerializeObject(pc, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore }), System.Text.Encoding.UTF8, "application/json");
+
+                        client.BaseAddress = new Uri(Constants.apiAddress);
+                        client.DefaultRequestHeaders.Clear();
+                        client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+
+                        HttpResponseMessage response;
+
+                        if (previousReq != null)
                         {
-                            success = true;
+                            response = await client.PostAsync("UpdateParaRequest", content);
                         }
+                        else
+                        {
+                            response = await client.PostAsync("SetParaRequest", content);
+                        }
+                        if (response.IsSuccessStatusCode)
+                        {
+                            JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                            if (bool.Parse(o["result"].ToString()))
+                            {
+                                success = true;
+                            }
 
+                        }
                     }
+                }
+                catch (Exception)
+                {
+                    // no answer: success stays false and the error is told below
                 }
 
                 RunOnUiThread(() =>
