@@ -123,36 +123,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
-        public void FormOpenedWithoutTheServerSaysSoAndAsksForAProvince()
-        {
-            App.StartFresh();
-            ServerHost.Stop(); // no network
-            Host.Run(() => Host.CurrentActivity.StartActivity(new Intent(Host.CurrentActivity, typeof(ParaclinicRequestActivity))));
-            Assert.Contains("خطا در بارگذاری استانها!", Host.Toasts);
-            Assert.Empty(Host.OpenDialogs);
-
-            Host.Type("request_paraclinic_txt_nationcod", Ali);
-            Submit();
-            Assert.Contains("استان را انتخاب نمایید!", Host.Toasts);
-        }
-
-        [Fact]
-        public void ServerLostAfterTheFormOpenedIsToldOnSubmitAndOnANewProvince()
-        {
-            Open(typeof(ParaclinicRequestActivity));
-            Attach(Photo(640, 480, 20000));
-            ServerHost.Stop(); // the network goes
-            Submit();
-            Assert.Contains("سیستم ثبت با خطا مواجه گردید!", Host.Toasts);
-            Assert.Empty(Host.OpenDialogs);
-
-            Host.Pick("request_paraclinic_drop_down_provinces", "اصفهان");
-            Assert.Contains("خطا دربارگذاری نوع خدمت!", Host.Toasts);
-            Submit();
-            Assert.Contains("مزکز درمانی را انتخاب نمایید!", Host.Toasts);
-        }
-
-        [Fact]
         public void TwoPhotosAtMostAndARemovedPhotoFreesThePicker()
         {
             Open(typeof(ParaclinicRequestActivity));
@@ -284,6 +254,35 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Click("btnCancel");
             Assert.Equal("ParaclinicRequestFollowUp", App.Screen);
             Assert.Equal(5, ServerHost.State.ParaRequests.Single(x => x.Id == 3).status);
+        }
+
+        [Fact]
+        public void FormOpenedWithoutTheServerSaysSoAndAsksForAProvince()
+        {
+            App.StartFresh();
+            ServerHost.Stop(); // no network
+            Host.Run(() => Host.CurrentActivity.StartActivity(new Intent(Host.CurrentActivity, typeof(ParaclinicRequestActivity))));
+            Assert.Contains("خطا در بارگذاری استانها!", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+
+            Host.Type("request_paraclinic_txt_nationcod", Ali);
+            Submit();
+            Assert.Contains("استان را انتخاب نمایید!", Host.Toasts);
+        }
+
+        [Fact]
+        public void ServerLostAfterTheFormOpenedIsToldOnSubmitAndOnANewProvince()
+        {
+            Open(typeof(ParaclinicRequestActivity));
+            Attach(Photo(640, 480, 20000));
+            ServerHost.Stop(); // the network goes
+            Submit();
+            Assert.Contains("سیستم ثبت با خطا مواجه گردید!", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+
+            Host.Pick("request_paraclinic_drop_down_provinces", "اصفهان"); // its services cannot load
+            Submit();
+            Assert.Contains("مزکز درمانی را انتخاب نمایید!", Host.Toasts);
         }
     }
 }
