@@ -191,6 +191,7 @@ namespace Jalbero.Apk.NobatDarman
 
             RunOnUiThread(() =>
             {
+                bool imageClickEnabled = image_paths.Count > 0;
                 if (image_paths.Count < request.images.Count && request.m.id != 5 && request.m.id != 7 && request.m.id != 8)
                 {
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
@@ -215,7 +216,8 @@ namespace Jalbero.Apk.NobatDarman
                             GridView imageGrid = FindViewById<GridView>(Resource.Id.ImageGrid);
                             imageGrid.Adapter = imageAdapter;
                             imageGrid.Visibility = ViewStates.Visible;
-                            EnableImageClick(imageGrid);
+                            if (!imageClickEnabled)
+                                EnableImageClick(imageGrid);
                         }
                     });
                     alert.SetNegativeButton("No", (Activity, args) =>

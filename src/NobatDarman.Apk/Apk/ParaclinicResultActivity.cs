@@ -59,7 +59,7 @@ namespace Jalbero.Apk.NobatDarman
             web_setting.BuiltInZoomControls = true;
             web_view.SetWebChromeClient(new WebChromeClient());
 
-            if (savedInstanceState != null)
+            if (savedInstanceState?.GetString("filepath") != null)
             {
                 _pdfFilePath = savedInstanceState.GetString("filepath");
                 web_view.LoadUrl("file:///android_asset/pdfviewer/index.html?file=" + _pdfFilePath);
