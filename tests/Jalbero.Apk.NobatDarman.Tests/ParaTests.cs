@@ -157,6 +157,17 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
 
         [Fact]
+        public void FollowUpWithoutTheServerSaysSoAndEndsTheWait()
+        {
+            Open(typeof(ParaclinicRequestFollowUp));
+            ServerHost.Stop(); // no network
+            Host.Pick("ntlIdSpinner", Ali);
+
+            Assert.Equal("Error loading data...", App.Text("emptyView"));
+            Assert.Empty(Host.OpenDialogs);
+        }
+
+        [Fact]
         public void DetailsShowTheNotesAndDownloadTheImages()
         {
             FollowUp(Ali);
@@ -174,6 +185,25 @@ namespace Jalbero.Apk.NobatDarman.Tests
 
             Host.Click("textViewReqNote");
             Assert.Contains("سونوگرافی شکم و لگن طبق دستور پزشک", Host.Describe());
+        }
+
+        [Fact]
+        public void ARowReusedForAnotherRequestShowsAndOpensThatRequest()
+        {
+            FollowUp(Ali);
+            var row = Host.Run(() =>
+            {
+                var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)typeof(ParaclinicRequestFollowUp)
+                    .GetField("paraclinicRequestAdapter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Host.CurrentActivity);
+                var holder = adapter.OnCreateViewHolder((ViewGroup)Host.Find("recyclerView"), 0);
+                adapter.OnBindViewHolder(holder, 0);
+                adapter.OnBindViewHolder(holder, 1); // scrolled: the row of request 1 now shows request 2
+                return holder.ItemView;
+            });
+            Assert.False(Host.Run(() => row.FindViewById(Resource.Id.pf_Edit).Visibility == ViewStates.Visible || row.FindViewById(Resource.Id.pf_cancel).Visibility == ViewStates.Visible));
+
+            Host.Run(() => row.FindViewById(Resource.Id.pf_Show_More).PerformClick());
+            Assert.Equal("۲", App.Text("textViewId"));
         }
 
         [Fact]
@@ -224,6 +254,35 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Click("btnCancel");
             Assert.Equal("ParaclinicRequestFollowUp", App.Screen);
             Assert.Equal(5, ServerHost.State.ParaRequests.Single(x => x.Id == 3).status);
+        }
+
+        [Fact]
+        public void FormOpenedWithoutTheServerSaysSoAndAsksForAProvince()
+        {
+            App.StartFresh();
+            ServerHost.Stop(); // no network
+            Host.Run(() => Host.CurrentActivity.StartActivity(new Intent(Host.CurrentActivity, typeof(ParaclinicRequestActivity))));
+            Assert.Contains("خطا در بارگذاری استانها!", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+
+            Host.Type("request_paraclinic_txt_nationcod", Ali);
+            Submit();
+            Assert.Contains("استان را انتخاب نمایید!", Host.Toasts);
+        }
+
+        [Fact]
+        public void ServerLostAfterTheFormOpenedIsToldOnSubmitAndOnANewProvince()
+        {
+            Open(typeof(ParaclinicRequestActivity));
+            Attach(Photo(640, 480, 20000));
+            ServerHost.Stop(); // the network goes
+            Submit();
+            Assert.Contains("سیستم ثبت با خطا مواجه گردید!", Host.Toasts);
+            Assert.Empty(Host.OpenDialogs);
+
+            Host.Pick("request_paraclinic_drop_down_provinces", "اصفهان"); // its services cannot load
+            Submit();
+            Assert.Contains("مزکز درمانی را انتخاب نمایید!", Host.Toasts);
         }
     }
 }
