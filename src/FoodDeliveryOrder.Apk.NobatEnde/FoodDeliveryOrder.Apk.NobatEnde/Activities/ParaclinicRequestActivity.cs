@@ -255,16 +255,16 @@ namespace Jalbero.Apk.NobatDarman
 
             try
             {
-                using (var client = new HttpClient())
+            using (var client = new HttpClient())
+            {
+                client.BaseAddress = new Uri(Constants.apiAddress);
+                HttpResponseMessage response = await client.PostAsync("GetProvinceList", null);
+                if (response.IsSuccessStatusCode)
                 {
-                    client.BaseAddress = new Uri(Constants.apiAddress);
-                    HttpResponseMessage response = await client.PostAsync("GetProvinceList", null);
-                    if (response.IsSuccessStatusCode)
-                    {
-                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                        prvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
-                    }
+                    JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                    prvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
                 }
+            }
             }
             catch (Exception)
             {
@@ -307,20 +307,20 @@ namespace Jalbero.Apk.NobatDarman
 
             try
             {
-                using (var client = new HttpClient())
+            using (var client = new HttpClient())
+            {
+                string matchPath = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
+                client.BaseAddress = new Uri(Constants.apiAddress);
+                client.DefaultRequestHeaders.Clear();
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                if (response.IsSuccessStatusCode)
                 {
-                    string matchPath = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
-                    client.BaseAddress = new Uri(Constants.apiAddress);
-                    client.DefaultRequestHeaders.Clear();
-                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                    HttpResponseMessage response = await client.PostAsync(matchPath, null);
-                    if (response.IsSuccessStatusCode)
-                    {
-                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                        hsplList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
-                    }
-
+                    JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                    hsplList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
                 }
+
+            }
             }
             catch (Exception)
             {
@@ -361,27 +361,27 @@ namespace Jalbero.Apk.NobatDarman
 
             try
             {
-                using (var client = new HttpClient())
+            using (var client = new HttpClient())
+            {
+                int forceIncludeSrvId = 0;
+
+                if (previousReq != null && previousReq.srv != null)
                 {
-                    int forceIncludeSrvId = 0;
-
-                    if (previousReq != null && previousReq.srv != null)
-                    {
-                        forceIncludeSrvId = previousReq.srv.id;
-                    }
-
-                    string matchPath = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
-                    client.BaseAddress = new Uri(Constants.apiAddress);
-                    client.DefaultRequestHeaders.Clear();
-                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                    HttpResponseMessage response = await client.PostAsync(matchPath, null);
-                    if (response.IsSuccessStatusCode)
-                    {
-                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                        srvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
-                    }
-
+                    forceIncludeSrvId = previousReq.srv.id;
                 }
+
+                string matchPath = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
+                client.BaseAddress = new Uri(Constants.apiAddress);
+                client.DefaultRequestHeaders.Clear();
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+                HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                if (response.IsSuccessStatusCode)
+                {
+                    JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                    srvList = JsonConvert.DeserializeObject<List<generalType>>(o["result"].ToString());
+                }
+
+            }
             }
             catch (Exception)
             {
@@ -695,34 +695,34 @@ namespace Jalbero.Apk.NobatDarman
                 //-------------
                 try
                 {
-                    using (var client = new HttpClient())
+                using (var client = new HttpClient())
+                {
+                    var content = new StringContent(JsonConvert.SerializeObject(pc, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore }), System.Text.Encoding.UTF8, "application/json");
+
+                    client.BaseAddress = new Uri(Constants.apiAddress);
+                    client.DefaultRequestHeaders.Clear();
+                    client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
+
+                    HttpResponseMessage response;
+
+                    if (previousReq != null)
                     {
-                        var content = new StringContent(JsonConvert.SerializeObject(pc, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore }), System.Text.Encoding.UTF8, "application/json");
-
-                        client.BaseAddress = new Uri(Constants.apiAddress);
-                        client.DefaultRequestHeaders.Clear();
-                        client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-
-                        HttpResponseMessage response;
-
-                        if (previousReq != null)
-                        {
-                            response = await client.PostAsync("UpdateParaRequest", content);
-                        }
-                        else
-                        {
-                            response = await client.PostAsync("SetParaRequest", content);
-                        }
-                        if (response.IsSuccessStatusCode)
-                        {
-                            JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
-                            if (bool.Parse(o["result"].ToString()))
-                            {
-                                success = true;
-                            }
-
-                        }
+                        response = await client.PostAsync("UpdateParaRequest", content);
                     }
+                    else
+                    {
+                        response = await client.PostAsync("SetParaRequest", content);
+                    }
+                    if (response.IsSuccessStatusCode)
+                    {
+                        JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
+                        if (bool.Parse(o["result"].ToString()))
+                        {
+                            success = true;
+                        }
+
+                    }
+                }
                 }
                 catch (Exception)
                 {
