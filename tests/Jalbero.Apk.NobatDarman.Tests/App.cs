@@ -39,6 +39,10 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Start(typeof(MainActivity).Assembly);
         }
 
+        /// <summary>The server stand-in answers the operation named with a fault, until the next fresh start.</summary>
+        public static void Failing(string op, string message = "سرور در دسترس نیست") =>
+            ServerHost.State.Hold = o => o == op ? System.Threading.Tasks.Task.FromException(new Exception(message)) : System.Threading.Tasks.Task.CompletedTask;
+
         public static string Screen => Host.CurrentActivity?.GetType().Name;
 
         public static string Text(string id) => Host.Run(() => ((Android.Widget.TextView)Host.Find(id)).Text);

@@ -86,13 +86,11 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.DoesNotContain(ServerHost.State.Devices, d => d.serial == "HESTA-NEW");
         }
 
-        static Func<string, Task> Failing(string op) => o => o == op ? Task.FromException(new Exception("سرور در دسترس نیست")) : Task.CompletedTask;
-
         [Fact]
         public void AFailedTokenRequestShowsTheErrorAlone()
         {
             App.StartFresh();
-            ServerHost.State.Hold = Failing("GetMobileToken");
+            App.Failing("GetMobileToken");
 
             App.LogIn("0442987651", "1360", "دی", "30");
 
@@ -104,7 +102,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void AFailedPushIsShownAndFreesTheForm()
         {
             App.StartFresh();
-            ServerHost.State.Hold = Failing("fcm/send");
+            App.Failing("fcm/send");
 
             App.LogIn("0442987651", "1360", "دی", "30");
 
@@ -131,7 +129,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         {
             App.StartFresh(serial);
             if (failing != null)
-                ServerHost.State.Hold = Failing(failing);
+                App.Failing(failing);
             App.LogIn("1273456785", "1370", "فروردین", "25");
             Host.Type("txtPhoneNum", "03132221100");
             Host.Type("txtMobileNum", "09351112233");
@@ -268,7 +266,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         {
             App.StartFresh();
             App.LogIn("3124567897", "1368", "اردیبهشت", "20");
-            ServerHost.State.Hold = Failing("SetToPntApp");
+            App.Failing("SetToPntApp");
 
             Host.Click("btnEdit");
             Host.Type("txtEmail", "reza.nouri@example.com");

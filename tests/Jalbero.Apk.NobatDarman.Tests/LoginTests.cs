@@ -61,7 +61,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void AFailedStepOnTheWayHomeFreesTheForm(string op)
         {
             App.StartFresh();
-            ServerHost.State.Hold = o => o == op ? Task.FromException(new Exception("سرور در دسترس نیست")) : Task.CompletedTask;
+            App.Failing(op);
 
             App.LogIn("3124567897", "1368", "اردیبهشت", "20");
 

@@ -209,9 +209,6 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Assert.Equal(new long[] { 16, 31, 21, 41 }, ServerHost.State.Suggestions.Single().answers);
         }
 
-        /// <summary>The server answers the operation named with a fault.</summary>
-        static void Failing(string op) => ServerHost.State.Hold = o => o == op ? System.Threading.Tasks.Task.FromException(new Exception("خطای سرور")) : System.Threading.Tasks.Task.CompletedTask;
-
         [Fact]
         public void FreeTextQuestionsOneAfterAnotherTakeOneAnswerEach()
         {
@@ -237,12 +234,12 @@ namespace Jalbero.Apk.NobatDarman.Tests
             Host.Click("btnYes");
             Host.Click("btnSoagree");
             Host.Click("btn1");
-            Failing("SaveSuggestionAnr");
+            App.Failing("SaveSuggestionAnr", "خطای سرور");
             Host.Click("btnsave");
             Assert.Contains("خطای سرور", Host.Toasts);
             Assert.Empty(Host.OpenDialogs);
 
-            Failing(null);
+            App.Failing(null);
             Host.Click("btnsave");
             Assert.Contains("امتیاز شما به این مرکز درمانی 100 از 100 می باشد", Host.Describe());
         }
@@ -252,7 +249,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         [InlineData("GetSuggAnrTyp")]
         public void QuestionsThatFailToLoadAreToldAndTheWaitEnds(string op)
         {
-            ChooseVisit(() => Failing(op));
+            ChooseVisit(() => App.Failing(op));
 
             Assert.Equal("FeedBackQusActivity", App.Screen);
             Assert.NotEmpty(Host.Toasts);
@@ -274,7 +271,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void FeedbackNeedsADateEvenWhenTheDatesFailedToLoad()
         {
             Open(typeof(FeedBackTypeActivity), Ali);
-            Failing("GetDateSugg");
+            App.Failing("GetDateSugg");
             Host.Pick("spFeedType", "نظرسنجی خدمات سرپایی");
             Host.Pick("spFeedHsptName", "بیمارستان امام خمینی");
             Host.Click("btnFeedType");

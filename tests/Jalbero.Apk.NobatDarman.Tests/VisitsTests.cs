@@ -140,7 +140,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void ATurnIsBookedWhenTheInsuranceCheckFails()
         {
             SignedIn();
-            ServerHost.State.Hold = op => op == "CheckHealth3" ? System.Threading.Tasks.Task.FromException(new Exception("down")) : System.Threading.Tasks.Task.CompletedTask;
+            App.Failing("CheckHealth3");
             ChooseDoctor("0061234567");
             Host.Pick("listAppointment", "0");
             Host.Click("btnSave");
@@ -208,7 +208,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void ShowWithoutTheProvinceListLeavesNoProgressOpen()
         {
             SignedIn();
-            ServerHost.State.Hold = op => op == "GetProvinceList" ? System.Threading.Tasks.Task.FromException(new Exception("خطا")) : System.Threading.Tasks.Task.CompletedTask;
+            App.Failing("GetProvinceList");
             Open<ReservationRptActivity>();
             Host.Click("btnShowReservate");
 
@@ -309,7 +309,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         public void ARejectedFileIsNotShownAsSaved()
         {
             SignedIn();
-            ServerHost.State.Hold = op => op == "setOnlineReqFile" ? System.Threading.Tasks.Task.FromException(new Exception("rejected")) : System.Threading.Tasks.Task.CompletedTask;
+            App.Failing("setOnlineReqFile");
             ChooseOnlineDoctor();
             Host.FilesToPick.Enqueue(NewFile("ecg.png", 3000));
             Host.Click("btnAttachFile");
