@@ -585,24 +585,4 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
         }
         #endregion
     }
-
-    [Serializable]
-    internal class SqLiteException : Exception
-    {
-        public SqLiteException()
-        {
-        }
-
-        public SqLiteException(string message) : base(message)
-        {
-        }
-
-        public SqLiteException(string message, Exception innerException) : base(message, innerException)
-        {
-        }
-
-        protected SqLiteException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context)
-        {
-        }
-    }
 }
