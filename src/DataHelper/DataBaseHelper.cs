@@ -42,10 +42,10 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
             {
                 using (var conn = new SQLiteConnection(path))
                 {
-                    var allfrends = new List<UserInfo>();
-                    allfrends = conn.Table<UserInfo>().ToList();
+                    var userInfos = new List<UserInfo>();
+                    userInfos = conn.Table<UserInfo>().ToList();
                     conn.Close();
-                    return allfrends;
+                    return userInfos;
                 }
 
             }
@@ -450,10 +450,10 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                     if (conn.Table<Message>().Any())
                     {
                         var list = conn.Table<Message>().OrderByDescending(a => a.sndD).Take(50).ToList();
-                        List<MessageFile> l = new List<MessageFile>();
+                        List<MessageFile> messageFiles = new List<MessageFile>();
                         foreach (var item in list)
                         {
-                            MessageFile r = new MessageFile
+                            MessageFile messageFile = new MessageFile
                             {
                                 appMsgNumId = item.appMsgNumId,
                                 id = item.id,
@@ -463,10 +463,10 @@ namespace Jalbero.Apk.NobatDarman.DataHelper
                                 subject = item.subject,
                                 text = item.text
                             };
-                            l.Add(r);
+                            messageFiles.Add(messageFile);
                         }
                         conn.Close();
-                        return l;
+                        return messageFiles;
                     }
                     return null;
                 }
