@@ -245,10 +245,10 @@ namespace Jalbero.Apk.NobatDarman
 
                      txtError.Visibility = ViewStates.Visible;
 
-                     EditText pass = FindViewById<EditText>(Resource.Id.tbx_natinalNo);
+                     EditText txtNatinalNo = FindViewById<EditText>(Resource.Id.tbx_natinalNo);
 
                      RotateAnimation anim = (RotateAnimation)AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
-                     pass.StartAnimation(anim);
+                     txtNatinalNo.StartAnimation(anim);
                      txtError.StartAnimation(anim);
                      objForm = false;
                  }
@@ -261,10 +261,10 @@ namespace Jalbero.Apk.NobatDarman
 
                      txtError.Visibility = ViewStates.Visible;
 
-                     EditText pass = FindViewById<EditText>(Resource.Id.tbx_natinalNo);
+                     EditText txtNatinalNo = FindViewById<EditText>(Resource.Id.tbx_natinalNo);
 
                      RotateAnimation anim = (RotateAnimation)AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
-                     pass.StartAnimation(anim);
+                     txtNatinalNo.StartAnimation(anim);
                      txtError.StartAnimation(anim);
                      objForm = false;
                  }
@@ -408,15 +408,15 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     return false;
                 }
-                var num0 = int.Parse(natinalCode[9].ToString());
-                var numStri = int.Parse(natinalCode[0].ToString()) * 10 + int.Parse(natinalCode[1].ToString()) * 9 +
+                var controlDigit = int.Parse(natinalCode[9].ToString());
+                var sum = int.Parse(natinalCode[0].ToString()) * 10 + int.Parse(natinalCode[1].ToString()) * 9 +
                            int.Parse(natinalCode[2].ToString()) * 8 + int.Parse(natinalCode[3].ToString()) * 7 +
                            int.Parse(natinalCode[4].ToString()) * 6 + int.Parse(natinalCode[5].ToString()) * 5 +
                            int.Parse(natinalCode[6].ToString()) * 4 + int.Parse(natinalCode[7].ToString()) * 3 +
                            int.Parse(natinalCode[8].ToString()) * 2;
-                var a = (decimal)(numStri / 11);
-                var b = (decimal)(numStri) - (Math.Truncate(a) * 11);
-                if ((b == 0 && b == num0) || ((b == 1 && num0 == 1) || ((b > 1 && (decimal)num0 == 11 - b))))
+                var quotient = (decimal)(sum / 11);
+                var remainder = (decimal)(sum) - (Math.Truncate(quotient) * 11);
+                if ((remainder == 0 && remainder == controlDigit) || ((remainder == 1 && controlDigit == 1) || ((remainder > 1 && (decimal)controlDigit == 11 - remainder))))
                 {
                     return true;
                 }
@@ -473,7 +473,7 @@ namespace Jalbero.Apk.NobatDarman
                         AlertDialog.Builder builderz = new AlertDialog.Builder(this);
                         builderz.SetMessage("لطفا از طریق لینک زیر نسخه موبایل اپلیکیشن خود را به روز رسانی نمایید");
                         builderz.SetIcon(Resource.Drawable.calculator);
-                        builderz.SetPositiveButton("به روزرسانی", (AppointmentTimeListActivity, args) =>
+                        builderz.SetPositiveButton("به روزرسانی", (senderAlert, args) =>
                         {
                             var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://drive.google.com/file/d/EXAMPLE_FILE_ID/view?usp=sharing"));
                             intent.AddFlags(ActivityFlags.NewTask);
@@ -574,7 +574,7 @@ namespace Jalbero.Apk.NobatDarman
                         AlertDialog.Builder builderz = new AlertDialog.Builder(this);
                         builderz.SetMessage(msg);
                         builderz.SetIcon(Resource.Drawable.calculator);
-                        builderz.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                        builderz.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
 
                         });
@@ -608,7 +608,7 @@ namespace Jalbero.Apk.NobatDarman
                         AlertDialog.Builder builderz = new AlertDialog.Builder(this);
                         builderz.SetMessage("امکان ارسال کد فعال سازی به دستگاه قبلی شما وجود ندارد.");
                         builderz.SetIcon(Resource.Drawable.calculator);
-                        builderz.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                        builderz.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             mDialog.Dismiss();
                         });
@@ -633,9 +633,9 @@ namespace Jalbero.Apk.NobatDarman
         private void SendNotificationVerifyCode(string msgActiveUser, string[] tokenList)
         {
 
-            int milliseconds = 1000;
-            int sec = 9999;
-            var num = NextSecureNumber(milliseconds, sec);
+            int minCode = 1000;
+            int maxCode = 9999;
+            var num = NextSecureNumber(minCode, maxCode);
 
             foreach (var item in tokenList)
             {
@@ -708,7 +708,7 @@ namespace Jalbero.Apk.NobatDarman
             alert.SetMessage("شما قبلا با یک دستگاه دیگر در برنامه ثبت نام کرده اید ، برای دستگاه شما یک کد فعال سازی ارسال گردید ، لطفا کد دریاقتی را وارد نمایید.");
             alert.SetView(userInput);
             
-            alert.SetPositiveButton("تایید", (see, ess) =>
+            alert.SetPositiveButton("تایید", (senderAlert, args) =>
             {
 
                 if (userInput.Text != string.Empty && userInput.Text != "0")
@@ -731,7 +731,7 @@ namespace Jalbero.Apk.NobatDarman
             }
 
             );
-            alert.SetNegativeButton("انصراف", (afk, kfa) =>
+            alert.SetNegativeButton("انصراف", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
                 mDialog.Dismiss();
@@ -895,7 +895,7 @@ namespace Jalbero.Apk.NobatDarman
                     AlertDialog.Builder builderz = new AlertDialog.Builder(this);
                     builderz.SetMessage(msg);
                     builderz.SetIcon(Resource.Drawable.calculator);
-                    builderz.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                    builderz.SetPositiveButton("تایید", (senderAlert, args) =>
                     {
 
                     });
@@ -910,14 +910,14 @@ namespace Jalbero.Apk.NobatDarman
                     builderz.SetMessage(msgActiveUser);
                     builderz.SetIcon(Resource.Drawable.calculator);
 
-                    builderz.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                    builderz.SetPositiveButton("تایید", (senderAlert, args) =>
                     {
                         _client.ActiveUserAccountAsync(txtNatinalCode.Text, Build.Serial, Build.Model, Build.Brand);
                         GenerateNumber generateNumber = new GenerateNumber();
 
 
                     });
-                    builderz.SetNegativeButton("خیر", (Activity, args) =>
+                    builderz.SetNegativeButton("خیر", (senderAlert, args) =>
                     {
                         mDialog.Dismiss();
                     });
@@ -933,21 +933,21 @@ namespace Jalbero.Apk.NobatDarman
             try
             {
                 
-                var tt = FirebaseInstanceId.Instance;
-                tt.GetToken(GetString(Resource.String.gcm_defaultSenderId), "FCM");
+                var instanceId = FirebaseInstanceId.Instance;
+                instanceId.GetToken(GetString(Resource.String.gcm_defaultSenderId), "FCM");
 
                 _client.UpdateMobileTokenIdAsync(
                            natinalNumber,
-                       tt.Token, ser, model, brand);
+                       instanceId.Token, ser, model, brand);
 
-                if (tt.Token == null)
+                if (instanceId.Token == null)
                 {
                     resValue = "token is null";
-                    while (tt.Token == null)
+                    while (instanceId.Token == null)
                     {
-                        tt = FirebaseInstanceId.Instance;
-                        tokenId = tt.Token;
-                        tokenId = tt.Token;
+                        instanceId = FirebaseInstanceId.Instance;
+                        tokenId = instanceId.Token;
+                        tokenId = instanceId.Token;
                         if (tokenId != null)
                             resValue = "token get value";
                     }
@@ -955,7 +955,7 @@ namespace Jalbero.Apk.NobatDarman
                 else
                 {
                     resValue = "token has value";
-                    tokenId = tt.Token;
+                    tokenId = instanceId.Token;
                     if (tokenId != null)
                         resValue = "token  has value2";
                 }
@@ -972,7 +972,7 @@ namespace Jalbero.Apk.NobatDarman
                             "امکان اجرا شدن برنامه بر روی گوشی شما به دلیل عدم پشتیبانی از سرویس گوگل وجود ندارد."));
                     builderz.SetIcon(Resource.Drawable.calculator);
                     builderz.SetPositiveButton("تایید",
-                        (AppointmentTimeListActivity, args) =>
+                        (senderAlert, args) =>
                         {
                             FinishAffinity();
                         });
