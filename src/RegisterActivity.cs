@@ -56,16 +56,16 @@ namespace Jalbero.Apk.NobatDarman
             _client.GetInsuranceTypeAsync();
             var btnSabtNam = FindViewById<Button>(Resource.Id.btn_sabtNam);
 
-            List<string> rishes = new List<string>();
-            rishes.Add("زن");
-            rishes.Add("مرد");
+            List<string> genders = new List<string>();
+            genders.Add("زن");
+            genders.Add("مرد");
 
             var txtcode = FindViewById<EditText>(Resource.Id.txtCodeMli);
             txtcode.Text = ntId;
             var txtName = FindViewById<EditText>(Resource.Id.txtname);
             txtName.RequestFocus();
             var spSex = FindViewById<Spinner>(Resource.Id.spGender);
-            var adapter = new ArrayAdapter(this, Resource.Layout.spinner_edttxt, Resource.Id.spinnerText, rishes);
+            var adapter = new ArrayAdapter(this, Resource.Layout.spinner_edttxt, Resource.Id.spinnerText, genders);
             spSex.Adapter = adapter;
 
             var txtResetPhone = FindViewById(Resource.Id.txReset);
@@ -442,7 +442,7 @@ namespace Jalbero.Apk.NobatDarman
             alert.SetMessage("لطفا کد فعال سازی دریافتی را وارد نمایید");
             // Set an EditText view to get user input 
             alert.SetView(userInput);
-            alert.SetPositiveButton("تایید", (see, ess) =>
+            alert.SetPositiveButton("تایید", (senderAlert, args) =>
             {
                 if (userInput.Text != string.Empty && userInput.Text != "0")
                 {
@@ -466,7 +466,7 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 HideKeyboard(userInput);
             });
-            alert.SetNegativeButton("انصراف", (afk, kfa) =>
+            alert.SetNegativeButton("انصراف", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
                 mDialog.Dismiss();
@@ -548,7 +548,7 @@ namespace Jalbero.Apk.NobatDarman
                     Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this);
                     builder.SetMessage(message);
                     builder.SetIcon(Resource.Drawable.logo);
-                    builder.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                    builder.SetPositiveButton("تایید", (senderAlert, args) =>
                     {
 
                     });
