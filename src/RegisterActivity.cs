@@ -139,7 +139,7 @@ namespace Jalbero.Apk.NobatDarman
                                 {
                                     if (Resources.GetResourceEntryName(((TextView)childp).Id).Substring(3, Resources.GetResourceEntryName(((TextView)childp).Id).Length - 3) == title)
                                     {
-                                        if (((View)childp).Visibility == ViewStates.Invisible)
+                                        if (childp.Visibility == ViewStates.Invisible)
                                         {
                                             var animRotate = AnimationUtils.LoadAnimation(this, Resource.Animation.right_to_left);
                                             animRotate.Reset();
