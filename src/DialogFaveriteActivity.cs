@@ -108,17 +108,17 @@ namespace Jalbero.Apk.NobatDarman
 						}else if(answer == "False")
 						{
 						view.FindViewById<TextView>(Resource.Id.lblError).Visibility=Android.Views.ViewStates.Invisible;
-						Members item1 = new Members()
+						Members member = new Members()
 							{
 								name = view.FindViewById<EditText>(Resource.Id.txtName).Text,
 								family = view.FindViewById<EditText>(Resource.Id.txtFamily).Text,
 								natinalNUmber = view.FindViewById<TextView>(Resource.Id.txtNatinalNumber).Text,
 								RelativeId = db.GetRelativeList().Where(dp => dp.title == view.FindViewById<Spinner>(Resource.Id.spnRelative).SelectedItem.ToString()).FirstOrDefault().id
 							};
-							var item = db.InsertToMembers(item1);
+							var result = db.InsertToMembers(member);
 							
 							_client.InsetAppMemberAsync(_parntNatinalNumber,view.FindViewById<TextView>(Resource.Id.txtNatinalNumber).Text);
-							if(item == "True")
+							if(result == "True")
 							{
 								txtName.Text = "";
 								txtFamily.Text = "";
@@ -128,7 +128,7 @@ namespace Jalbero.Apk.NobatDarman
 							else
 							{
 						view.FindViewById<TextView>(Resource.Id.lblError).Visibility=Android.Views.ViewStates.Visible;
-						view.FindViewById<TextView>(Resource.Id.lblError).Text=item;
+						view.FindViewById<TextView>(Resource.Id.lblError).Text=result;
 							}
 						}else
 						{

@@ -86,32 +86,32 @@ namespace Jalbero.Apk.NobatDarman
 
         private void EdiTextChange(object sender, global::Android.Text.TextChangedEventArgs e)
         {
-            TextView txtError = null;
-            TextView Error = null;
+            TextView label = null;
+            TextView lblError = null;
 
             if (Resources.GetResourceEntryName((sender as EditText).Id) == "txtNatinalCode")
             {
-                txtError = FindViewById<TextView>(Resource.Id.txtCNatinalCode);
-                Error = FindViewById<TextView>(Resource.Id.txtNatinalCodeError);
+                label = FindViewById<TextView>(Resource.Id.txtCNatinalCode);
+                lblError = FindViewById<TextView>(Resource.Id.txtNatinalCodeError);
             }
             else if (Resources.GetResourceEntryName((sender as EditText).Id) == "txtName")
             {
-                txtError = FindViewById<TextView>(Resource.Id.txtCNname);
-                Error = FindViewById<TextView>(Resource.Id.txtNameError);
+                label = FindViewById<TextView>(Resource.Id.txtCNname);
+                lblError = FindViewById<TextView>(Resource.Id.txtNameError);
             }
             else if (Resources.GetResourceEntryName((sender as EditText).Id) == "txtFamily")
             {
-                txtError = FindViewById<TextView>(Resource.Id.txtCFamily);
-                Error = FindViewById<TextView>(Resource.Id.txtFamilyError);
+                label = FindViewById<TextView>(Resource.Id.txtCFamily);
+                lblError = FindViewById<TextView>(Resource.Id.txtFamilyError);
             }
 
-            if (txtError != null && txtError.Visibility == ViewStates.Invisible)
+            if (label != null && label.Visibility == ViewStates.Invisible)
             {
                 Animation shake = AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
                 shake.Reset();
-                txtError.ClearAnimation();
-                txtError.StartAnimation(shake);
-                txtError.Visibility = ViewStates.Visible;
+                label.ClearAnimation();
+                label.StartAnimation(shake);
+                label.Visibility = ViewStates.Visible;
             }
 
             if (string.IsNullOrEmpty((sender as EditText).Text) || string.IsNullOrWhiteSpace((sender as EditText).Text))
@@ -120,13 +120,13 @@ namespace Jalbero.Apk.NobatDarman
                 DrawableCompat.SetTintList(wrappedDrawable, Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#e8761a")));
                 (sender as EditText).SetBackgroundDrawable(wrappedDrawable);
 
-                Error.Visibility = ViewStates.Visible;
+                lblError.Visibility = ViewStates.Visible;
 
-                txtError.ClearAnimation();
-                txtError.Visibility = ViewStates.Invisible;
+                label.ClearAnimation();
+                label.Visibility = ViewStates.Invisible;
 
                 Animation anim = AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
-                Error.StartAnimation(anim);
+                lblError.StartAnimation(anim);
                 (sender as EditText).StartAnimation(anim);
 
             }
@@ -136,8 +136,8 @@ namespace Jalbero.Apk.NobatDarman
                 DrawableCompat.SetTintList(wrappedDrawable, Android.Content.Res.ColorStateList.ValueOf(Color.White));
                 (sender as EditText).SetBackgroundDrawable(wrappedDrawable);
 
-                Error.ClearAnimation();
-                Error.Visibility = ViewStates.Invisible;
+                lblError.ClearAnimation();
+                lblError.Visibility = ViewStates.Invisible;
             }
 
         }
@@ -153,51 +153,51 @@ namespace Jalbero.Apk.NobatDarman
             bool valid = true;
             if (!IsValidNatinalCode(txtNatinalCode.Text))
             {
-                var fm = FindViewById<TextView>(Resource.Id.txtNatinalCodeError);
-                fm.Text = "کد ملی وارد شده معتبر نمی باشد";
+                var lblError = FindViewById<TextView>(Resource.Id.txtNatinalCodeError);
+                lblError.Text = "کد ملی وارد شده معتبر نمی باشد";
                 Drawable wrappedDrawable = DrawableCompat.Wrap(txtNatinalCode.Background);
                 DrawableCompat.SetTintList(wrappedDrawable, Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#e8761a")));
                 txtNatinalCode.SetBackgroundDrawable(wrappedDrawable);
 
-                fm.Visibility = ViewStates.Visible;
+                lblError.Visibility = ViewStates.Visible;
 
 
                 RotateAnimation anim = (RotateAnimation)AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
                 txtNatinalCode.StartAnimation(anim);
-                fm.StartAnimation(anim);
+                lblError.StartAnimation(anim);
 
                 valid = false;
             }
             else if (string.IsNullOrEmpty(txtName.Text))
             {
-                var fm = FindViewById<TextView>(Resource.Id.txtNameError);
+                var lblError = FindViewById<TextView>(Resource.Id.txtNameError);
                 Drawable wrappedDrawable = DrawableCompat.Wrap(txtName.Background);
                 DrawableCompat.SetTintList(wrappedDrawable, Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#e8761a")));
                 txtName.SetBackgroundDrawable(wrappedDrawable);
 
-                fm.Visibility = ViewStates.Visible;
+                lblError.Visibility = ViewStates.Visible;
 
 
                 RotateAnimation anim = (RotateAnimation)AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
                 txtName.StartAnimation(anim);
-                fm.StartAnimation(anim);
+                lblError.StartAnimation(anim);
 
                 valid = false;
             }
             else if (string.IsNullOrEmpty(txtfamily.Text))
             {
-                var fm = FindViewById<TextView>(Resource.Id.txtFamilyError);
-                fm.Text = "نام اجباری است";
+                var lblError = FindViewById<TextView>(Resource.Id.txtFamilyError);
+                lblError.Text = "نام اجباری است";
                 Drawable wrappedDrawable = DrawableCompat.Wrap(txtfamily.Background);
                 DrawableCompat.SetTintList(wrappedDrawable, Android.Content.Res.ColorStateList.ValueOf(Color.ParseColor("#e8761a")));
                 txtfamily.SetBackgroundDrawable(wrappedDrawable);
 
-                fm.Visibility = ViewStates.Visible;
+                lblError.Visibility = ViewStates.Visible;
 
 
                 RotateAnimation anim = (RotateAnimation)AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
-                fm.StartAnimation(anim);
-                fm.StartAnimation(anim);
+                lblError.StartAnimation(anim);
+                lblError.StartAnimation(anim);
                 
                 valid = false;
             }
@@ -218,7 +218,7 @@ namespace Jalbero.Apk.NobatDarman
                 {
 
                     FindViewById<TextView>(Resource.Id.txtCError).Visibility = ViewStates.Invisible;
-                    var Members = new Members()
+                    var member = new Members()
                     {
                         name = FindViewById<EditText>(Resource.Id.txtName).Text,
                         family = FindViewById<EditText>(Resource.Id.txtFamily).Text,
@@ -226,7 +226,7 @@ namespace Jalbero.Apk.NobatDarman
                         RelativeId = db.GetRelativeList().Where(a => a.title == FindViewById<Spinner>(Resource.Id.spnrelative).SelectedItem.ToString()).FirstOrDefault().id
 
                     };
-                    var Res = db.InsertToMembers(Members);
+                    var Res = db.InsertToMembers(member);
                     _client.InsetAppMemberAsync(ntid, FindViewById<EditText>(Resource.Id.txtNatinalCode).Text);
                     if (Res == "True")
                     {

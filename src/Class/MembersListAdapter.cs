@@ -56,15 +56,15 @@ namespace Jalbero.Apk.NobatDarman.Class
             name.Text = item.name + " " + item.family;
             code.Text = item.natinalNUmber;
 
-            var er_datePick = view.FindViewById<Button>(Resource.Id.pb_deletemember);
-            er_datePick.Tag = position;
+            var btnDelete = view.FindViewById<Button>(Resource.Id.pb_deletemember);
+            btnDelete.Tag = position;
 
             if (convertView == null) // a recycled row keeps its handler; Tag holds its position
-            er_datePick.Click += (a, e) =>
+            btnDelete.Click += (a, e) =>
                 {
                     DataBaseHelper db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
 
-                    string res = db.DeleteSelectedMember(items[(int)er_datePick.Tag]);
+                    string res = db.DeleteSelectedMember(items[(int)btnDelete.Tag]);
 
                     if (res != "true")
                     {
@@ -73,9 +73,9 @@ namespace Jalbero.Apk.NobatDarman.Class
 
 
                     List<Members> memList = db.GetMembersList();
-                    ListView ltblmewmbers = context.FindViewById<ListView>(Resource.Id.listViewMembers);
+                    ListView lstMembers = context.FindViewById<ListView>(Resource.Id.listViewMembers);
 
-                    ltblmewmbers.Adapter = new MembersListAdapter(context, memList);
+                    lstMembers.Adapter = new MembersListAdapter(context, memList);
                 };
 
             return view;
