@@ -144,9 +144,9 @@ namespace Jalbero.Apk.NobatDarman
                 await hubconection.Start();
 
             }
-            catch (System.Exception a)
+            catch (System.Exception ex)
             {
-                System.Console.WriteLine(a.ToString());
+                System.Console.WriteLine(ex.ToString());
             }
         }
 

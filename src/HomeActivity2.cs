@@ -123,10 +123,10 @@ namespace Jalbero.Apk.NobatDarman
 
 
             FindViewById<Button>(Resource.Id.btnAdmission).Click += delegate {
-                var IntroducingMembersActivity = new Intent(this, typeof(AppointmentAdmission));
-                IntroducingMembersActivity.PutExtra("mobile", mobile);
-                IntroducingMembersActivity.PutExtra("ntId", ntid);
-                StartActivity(IntroducingMembersActivity);
+                var admissionActivity = new Intent(this, typeof(AppointmentAdmission));
+                admissionActivity.PutExtra("mobile", mobile);
+                admissionActivity.PutExtra("ntId", ntid);
+                StartActivity(admissionActivity);
             };
 
             FindViewById<Button>(Resource.Id.btnMsg).Click += NotificationClick;
