@@ -43,8 +43,7 @@ namespace Jalbero.Apk.NobatDarman
 			InitializeClient();
 			 view = inflater.Inflate (Resource.Layout.dialogFaverite, container, false);
 			 view.FindViewById<TextView>(Resource.Id.txtNatinalNumber).Text = _natinalNumber;
-			string path = FileAccessHelper.GetLocalFilePath("Britevel.db");
-			db = new DataBaseHelper(path);
+			db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
 			var txtName=view.FindViewById<EditText>(Resource.Id.txtName);
 			txtName.TextChanged+=EdiTextChange;
 			txtName.CustomSelectionActionModeCallback=new Class.CallBackAction();
@@ -199,8 +198,7 @@ namespace Jalbero.Apk.NobatDarman
 		}
 		private void InitializeClient()
 		{
-			var binding = CreateBasicHttp();
-			_client = new NobatDarmanServiceClient(binding, EndPoint);
+			_client = new NobatDarmanServiceClient(CreateBasicHttp(), EndPoint);
 		}
 
 		public static BasicHttpBinding CreateBasicHttp()

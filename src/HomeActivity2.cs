@@ -193,8 +193,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void InitializeNobatDarmanSvcClient()
         {
-            BasicHttpBinding basicHttpBinding = BaseDoctor.CreateBasicHttp();
-            _client = new NobatDarmanServiceClient(basicHttpBinding, BaseDoctor.EndPoint);
+            _client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
             _client.GetLastReservationCompleted += GetLastReservationCompleted;
         }
 

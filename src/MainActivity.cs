@@ -126,8 +126,7 @@ namespace Jalbero.Apk.NobatDarman
             mDialog.SetCancelable(false);
             mDialog.Show();
 
-            string path = FileAccessHelper.GetLocalFilePath("Britevel.db");
-            db = new DataBaseHelper(path);
+            db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
             db.TableUserInfoExists();
 
             InitializeNobatDarmanSvcClient();

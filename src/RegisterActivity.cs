@@ -293,8 +293,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void InitializeNobatDarmanSvcClient()
         {
-            BasicHttpBinding binding = BaseDoctor.CreateBasicHttp();
-            _client = new NobatDarmanServiceClient(binding, BaseDoctor.EndPoint);
+            _client = new NobatDarmanServiceClient(BaseDoctor.CreateBasicHttp(), BaseDoctor.EndPoint);
             _client.SetToPntAppCompleted += SetToPntAppCompleted;
             _client.GetInsuranceTypeCompleted += GetInsuranceTypeCompleted;
             _client.GetPntAppInfoCompleted += GetPntAppInfoCompleted;
@@ -685,8 +684,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void InitializeBookletSvcClient()
         {
-            BasicHttpBinding binding = BaseDoctor.CreateBasicHttp();
-            _clientE = new BookletServiceSoapClient(binding, EndPoinBooklet);
+            _clientE = new BookletServiceSoapClient(BaseDoctor.CreateBasicHttp(), EndPoinBooklet);
 
             _clientE.loadBookletDateCompleted += loadBookletDateCompleted;
         }

@@ -62,8 +62,7 @@ namespace Jalbero.Apk.NobatDarman
 				Dismiss();
 			};
 			(view.FindViewById<Button>(Resource.Id.notification_delet_btn)).Click += delegate {
-				var path = FileAccessHelper.GetLocalFilePath("Britevel.db");
-				db = new DataBaseHelper(path);
+				db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
 				db.DeleteSelectedMessage(message);
 				notiListAdaptor.DeleteByItem(message);
 				Dismiss();
