@@ -43,8 +43,7 @@ namespace Jalbero.Apk.NobatDarman
 			InitializeClient();
 			 view = inflater.Inflate (Resource.Layout.dialogFaverite, container, false);
 			 view.FindViewById<TextView>(Resource.Id.txtNatinalNumber).Text = _natinalNumber;
-			string path = FileAccessHelper.GetLocalFilePath("Britevel.db");
-			db = new DataBaseHelper(path);
+			db = new DataBaseHelper(FileAccessHelper.GetLocalFilePath("Britevel.db"));
 			var txtName=view.FindViewById<EditText>(Resource.Id.txtName);
 			txtName.TextChanged+=EdiTextChange;
 			txtName.CustomSelectionActionModeCallback=new Class.CallBackAction();
@@ -108,17 +107,17 @@ namespace Jalbero.Apk.NobatDarman
 						}else if(answer == "False")
 						{
 						view.FindViewById<TextView>(Resource.Id.lblError).Visibility=Android.Views.ViewStates.Invisible;
-						Members item1 = new Members()
+						Members member = new Members()
 							{
 								name = view.FindViewById<EditText>(Resource.Id.txtName).Text,
 								family = view.FindViewById<EditText>(Resource.Id.txtFamily).Text,
 								natinalNUmber = view.FindViewById<TextView>(Resource.Id.txtNatinalNumber).Text,
 								RelativeId = db.GetRelativeList().Where(dp => dp.title == view.FindViewById<Spinner>(Resource.Id.spnRelative).SelectedItem.ToString()).FirstOrDefault().id
 							};
-							var item = db.InsertToMembers(item1);
+							var result = db.InsertToMembers(member);
 							
 							_client.InsetAppMemberAsync(_parntNatinalNumber,view.FindViewById<TextView>(Resource.Id.txtNatinalNumber).Text);
-							if(item == "True")
+							if(result == "True")
 							{
 								txtName.Text = "";
 								txtFamily.Text = "";
@@ -128,7 +127,7 @@ namespace Jalbero.Apk.NobatDarman
 							else
 							{
 						view.FindViewById<TextView>(Resource.Id.lblError).Visibility=Android.Views.ViewStates.Visible;
-						view.FindViewById<TextView>(Resource.Id.lblError).Text=item;
+						view.FindViewById<TextView>(Resource.Id.lblError).Text=result;
 							}
 						}else
 						{
@@ -199,8 +198,7 @@ namespace Jalbero.Apk.NobatDarman
 		}
 		private void InitializeClient()
 		{
-			var binding = CreateBasicHttp();
-			_client = new NobatDarmanServiceClient(binding, EndPoint);
+			_client = new NobatDarmanServiceClient(CreateBasicHttp(), EndPoint);
 		}
 
 		public static BasicHttpBinding CreateBasicHttp()
