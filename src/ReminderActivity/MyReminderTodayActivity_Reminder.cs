@@ -45,64 +45,64 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
            var rs= new ReminderService().GetFullAlarmByAlarmId(alarmId);
           Reminder remin= rs.Reminder;
             var intent = new Intent(this, typeof(SubmitReportDrugActivity_Reminder));
-            if (remin.USeType == (int)ReminderType.DrugType)
+            if (remin.USeType == (int)EnTypeUse.DrugType)
             {
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
                 intent.PutExtra("Title", remin.Title);
                 if (remin.Dosage != null) intent.PutExtra("dosage", remin.Dosage.Value);
-                intent.PutExtra("formTyp", (int)FormType.DrugType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.DrugType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
 
-            else if (remin.USeType == (int)ReminderType.PulseType)
+            else if (remin.USeType == (int)EnTypeUse.PulseType)
             {
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.PulseType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.PulseType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
 
-            else if (remin.USeType == (int)ReminderType.GlucoseType)
+            else if (remin.USeType == (int)EnTypeUse.GlucoseType)
             {
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.GlucoseType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.GlucoseType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
 
-            else if (remin.USeType == (int)ReminderType.BloodPressureType)
+            else if (remin.USeType == (int)EnTypeUse.BloodPressureType)
             {
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.BloodPressureType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.BloodPressureType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
-            else if (remin.USeType == (int)ReminderType.HeartBeatType)
+            else if (remin.USeType == (int)EnTypeUse.HeartBeatType)
             {
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.HeartBeatType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.HeartBeatType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
-            else if (remin.USeType == (int)ReminderType.SportType)
+            else if (remin.USeType == (int)EnTypeUse.SportType)
             {
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.SportType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.SportType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
-            else if (remin.USeType == (int)ReminderType.WeightType)
+            else if (remin.USeType == (int)EnTypeUse.WeightType)
             {
                 string eventdate = eventDateAlarm.ConvertDateToString();
                 intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.WeightType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.WeightType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }

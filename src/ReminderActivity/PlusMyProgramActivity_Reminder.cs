@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using Jalbero.Apk.NobatDarman.Class.Reminder;
 
 namespace Jalbero.Apk.NobatDarman.ReminderActivity
 {
@@ -45,13 +46,13 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 btnFirstMeetingPopUp.Click += delegate
                 {
                     var intent = new Intent(this, typeof(ReminderSelectMedical));
-                    intent.PutExtra("formTyp", (int)FormType.PulseType);
+                    intent.PutExtra("formTyp", (int)EnTypeUse.PulseType);
                     StartActivity(intent);
                 };
                 btnSecondMeetingPopUp.Click += delegate
                 {
                     var intent = new Intent(this, typeof(ReminderSelectMedical));
-                    intent.PutExtra("formTyp", (int)FormType.GlucoseType);
+                    intent.PutExtra("formTyp", (int)EnTypeUse.GlucoseType);
                     StartActivity(intent);
                 };
                 btnCancelPopUp.Click += delegate
@@ -66,28 +67,28 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         private void BtnSport_Click(object sender, EventArgs e)
         {
             var intent = new Intent(this, typeof(ReminderSelectMedical));
-            intent.PutExtra("formTyp", (int)FormType.SportType);
+            intent.PutExtra("formTyp", (int)EnTypeUse.SportType);
             StartActivity(intent);
         }
 
         private void BtnWeight_Click(object sender, EventArgs e)
         {
             var intent = new Intent(this, typeof(ReminderSelectMedical));
-            intent.PutExtra("formTyp", (int)FormType.WeightType);
+            intent.PutExtra("formTyp", (int)EnTypeUse.WeightType);
             StartActivity(intent);
         }
 
         private void BtnBloodPressure_Click(object sender, EventArgs e)
         {
             var intent = new Intent(this, typeof(ReminderSelectMedical));
-            intent.PutExtra("formTyp", (int)FormType.BloodPressureType);
+            intent.PutExtra("formTyp", (int)EnTypeUse.BloodPressureType);
             StartActivity(intent);
         }
 
         private void BtnHeartBeat_Click(object sender, EventArgs e)
         {
             var intent = new Intent(this, typeof(ReminderSelectMedical));
-            intent.PutExtra("formTyp", (int)FormType.HeartBeatType);
+            intent.PutExtra("formTyp", (int)EnTypeUse.HeartBeatType);
             StartActivity(intent);
         }
 

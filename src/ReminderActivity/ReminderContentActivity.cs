@@ -51,7 +51,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             txtShowStockOfDrug = FindViewById<TextView>(Resource.Id.txtShowStockOfDrug);
             lblPill = FindViewById<TextView>(Resource.Id.lblPill);
 
-            if (reminder.USeType == (int)ReminderType.DrugType)
+            if (reminder.USeType == (int)EnTypeUse.DrugType)
             {
                 txtShowStockOfDrug.Visibility = ViewStates.Visible;
                 txtShowStockOfDrug.Text = Convert.ToString(reminder.DrugOfStock);
@@ -63,7 +63,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 _txtNote = FindViewById<TextView>(Resource.Id.txtNoteReminder);
                 _txtNote.Text = content;
             }
-            if (reminder.USeType == (int)ReminderType.HeartBeatType)
+            if (reminder.USeType == (int)EnTypeUse.HeartBeatType)
             {
                 imgContentReminder = FindViewById<ImageView>(Resource.Id.imgContentReminder);
                 imgContentReminder.SetBackgroundResource(Resource.Drawable.cardioleft);
@@ -73,7 +73,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             }
 
-            if (reminder.USeType == (int)ReminderType.PulseType || reminder.USeType == (int)ReminderType.GlucoseType)
+            if (reminder.USeType == (int)EnTypeUse.PulseType || reminder.USeType == (int)EnTypeUse.GlucoseType)
             {
                 imgContentReminder = FindViewById<ImageView>(Resource.Id.imgContentReminder);
                 imgContentReminder.SetBackgroundResource(Resource.Drawable.Glucometer);
@@ -81,7 +81,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 _txtNote = FindViewById<TextView>(Resource.Id.txtNoteReminder);
                 _txtNote.Text = content;
             }
-            if (reminder.USeType == (int)ReminderType.SportType)
+            if (reminder.USeType == (int)EnTypeUse.SportType)
             {
                 imgContentReminder = FindViewById<ImageView>(Resource.Id.imgContentReminder);
                 imgContentReminder.SetBackgroundResource(Resource.Drawable.sport);
@@ -89,7 +89,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 _txtNote = FindViewById<TextView>(Resource.Id.txtNoteReminder);
                 _txtNote.Text = content;
             }
-            if (reminder.USeType == (int)ReminderType.WeightType)
+            if (reminder.USeType == (int)EnTypeUse.WeightType)
             {
                 imgContentReminder = FindViewById<ImageView>(Resource.Id.imgContentReminder);
                 imgContentReminder.SetBackgroundResource(Resource.Drawable.weight);
@@ -97,7 +97,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 _txtNote = FindViewById<TextView>(Resource.Id.txtNoteReminder);
                 _txtNote.Text = content;
             }
-            if (reminder.USeType == (int)ReminderType.BloodPressureType)
+            if (reminder.USeType == (int)EnTypeUse.BloodPressureType)
             {
                 imgContentReminder = FindViewById<ImageView>(Resource.Id.imgContentReminder);
                 imgContentReminder.SetBackgroundResource(Resource.Drawable.manometr);
@@ -131,42 +131,42 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 intent.PutExtra("eventdate", eventdate );
                 intent.PutExtra("Title", reminder.Title);
                 if (reminder.Dosage != null) intent.PutExtra("dosage", reminder.Dosage.Value);
-                intent.PutExtra("formTyp", (int)FormType.DrugType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.DrugType);
                 StartActivity(intent);
             }
             if (reminder.MainTitle == "ضربان قلب")
             {
                 intent.PutExtra("alarmId", alarmId);
                 intent.PutExtra("eventdate", eventdate );
-                intent.PutExtra("formTyp", (int)FormType.HeartBeatType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.HeartBeatType);
                 StartActivity(intent);
             }
             if (reminder.MainTitle == "قند خون")
             {
                 intent.PutExtra("alarmId", alarmId);
                 intent.PutExtra("eventdate",eventdate );
-                intent.PutExtra("formTyp", (int)FormType.PulseType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.PulseType);
                 StartActivity(intent);
             }
             if (reminder.MainTitle == "ورزش و بدنسازی")
             {
                 intent.PutExtra("alarmId", alarmId);
                 intent.PutExtra("eventdate",eventdate );
-                intent.PutExtra("formTyp", (int)FormType.SportType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.SportType);
                 StartActivity(intent);
             }
             if (reminder.MainTitle == "وزن")
             {
                 intent.PutExtra("alarmId", alarmId);
                 intent.PutExtra("eventdate",eventdate );
-                intent.PutExtra("formTyp", (int)FormType.WeightType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.WeightType);
                 StartActivity(intent);
             }
             if (reminder.MainTitle == "فشار خون")
             {
                 intent.PutExtra("alarmId", alarmId);
                 intent.PutExtra("eventdate",eventdate );
-                intent.PutExtra("formTyp", (int)FormType.BloodPressureType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.BloodPressureType);
                 StartActivity(intent);
             }
 

@@ -154,84 +154,84 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 {
                     switch (item)
                     {
-                        case (int)enumReminderType.Daily:
+                        case (int)EnAlarmtype.Daily:
                             radiodaily.Checked = true;
                             break;
-                        case (int)enumReminderType.XHour:
+                        case (int)EnAlarmtype.XHour:
                             radioXHour.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.XMinutes:
+                        case (int)EnAlarmtype.XMinutes:
                             radioXMinutes.Checked = true;
                             TxtXMinutes.Text = _alarmDto.XMinutes;
                             break;
-                        case (int)enumReminderType.Monthly:
+                        case (int)EnAlarmtype.Monthly:
                             radioMonthly.Checked = true;
                             break;
-                        case (int)enumReminderType.WeeklyFriday:
+                        case (int)EnAlarmtype.WeeklyFriday:
                             radioWeekly.Checked = true;
                             ChkFriday.Checked = true;
                             break;
-                        case (int)enumReminderType.WeeklyThursday:
+                        case (int)EnAlarmtype.WeeklyThursday:
                             radioWeekly.Checked = true;
                             ChkThursday.Checked = true;
                             break;
-                        case (int)enumReminderType.WeeklyWednesday:
+                        case (int)EnAlarmtype.WeeklyWednesday:
                             radioWeekly.Checked = true;
                             Chkwednesday.Checked = true;
                             break;
-                        case (int)enumReminderType.WeeklyTuesday:
+                        case (int)EnAlarmtype.WeeklyTuesday:
                             radioWeekly.Checked = true;
                             ChkTuesday.Checked = true;
                             break;
-                        case (int)enumReminderType.WeeklyMonday:
+                        case (int)EnAlarmtype.WeeklyMonday:
                             radioWeekly.Checked = true;
                             ChkMonday.Checked = true;
                             break;
-                        case (int)enumReminderType.WeeklySunday:
+                        case (int)EnAlarmtype.WeeklySunday:
                             radioWeekly.Checked = true;
                             ChkSunday.Checked = true;
                             break;
-                        case (int)enumReminderType.WeeklySaterday:
+                        case (int)EnAlarmtype.WeeklySaterday:
                             radioWeekly.Checked = true;
                             ChkSaterday.Checked = true;
                             break;
-                        case (int)enumReminderType.SaterdayXhour:
+                        case (int)EnAlarmtype.SaterdayXhour:
                             radioWeekly.Checked = true;
                             ChkSaterday.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.FridayXHour:
+                        case (int)EnAlarmtype.FridayXHour:
                             radioWeekly.Checked = true;
                             ChkFriday.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.ThursdayXHour:
+                        case (int)EnAlarmtype.ThursdayXHour:
                             radioWeekly.Checked = true;
                             ChkThursday.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.WensdayXHour:
+                        case (int)EnAlarmtype.WensdayXHour:
                             radioWeekly.Checked = true;
                             Chkwednesday.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.TuesdayXHour:
+                        case (int)EnAlarmtype.TuesdayXHour:
                             radioWeekly.Checked = true;
                             ChkTuesday.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.MondayXHour:
+                        case (int)EnAlarmtype.MondayXHour:
                             radioWeekly.Checked = true;
                             ChkMonday.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.SundayXHour:
+                        case (int)EnAlarmtype.SundayXHour:
                             radioWeekly.Checked = true;
                             ChkSunday.Checked = true;
                             TxtXHour.Text = _alarmDto.XHour;
                             break;
-                        case (int)enumReminderType.Without:
+                        case (int)EnAlarmtype.Without:
                             radioWithout.Checked = true;
                             break;
                     }
@@ -399,7 +399,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         void BtnCanselOrderUSe_Click(object sender, System.EventArgs e)
         {
             List<AlarmDto> _lstAlarDto = new List<AlarmDto>();
-            _lstAlarDto.Add(new AlarmDto((int)enumReminderType.Without));
+            _lstAlarDto.Add(new AlarmDto((int)EnAlarmtype.Without));
             this.isConfirm = false;
             this.Dismiss();
         }
@@ -437,103 +437,103 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
 
             if (radioMonthly.Checked == true)
             {
-                _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.Monthly));
+                _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.Monthly));
             }
             else if (radioWeekly.Checked == true && TxtXHour.Text == "")
             {
                 if (ChkSaterday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WeeklySaterday));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WeeklySaterday));
                 }
                 if (ChkSunday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WeeklySunday));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WeeklySunday));
                 }
                 if (ChkMonday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WeeklyMonday));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WeeklyMonday));
                 }
                 if (ChkTuesday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WeeklyTuesday));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WeeklyTuesday));
                 }
                 if (Chkwednesday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WeeklyWednesday));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WeeklyWednesday));
                 }
                 if (ChkThursday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WeeklyThursday));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WeeklyThursday));
                 }
                 if (ChkFriday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WeeklyFriday));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WeeklyFriday));
                 }
             }
             else if (radioWeekly.Checked == true && TxtXHour.Text != null)
             {
                 if (ChkSaterday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.SaterdayXhour ,TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.SaterdayXhour ,TxtXHour.Text, null));
                 }
                 if (ChkSunday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.SundayXHour, TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.SundayXHour, TxtXHour.Text, null));
                 }
                 if (ChkMonday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.MondayXHour, TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.MondayXHour, TxtXHour.Text, null));
                 }
                 if (ChkTuesday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.TuesdayXHour, TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.TuesdayXHour, TxtXHour.Text, null));
                 }
                 if (Chkwednesday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.WensdayXHour, TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.WensdayXHour, TxtXHour.Text, null));
                 }
                 if (ChkThursday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.ThursdayXHour, TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.ThursdayXHour, TxtXHour.Text, null));
                 }
                 if (ChkFriday.Checked == true)
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.FridayXHour, TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.FridayXHour, TxtXHour.Text, null));
                 }
             }
             else if (radiodaily.Checked == true)
             {
-                _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.Daily));
+                _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.Daily));
             }
             else if (radioXHour.Checked == true)
             {
                 if (TxtXHour.Text == "")
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.Without));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.Without));
                 }
                 else
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.XHour, TxtXHour.Text, null));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.XHour, TxtXHour.Text, null));
                 }
             }
             else if (radioXMinutes.Checked == true)
             {
                 if (TxtXMinutes.Text == "")
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.Without));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.Without));
                 }
                 else
                 {
-                    _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.XMinutes, null ,TxtXMinutes.Text));
+                    _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.XMinutes, null ,TxtXMinutes.Text));
                 }
             }
             else if (radioWithout.Checked == true)
             {
-                _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.Without));
+                _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.Without));
             }
             else if (radiodaily.Checked != true && radioWeekly.Checked != true && radioMonthly.Checked != true && radioXHour.Checked != true && radioXMinutes.Checked != true)
             {
-                _lstAlarmDto.Add(new AlarmDto((int)enumReminderType.Without));
+                _lstAlarmDto.Add(new AlarmDto((int)EnAlarmtype.Without));
             }
             return _lstAlarmDto;
         }

@@ -1,7 +1,3 @@
-// enumReminderType (DialogOrderUse) is EnAlarmtype; FormType and ReminderType are EnTypeUse
-global using enumReminderType = Jalbero.Apk.NobatDarman.Class.Reminder.EnAlarmtype;
-global using FormType = Jalbero.Apk.NobatDarman.Class.Reminder.EnTypeUse;
-global using ReminderType = Jalbero.Apk.NobatDarman.Class.Reminder.EnTypeUse;
 namespace Jalbero.Apk.NobatDarman.Class.Reminder
 {
     public enum EnTypeOfReminder
