@@ -15,10 +15,10 @@ namespace Jalbero.Apk.NobatDarman.Class
     class DialogFragmentEditBloodPressure : DialogFragment
     {
         static Activity page;
-        List<string> listTem1;
-        List<string> listTem2;
-        List<string> listTem3;
-        EditText txtT;
+        List<string> listSystolic;
+        List<string> listDiastolic;
+        List<string> listPulse;
+        EditText txtBloodPressure;
         bool isConfirm;
         public event EventHandler<DialogEventArgBloodPressure> DialogClosed;
         public static DialogFragmentEditBloodPressure NewInstance(Bundle bundle, Context pagecontext, Activity activity)
@@ -35,9 +35,9 @@ namespace Jalbero.Apk.NobatDarman.Class
             base.OnCreate(savedInstanceState);
         }
 
-        string tempF = "";
-        string tempH = ""; 
-        string temS = "";
+        string systolic = "";
+        string pulse = ""; 
+        string diastolic = "";
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
 
@@ -46,30 +46,30 @@ namespace Jalbero.Apk.NobatDarman.Class
             var List1 = view.FindViewById<ListView>(Resource.Id.List1);
             var List2 = view.FindViewById<ListView>(Resource.Id.List2);
             var List3 = view.FindViewById<ListView>(Resource.Id.List3);
-            txtT = view.FindViewById<EditText>(Resource.Id.ntxAddBloodEt_bloopress);
-            listTem1 = new List<string>();
-            listTem2 = new List<string>();
-            listTem3 = new List<string>();
+            txtBloodPressure = view.FindViewById<EditText>(Resource.Id.ntxAddBloodEt_bloopress);
+            listSystolic = new List<string>();
+            listDiastolic = new List<string>();
+            listPulse = new List<string>();
  
             for (int i = 20; i < 300; i++)
             {
-                listTem1.Add(i + "");
+                listSystolic.Add(i + "");
             }
 
             for (int i = 0; i < 250; i++)
             {
-                listTem2.Add(i + "");
+                listDiastolic.Add(i + "");
             } 
 
             for (int i = 40; i < 170; i++)
             {
-                listTem3.Add(i + "");
+                listPulse.Add(i + "");
             }
 
 
-            List1.Adapter = new BloodPressureList1Adapter(page, listTem1);
-            List2.Adapter = new BloodPressureList2Adapter(listTem2, page);
-            List3.Adapter = new BloodPressureList3Adapter(page, listTem3);
+            List1.Adapter = new BloodPressureList1Adapter(page, listSystolic);
+            List2.Adapter = new BloodPressureList2Adapter(listDiastolic, page);
+            List3.Adapter = new BloodPressureList3Adapter(page, listPulse);
 
             List1.ItemClick += List1_ItemClick;
             List2.ItemClick += List2_ItemClick;
@@ -86,7 +86,7 @@ namespace Jalbero.Apk.NobatDarman.Class
 
 
             var btnSave = view.FindViewById<Button>(Resource.Id.ntxCanceladdbpBtnReminder);
-            btnSave.Click += Btn_Click;
+            btnSave.Click += BtnSave_Click;
 
             var btncancel = view.FindViewById<Button>(Resource.Id.ntxAddbpBtnReminder_);
             btncancel.Click += (a, e) =>
@@ -98,7 +98,7 @@ namespace Jalbero.Apk.NobatDarman.Class
         }
 
 
-        private void Btn_Click(object sender, EventArgs e)
+        private void BtnSave_Click(object sender, EventArgs e)
         { 
             isConfirm = true;
             this.Dismiss();
@@ -106,42 +106,42 @@ namespace Jalbero.Apk.NobatDarman.Class
         private void List1_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green);
-            tempF = listTem1[e.Position];
-            txtT.SetBackgroundColor(Android.Graphics.Color.BlueViolet); 
-            if (!string.IsNullOrEmpty( this.temS))
+            systolic = listSystolic[e.Position];
+            txtBloodPressure.SetBackgroundColor(Android.Graphics.Color.BlueViolet); 
+            if (!string.IsNullOrEmpty( this.diastolic))
             {
-                txtT.Text = tempF + "/" + temS;
+                txtBloodPressure.Text = systolic + "/" + diastolic;
             }
             else
             {
-                txtT.Text = tempF;
+                txtBloodPressure.Text = systolic;
             }
         }
         private void List3_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green); 
-            tempH= listTem3[e.Position];
-            txtT.SetBackgroundColor(Android.Graphics.Color.BlueViolet);
-            if (!string.IsNullOrEmpty(this.tempF))
+            pulse= listPulse[e.Position];
+            txtBloodPressure.SetBackgroundColor(Android.Graphics.Color.BlueViolet);
+            if (!string.IsNullOrEmpty(this.systolic))
             {
-                txtT.Text = tempF + "/" + temS + ":"+ tempH;
+                txtBloodPressure.Text = systolic + "/" + diastolic + ":"+ pulse;
             }
         }
 
         private void List2_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green);
-            temS = listTem2[e.Position];
-            txtT.SetBackgroundColor(Android.Graphics.Color.BlueViolet);            
-            if (!string.IsNullOrEmpty(this.tempF))
+            diastolic = listDiastolic[e.Position];
+            txtBloodPressure.SetBackgroundColor(Android.Graphics.Color.BlueViolet);            
+            if (!string.IsNullOrEmpty(this.systolic))
             {
-                txtT.Text = tempF + "/" + temS;
+                txtBloodPressure.Text = systolic + "/" + diastolic;
             }
         }
         public override void OnDismiss(IDialogInterface dialog)
         {
             if (isConfirm && DialogClosed != null)
-                DialogClosed(this, new DialogEventArgBloodPressure() { ReturnValue = txtT.Text });
+                DialogClosed(this, new DialogEventArgBloodPressure() { ReturnValue = txtBloodPressure.Text });
 
             base.OnDismiss(dialog);
         }
