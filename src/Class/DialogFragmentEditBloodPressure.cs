@@ -105,7 +105,7 @@ namespace Jalbero.Apk.NobatDarman.Class
         }
         private void List1_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green);
+            e.Parent.SetBackgroundColor(Android.Graphics.Color.Green);
             systolic = listSystolic[e.Position];
             txtBloodPressure.SetBackgroundColor(Android.Graphics.Color.BlueViolet); 
             if (!string.IsNullOrEmpty( this.diastolic))
@@ -119,7 +119,7 @@ namespace Jalbero.Apk.NobatDarman.Class
         }
         private void List3_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green); 
+            e.Parent.SetBackgroundColor(Android.Graphics.Color.Green); 
             pulse= listPulse[e.Position];
             txtBloodPressure.SetBackgroundColor(Android.Graphics.Color.BlueViolet);
             if (!string.IsNullOrEmpty(this.systolic))
@@ -130,7 +130,7 @@ namespace Jalbero.Apk.NobatDarman.Class
 
         private void List2_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            (e.Parent as Android.Widget.AdapterView).SetBackgroundColor(Android.Graphics.Color.Green);
+            e.Parent.SetBackgroundColor(Android.Graphics.Color.Green);
             diastolic = listDiastolic[e.Position];
             txtBloodPressure.SetBackgroundColor(Android.Graphics.Color.BlueViolet);            
             if (!string.IsNullOrEmpty(this.systolic))
