@@ -228,12 +228,12 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtEndMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentMonthReminder dlg = DialogFragmentMonthReminder.NewInstance(null, this, this);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogClosed += NewFragment_DialogClosed5;
+            dlg.DialogClosed += EndMonthDialog_DialogClosed;
 
         }
 
 
-        private void NewFragment_DialogClosed5(object sender, Class.DialogEventArgs e)
+        private void EndMonthDialog_DialogClosed(object sender, Class.DialogEventArgs e)
         {
             txtEndMonth.Text = "";
             var item = e.ReturnStrValue;
@@ -260,11 +260,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtEndYear.WindowToken, HideSoftInputFlags.None);
             DialogFragmentYearReminder dlg = DialogFragmentYearReminder.NewInstance(null, this, this);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogClosed += NewFragment_DialogClosed6;
+            dlg.DialogClosed += EndYearDialog_DialogClosed;
 
         }
 
-        private void NewFragment_DialogClosed6(object sender, DialogEventArgsYearReminder e)
+        private void EndYearDialog_DialogClosed(object sender, DialogEventArgsYearReminder e)
         {
             txtEndYear.Text = "";
 
@@ -283,11 +283,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentDayREminder dlg = DialogFragmentDayREminder.NewInstance(null, this, this, endCountDay);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogClosed += NewFragment_DialogClosed4;
+            dlg.DialogClosed += EndDayDialog_DialogClosed;
 
         }
 
-        private void NewFragment_DialogClosed4(object sender, DialogEventArgs e)
+        private void EndDayDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtEndDay.Text = "";
 
@@ -300,11 +300,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentDayREminder dlg = DialogFragmentDayREminder.NewInstance(null, this, this, strCountDay);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogClosed += NewFragment_DialogClosed2;
+            dlg.DialogClosed += StartDayDialog_DialogClosed;
 
         }
 
-        private void NewFragment_DialogClosed2(object sender, Class.DialogEventArgs e)
+        private void StartDayDialog_DialogClosed(object sender, Class.DialogEventArgs e)
         {
             txtStartDay.Text = "";
 
@@ -318,11 +318,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartYear.WindowToken, HideSoftInputFlags.None);
             DialogFragmentYearReminder dlg = DialogFragmentYearReminder.NewInstance(null, this, this);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogClosed += NewFragment_DialogClosed3;
+            dlg.DialogClosed += StartYearDialog_DialogClosed;
 
         }
 
-        private void NewFragment_DialogClosed3(object sender, DialogEventArgsYearReminder e)
+        private void StartYearDialog_DialogClosed(object sender, DialogEventArgsYearReminder e)
         {
 
             txtStartYear.Text = "";
@@ -337,11 +337,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentMonthReminder dlg = DialogFragmentMonthReminder.NewInstance(null, this, this);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogClosed += NewFragment_DialogClosed1;
+            dlg.DialogClosed += StartMonthDialog_DialogClosed;
 
         }
 
-        private void NewFragment_DialogClosed1(object sender, Class.DialogEventArgs e)
+        private void StartMonthDialog_DialogClosed(object sender, Class.DialogEventArgs e)
         {
             txtStartMonth.Text = "";
             var item = e.ReturnStrValue;
@@ -494,11 +494,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtDosage.WindowToken, HideSoftInputFlags.None);
             DialogFragmentDosagePill dlg = DialogFragmentDosagePill.NewInstance(null, this, this);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogClosed += NewFragment_DialogClosed;
+            dlg.DialogClosed += DosageDialog_DialogClosed;
 
         }
 
-        private void NewFragment_DialogClosed(object sender, DialogEventArgsDosage e)
+        private void DosageDialog_DialogClosed(object sender, DialogEventArgsDosage e)
         {
             
             txtDosage.Text = "";            
@@ -722,11 +722,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             }
             DialogOrderUse dlg = DialogOrderUse.NewInstance(null, this, this,alarmDto,lstAlmType);
             dlg.Show(FragmentManager, "1");
-            dlg.DialogOrderUseClosed += NewFragment_DialogOrderUseClosed1;
+            dlg.DialogOrderUseClosed += OrderUseDialog_DialogOrderUseClosed;
 
         }
 
-        private void NewFragment_DialogOrderUseClosed1(object sender, DialogEventArgOrderUse e)
+        private void OrderUseDialog_DialogOrderUseClosed(object sender, DialogEventArgOrderUse e)
         {
            alarms = e.alarmDtos.Select(x => new Alarm
             {

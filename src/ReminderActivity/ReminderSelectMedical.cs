@@ -212,11 +212,11 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtEndMonth.WindowToken, 0);
             DialogFragmentMonthReminder newFragment = DialogFragmentMonthReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed4;
+            newFragment.DialogClosed += EndMonthDialog_DialogClosed;
 
         }
 
-        void NewFragment_DialogClosed4(object sender, DialogEventArgs e)
+        void EndMonthDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtEndMonth.Text = "";
             string monthEnd = e.ReturnStrValue;
@@ -241,10 +241,10 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtEndYear.WindowToken, 0);
             DialogFragmentYearReminder newFragment = DialogFragmentYearReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed5;
+            newFragment.DialogClosed += EndYearDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed5(object sender, DialogEventArgsYearReminder e)
+        void EndYearDialog_DialogClosed(object sender, DialogEventArgsYearReminder e)
         {
             txtEndYear.Text = "";
             txtEndYear.Text = e.Year.ToString();
@@ -261,10 +261,10 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
             DialogFragmentDayREminder newFragment = DialogFragmentDayREminder.NewInstance(null, this, this, endCountDay);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed3;
+            newFragment.DialogClosed += EndDayDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed3(object sender, DialogEventArgs e)
+        void EndDayDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtEndDay.Text = "";
             txtEndDay.Text = e.ReturnStrValue;
@@ -276,12 +276,12 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
             DialogFragmentDayREminder newFragment = DialogFragmentDayREminder.NewInstance(null, this, this, strCountDay);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed;
+            newFragment.DialogClosed += StartDayDialog_DialogClosed;
         }
 
 
 
-        void NewFragment_DialogClosed(object sender, DialogEventArgs e)
+        void StartDayDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtStartDay.Text = "";
             txtStartDay.Text = e.ReturnStrValue;
@@ -292,10 +292,10 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
             DialogFragmentMonthReminder newFragment = DialogFragmentMonthReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed1;
+            newFragment.DialogClosed += StartMonthDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed1(object sender, DialogEventArgs e)
+        void StartMonthDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtStartMonth.Text = "";
             string month = e.ReturnStrValue;
@@ -321,10 +321,10 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             imm.HideSoftInputFromWindow(txtStartYear.WindowToken, 0);
             DialogFragmentYearReminder newFragment = DialogFragmentYearReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed2;
+            newFragment.DialogClosed += StartYearDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed2(object sender, DialogEventArgsYearReminder e)
+        void StartYearDialog_DialogClosed(object sender, DialogEventArgsYearReminder e)
         {
             txtStartYear.Text = "";
             txtStartYear.Text = e.Year.ToString();
@@ -423,10 +423,10 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             DialogOrderUse newFragment = DialogOrderUse.NewInstance(null, this, this, alarmDto, lstAlmType);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogOrderUseClosed += NewFragment_DialogOrderUseClosed1;
+            newFragment.DialogOrderUseClosed += OrderUseDialog_DialogOrderUseClosed;
         }
 
-        void NewFragment_DialogOrderUseClosed1(object sender, DialogEventArgOrderUse e)
+        void OrderUseDialog_DialogOrderUseClosed(object sender, DialogEventArgOrderUse e)
         {
 
 
