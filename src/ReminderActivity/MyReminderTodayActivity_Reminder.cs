@@ -35,15 +35,15 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             todayAlarmEvent = new ReminderService().getTodayAlarmEvent(DateTime.Today, DateTime.Today.AddDays(1));
             lstMyReminderToday.Adapter = new AdapterMyReminderToday(this, todayAlarmEvent);
-            lstMyReminderToday.ItemClick += LstMyReminderToday_ItemClick1;
+            lstMyReminderToday.ItemClick += LstMyReminderToday_ItemClick;
 
         }
-        void LstMyReminderToday_ItemClick1(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
+        void LstMyReminderToday_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
         {
             DateTime eventDateAlarm = todayAlarmEvent[e.Position].eventDate;
             int alarmId = (int)e.Id;
-           var rs= new ReminderService().GetFullAlarmByAlarmId(alarmId);
-          Reminder remin= rs.Reminder;
+           var alarm= new ReminderService().GetFullAlarmByAlarmId(alarmId);
+          Reminder remin= alarm.Reminder;
             var intent = new Intent(this, typeof(SubmitReportDrugActivity_Reminder));
             if (remin.USeType == (int)EnTypeUse.DrugType)
             {
