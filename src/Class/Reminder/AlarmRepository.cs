@@ -72,9 +72,9 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         {
             using (var conn = new SQLiteConnection(path))
             {
-                var reminder = conn.Table<ViewModelAlarm>().SingleOrDefault(x => x.AlarmId == id) ;
+                var alarm = conn.Table<ViewModelAlarm>().SingleOrDefault(x => x.AlarmId == id) ;
                 conn.Close();
-                return reminder == null ? null : ConvertFromAlarmEntity(reminder);
+                return alarm == null ? null : ConvertFromAlarmEntity(alarm);
             }
         }
 

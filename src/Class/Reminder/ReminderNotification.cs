@@ -57,20 +57,20 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
 
             if (alarmObject != null)
             {
-                Intent noAuthIntent = new Intent(context, typeof(StartContentReminder_Activity));
-                noAuthIntent.PutExtra("eventdate",datetime);
-                noAuthIntent.PutExtra("alarmId",alarmId);
-                noAuthIntent.PutExtra("reminder",JsonConvert.SerializeObject(reminderObject));
-                noAuthIntent.SetFlags(ActivityFlags.NewTask);
-                noAuthIntent.AddFlags(ActivityFlags.ExcludeFromRecents);
+                Intent contentIntent = new Intent(context, typeof(StartContentReminder_Activity));
+                contentIntent.PutExtra("eventdate",datetime);
+                contentIntent.PutExtra("alarmId",alarmId);
+                contentIntent.PutExtra("reminder",JsonConvert.SerializeObject(reminderObject));
+                contentIntent.SetFlags(ActivityFlags.NewTask);
+                contentIntent.AddFlags(ActivityFlags.ExcludeFromRecents);
 
 
                 Android.Support.V4.App.TaskStackBuilder stackBuilder = Android.Support.V4.App.TaskStackBuilder.Create(context);
                 stackBuilder.AddParentStack(Java.Lang.Class.FromType(typeof(StartContentReminder_Activity)));
-                stackBuilder.AddNextIntent(noAuthIntent);
+                stackBuilder.AddNextIntent(contentIntent);
                 PendingIntent resultPendingIntent = stackBuilder.GetPendingIntent(0, (int) PendingIntentFlags.UpdateCurrent);
 
-                context.StartActivity(noAuthIntent);
+                context.StartActivity(contentIntent);
             }
         }
 

@@ -30,17 +30,17 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
 
         }
 
-        public static AlarmManager SetScheduleAlarm(DateTime start, long? interval, int id, Context activity)
+        public static AlarmManager SetScheduleAlarm(DateTime start, long? interval, int id, Context context)
         {
-            AlarmManager manager = (AlarmManager)activity.GetSystemService(Context.AlarmService);
-            Intent broadcastIntent = new Intent(activity, typeof(ReminderNotification));
+            AlarmManager manager = (AlarmManager)context.GetSystemService(Context.AlarmService);
+            Intent broadcastIntent = new Intent(context, typeof(ReminderNotification));
             broadcastIntent.PutExtra("IdAlarm", id);
             PendingIntent pending;
             DateTimeOffset value = start;
 
             long triggerAtTime = value.ToUnixTimeMilliseconds();
 
-            pending = PendingIntent.GetBroadcast(activity, id, broadcastIntent, 0);
+            pending = PendingIntent.GetBroadcast(context, id, broadcastIntent, 0);
             if (interval != null)
             {
                 manager.SetRepeating(AlarmType.RtcWakeup, triggerAtTime, interval.Value, pending);
@@ -53,10 +53,10 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
 
         }
 
-        public static void CancelAlarm(int id, Context activity)
+        public static void CancelAlarm(int id, Context context)
         {
-            AlarmManager manager = (AlarmManager)activity.GetSystemService(Context.AlarmService);
-            manager.Cancel(PendingIntent.GetBroadcast(activity, id, new Intent(activity, typeof(ReminderNotification)), 0));
+            AlarmManager manager = (AlarmManager)context.GetSystemService(Context.AlarmService);
+            manager.Cancel(PendingIntent.GetBroadcast(context, id, new Intent(context, typeof(ReminderNotification)), 0));
         }
 
         public static long? CalculateInterval(string xHour, string xMinutes, EnAlarmtype alarmType)

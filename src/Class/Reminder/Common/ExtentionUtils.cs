@@ -107,9 +107,9 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
 
         public static TimeSpan ConvertStringToTime(this string item)
         {
-            var t1 = int.Parse(item.Substring(0, 2));
-            var t2 = int.Parse(item.Substring(3, 2));
-            var value = DateTime.Now.Date + new TimeSpan(t1, t2, 0);
+            var hour = int.Parse(item.Substring(0, 2));
+            var minute = int.Parse(item.Substring(3, 2));
+            var value = DateTime.Now.Date + new TimeSpan(hour, minute, 0);
             return value.TimeOfDay;
         }
 
@@ -127,9 +127,9 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
 
         public static TimeSpan ConvertAgainToTime(this string item)
         {
-            var t1 = int.Parse(item.Substring(0, 2));
-            var t2 = int.Parse(item.Substring(3, 2));
-            var value = DateTime.Now.Date + new TimeSpan(t1, t2, 0);
+            var hour = int.Parse(item.Substring(0, 2));
+            var minute = int.Parse(item.Substring(3, 2));
+            var value = DateTime.Now.Date + new TimeSpan(hour, minute, 0);
             return value.TimeOfDay;
         }
 

@@ -152,12 +152,12 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.DataAccess
 
         public void DeleteReport(Report report)
         {
-                    var entityAlarm = ConvertToReportEntity(report);
+                    var entityReport = ConvertToReportEntity(report);
 
             using (var con = new SQLiteConnection(path))
             {
 
-                con.Delete(entityAlarm);
+                con.Delete(entityReport);
                
             }
 
