@@ -40,23 +40,23 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             {
                 status = "وضعیت :انجام نشده";
             }
-            var items = this._list[position].AlarmDto.Reminder;
+            var reminder = this._list[position].AlarmDto.Reminder;
             string time = item.eventDate.ToShortTimeString();
             if (time.Contains("AM") || time.Contains("PM"))
             {
                 string[] tm = time.Split(' ');
                 string tim = tm[0];
                 string ampm = tm[1];
-                string[] wt = tim.Split(':');
-                string Hour = wt[0];
-                string min = wt[1];
+                string[] hourMinute = tim.Split(':');
+                string Hour = hourMinute[0];
+                string min = hourMinute[1];
                 if (ampm == "PM" & Hour != "12")
                 {
                     int hour = Convert.ToInt16(Hour) + 12;
-                    int min2 = Convert.ToInt16(min);
+                    int minute = Convert.ToInt16(min);
                     string thistime = Convert.ToString(hour) + ":" + min;
                     view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_Description).Text =
-                    status + "\nتوضیحات:" + items.Description + "\n زمان  یادآور شما: " + thistime;
+                    status + "\nتوضیحات:" + reminder.Description + "\n زمان  یادآور شما: " + thistime;
 
                     var nhour = DateTime.Now.Hour;
                     var nmin = DateTime.Now.Minute;
@@ -65,7 +65,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                     {
                         view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                     }
-                    else if (nhour == hour & nmin > min2)
+                    else if (nhour == hour & nmin > minute)
                     {
                         view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                     }
@@ -77,10 +77,10 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 else
                 {
                     short hour = Convert.ToInt16(Hour);
-                    short min2 = Convert.ToInt16(min);
+                    short minute = Convert.ToInt16(min);
                     string thistime = Convert.ToString(hour) + ":" + min;
                     view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_Description).Text =
-                    status + "\nتوضیحات:" + items.Description + "\n زمان  یادآور شما: " + thistime;
+                    status + "\nتوضیحات:" + reminder.Description + "\n زمان  یادآور شما: " + thistime;
                     var nhour = DateTime.Now.Hour;
                     var nmin = DateTime.Now.Minute;
 
@@ -88,7 +88,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                     {
                         view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                     }
-                    else if (nhour == hour & nmin > min2)
+                    else if (nhour == hour & nmin > minute)
                     {
                         view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                     }
@@ -101,20 +101,20 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             else
             {
                 view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_Description).Text =
-                    status + "\nتوضیحات:" + items.Description + "\n زمان  یادآور شما: " + time;
+                    status + "\nتوضیحات:" + reminder.Description + "\n زمان  یادآور شما: " + time;
 
                 var nhour = DateTime.Now.Hour;
                 var nmin = DateTime.Now.Minute;
-                string[] wt = time.Split(':');
-                string Hour = wt[0];
-                string min = wt[1];
+                string[] hourMinute = time.Split(':');
+                string Hour = hourMinute[0];
+                string min = hourMinute[1];
                 Int16 hour = Convert.ToInt16(Hour);
-                Int16 min2 = Convert.ToInt16(min);
+                Int16 minute = Convert.ToInt16(min);
                 if (nhour > hour)
                 {
                     view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                 }
-                else if (nhour == hour & nmin > min2)
+                else if (nhour == hour & nmin > minute)
                 {
                     view.SetBackgroundColor(Color.ParseColor("#fbbb7c"));
                 }
@@ -123,39 +123,39 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                     view.SetBackgroundColor(Color.White);
                 }
             }
-            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = items.MainTitle;
-            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = items.Title;
-            if (items.USeType == 1)
+            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = reminder.MainTitle;
+            view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = reminder.Title;
+            if (reminder.USeType == 1)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                   Resource.Drawable.pill);
             }
-            if (items.USeType == 3)
+            if (reminder.USeType == 3)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.Steteshop);
             }
-            if (items.USeType == 2)
+            if (reminder.USeType == 2)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.Steteshop);
             }
-            if (items.USeType == 5)
+            if (reminder.USeType == 5)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.HeartBeat);
             }
-            if (items.USeType == 4)
+            if (reminder.USeType == 4)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.presure);
             }
-            if (items.USeType == 7)
+            if (reminder.USeType == 7)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.Running);
             }
-            if (items.USeType == 6)
+            if (reminder.USeType == 6)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.NewBabyScale);

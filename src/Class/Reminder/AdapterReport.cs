@@ -37,13 +37,13 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 string[] tm = item.TimeRegistration.Split(' ');
                 string tim = tm[0];
                 string ampm = tm[1];
-                string[] wt = tim.Split(':');
-                string Hour = wt[0];
-                string min = wt[1];
+                string[] hourMinute = tim.Split(':');
+                string Hour = hourMinute[0];
+                string min = hourMinute[1];
                 if (ampm == "PM" & Hour != "12")
                 {
                     int hour = System.Convert.ToInt16(Hour) + 12;
-                    int min2 = System.Convert.ToInt16(min);
+                    int minute = System.Convert.ToInt16(min);
                     string thistime = System.Convert.ToString(hour) + ":" + min;
                     view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = item.MainTitle;
                     view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = "تاریخ : " +
@@ -52,7 +52,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 else
                 {
                     short hour = System.Convert.ToInt16(Hour);
-                    short min2 = System.Convert.ToInt16(min);
+                    short minute = System.Convert.ToInt16(min);
                     string thistime = System.Convert.ToString(hour) + ":" + min;
                     view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = item.MainTitle;
                     view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = "تاریخ : " +
