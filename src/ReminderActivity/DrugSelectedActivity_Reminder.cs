@@ -702,8 +702,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
 
 
-                EnAlarmtype tyepInt = (EnAlarmtype)alarms[0].AlarmType;
-                reminder.ReminderType = (int)tyepInt.GetRiminderType();
+                EnAlarmtype alarmType = (EnAlarmtype)alarms[0].AlarmType;
+                reminder.ReminderType = (int)alarmType.GetRiminderType();
 
                 reminder.Alarms = alarms;
 

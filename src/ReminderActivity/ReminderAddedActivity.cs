@@ -33,8 +33,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             _backButton.Click += (obj, e) =>
              {
-                 var activity = new Intent(this, typeof(PlusMyProgramActivity_Reminder));
-                 StartActivity(activity);
+                 var intent = new Intent(this, typeof(PlusMyProgramActivity_Reminder));
+                 StartActivity(intent);
              };
 
         }

@@ -109,16 +109,16 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             _btnBack = FindViewById<Button>(Resource.Id.btnBackContent);
             _btnBack.Click += (sender, e) =>
              {
-                 var Intent = new Intent(this, typeof(MainReminderActivity_Reminder));
-                 StartActivity(Intent);
+                 var intent = new Intent(this, typeof(MainReminderActivity_Reminder));
+                 StartActivity(intent);
              };
           
             btnSubmitReport = FindViewById<Button>(Resource.Id.btSubmitReportReminder);
             btnSubmitReport.Click += BtnSubmitReport_Click;
 
            Android.Net.Uri notification = RingtoneManager.GetDefaultUri(RingtoneType.Notification);
-            Android.Media.Ringtone r = RingtoneManager.GetRingtone(this, notification);
-            r.Play();
+            Android.Media.Ringtone ringtone = RingtoneManager.GetRingtone(this, notification);
+            ringtone.Play();
 
         }
 

@@ -383,14 +383,14 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
 
 
-            var ReminderService = new ReminderService();
+            var reminderService = new ReminderService();
             var reminder = FillReminderObject();
             if (reminderId != 0)
             {
                 reminder.ReminderId = reminderId;
             }
             alarmsbefore?.ForEach(x => CommonUtills.CancelAlarm(x.AlarmId, this));
-            ReminderService.CreateReminder(reminder, alarmsbefore, isEditMode);
+            reminderService.CreateReminder(reminder, alarmsbefore, isEditMode);
             foreach (var item in reminder.Alarms)
             {
                 CommonUtills.ScheduleAlarm(item.StartDate, item.interval, item.AlarmId, this);

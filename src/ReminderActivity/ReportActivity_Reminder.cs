@@ -37,8 +37,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         }
         private void LstReport_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
         {
-            int getReportId = (int)e.Id;
-            report = dbReport.GetListReportById(getReportId);
+            int reportId = (int)e.Id;
+            report = dbReport.GetListReportById(reportId);
             Android.App.AlertDialog.Builder myAlert = new Android.App.AlertDialog.Builder(this);
             myAlert.SetTitle("توجه !");
             myAlert.SetMessage("آیا از حذف مطمئن هستید ؟");

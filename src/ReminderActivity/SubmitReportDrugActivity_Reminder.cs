@@ -54,7 +54,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             txtDosageReportDrug = FindViewById<EditText>(Resource.Id.txtDosageReportDrug);
             txtDosageReportDrug2 = FindViewById<EditText>(Resource.Id.txtDosageReportDrug2);
             txtReportDrugTime = FindViewById<EditText>(Resource.Id.txtReportDrugTime);
-            TextView textview = FindViewById<TextView>(Resource.Id.txtMesure);
+            TextView txtMesure = FindViewById<TextView>(Resource.Id.txtMesure);
             TextView txtTheTitleOfThisPage = FindViewById<TextView>(Resource.Id.txtTheTitleOfThisPage);
             reminder = new Class.Reminder.Reminder();
             dbReminder = new ReminderRepository();
@@ -66,7 +66,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             if (Intent.HasExtra("dosage"))
             {
                 double dosage = Intent.GetDoubleExtra("dosage", 0);
-                textview.Visibility = ViewStates.Gone;
+                txtMesure.Visibility = ViewStates.Gone;
                 txtDosageReportDrug.Text = Convert.ToString(dosage);
 
             }
@@ -87,14 +87,14 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                     break;
                 case EnTypeUse.BloodGlucoseNext:
                     report.MainTitle = "قند خون";
-                    textview.Text = "mg/dl";
+                    txtMesure.Text = "mg/dl";
                     txtDosageReportDrug.Visibility = ViewStates.Gone;
                     txtDosageReportDrug2.Visibility = ViewStates.Visible;
                     txtTheTitleOfThisPage.Text = "ثبت گزارش قند خون";
                     break;
                 case EnTypeUse.BloodGlucoseBefore:
                     report.MainTitle = "قند خون";
-                    textview.Text = "mg/dl";
+                    txtMesure.Text = "mg/dl";
                     txtDosageReportDrug.Visibility = ViewStates.Gone;
                     txtDosageReportDrug2.Visibility = ViewStates.Visible;
                     txtTheTitleOfThisPage.Text = "ثبت گزارش قند خون";
@@ -105,25 +105,25 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                     txtDosageReportDrug2.Visibility = ViewStates.Gone;
                     txtTheTitleOfThisPage.Text = "ثبت گزارش فشار خون";
                     report.MainTitle = "فشارخون";
-                    textview.Text = "Sys/Dia/Pulse";
+                    txtMesure.Text = "Sys/Dia/Pulse";
                     break;
                 case EnTypeUse.HeartBeat:
                     report.MainTitle = "ضربان قلب";
-                    textview.Text = "bpm";
+                    txtMesure.Text = "bpm";
                     txtDosageReportDrug.Visibility = ViewStates.Gone;
                     txtDosageReportDrug2.Visibility = ViewStates.Visible;
                     txtTheTitleOfThisPage.Text = "ثبت گزارش ضربان قلب";
                     break;
                 case EnTypeUse.Weight:
                     report.MainTitle = "وزن";
-                    textview.Text = "کیلوگرم";
+                    txtMesure.Text = "کیلوگرم";
                     txtDosageReportDrug.Visibility = ViewStates.Gone;
                     txtDosageReportDrug2.Visibility = ViewStates.Visible;
                     txtTheTitleOfThisPage.Text = "ثبت گزارش وزن";
                     break;
                 case EnTypeUse.Sport:
                     report.MainTitle = "ورزش و بدنسازی";
-                    textview.Text = "دقیقه";
+                    txtMesure.Text = "دقیقه";
                     txtDosageReportDrug.Visibility = ViewStates.Gone;
                     txtDosageReportDrug2.Visibility = ViewStates.Visible;
                     txtTheTitleOfThisPage.Text = "ثبت گزارش ورزش وبدنسازی";
