@@ -163,7 +163,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 isEditMode = true;
                 reminderId = Intent.GetIntExtra("ReminderId", 0);
                 dbReminder = new ReminderRepository();
-                reminder = dbReminder.ListReminderByid(reminderId);
+                reminder = dbReminder.GetReminderById(reminderId);
 
                 txtTitleDrug.Text = reminder.Title;
                 txtDescription.Text =reminder.Description;

@@ -133,7 +133,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 reminderId = Intent.GetIntExtra("ReminderId", 0);
                 dbReminder = new ReminderRepository();
 
-                reminder = dbReminder.ListReminderByid(reminderId);
+                reminder = dbReminder.GetReminderById(reminderId);
                 txtDescription.Text = reminder.Description;
                 txtTimeHeart.Text = reminder.Time.ToString(@"hh\:mm");
                 string[] enddateSplit = Convert.ToString(reminder.EndDate).Split('/');

@@ -38,7 +38,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         private void LstReport_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
         {
             int reportId = (int)e.Id;
-            report = dbReport.GetListReportById(reportId);
+            report = dbReport.GetReportById(reportId);
             Android.App.AlertDialog.Builder myAlert = new Android.App.AlertDialog.Builder(this);
             myAlert.SetTitle("توجه !");
             myAlert.SetMessage("آیا از حذف مطمئن هستید ؟");

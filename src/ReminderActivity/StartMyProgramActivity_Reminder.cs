@@ -42,7 +42,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         {
 
             ReminderId = Convert.ToInt32(e.Id);
-            reminder = dbReminder.ListReminderByid(ReminderId);
+            reminder = dbReminder.GetReminderById(ReminderId);
             formType = reminder.USeType;
             var dialog = new AlertDialog.Builder(this);
             dialog.SetTitle("توجه !");

@@ -68,7 +68,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         /// </summary>
         /// <param name="id">شناساگر یاد اُور موردنظر</param>
         /// <returns>نمایش شیء حاوی اطلاعات یاد اُور</returns>
-        public Alarm GetListAlarmById(int id)
+        public Alarm GetAlarmById(int id)
         {
             using (var conn = new SQLiteConnection(path))
             {

@@ -68,7 +68,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         /// </summary>
         /// <param name="id">شناساگر یاد اُور موردنظر</param>
         /// <returns>نمایش شیء حاوی اطلاعات یاد اُور</returns>
-        public Reminder ListReminderByid(int id)
+        public Reminder GetReminderById(int id)
         {
             using (var conn = new SQLiteConnection(path))
             {

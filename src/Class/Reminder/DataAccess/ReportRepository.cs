@@ -83,7 +83,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.DataAccess
             }
         }
 
-        public Report GetListReportById(int id)
+        public Report GetReportById(int id)
         {
             using (var con = new SQLiteConnection(path))
             {

@@ -202,13 +202,13 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Service
             dbAlarm = new AlarmRepository();
             dbReminder = new ReminderRepository();
             
-            var alarmItem = dbAlarm.GetListAlarmById(alarmId);
+            var alarmItem = dbAlarm.GetAlarmById(alarmId);
             if (alarmItem == null)
             {
                 throw new Exception("کد هشدار اشتباه است");
             }
 
-            var reminderItem = dbReminder.ListReminderByid(alarmItem.Reminder_Id);
+            var reminderItem = dbReminder.GetReminderById(alarmItem.Reminder_Id);
 
             alarmItem.Reminder = reminderItem;
             return alarmItem;
