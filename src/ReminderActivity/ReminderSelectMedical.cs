@@ -209,7 +209,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 ToastNotification.ToastNoti(this, "سال را انتخاب نمایید!");
                 return;
             }
-            imm.HideSoftInputFromWindow(txtEndMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtEndMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentMonthReminder newFragment = DialogFragmentMonthReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
             newFragment.DialogClosed += EndMonthDialog_DialogClosed;
@@ -238,7 +238,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtEndYear_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtEndYear.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtEndYear.WindowToken, HideSoftInputFlags.None);
             DialogFragmentYearReminder newFragment = DialogFragmentYearReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
             newFragment.DialogClosed += EndYearDialog_DialogClosed;
@@ -258,7 +258,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 ToastNotification.ToastNoti(this, "ماه را انتخاب نمایید!");
                 return;
             }
-            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentDayREminder newFragment = DialogFragmentDayREminder.NewInstance(null, this, this, endCountDay);
             newFragment.Show(this.FragmentManager, "1");
             newFragment.DialogClosed += EndDayDialog_DialogClosed;
@@ -273,7 +273,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtStartDay_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentDayREminder newFragment = DialogFragmentDayREminder.NewInstance(null, this, this, strCountDay);
             newFragment.Show(this.FragmentManager, "1");
             newFragment.DialogClosed += StartDayDialog_DialogClosed;
@@ -289,7 +289,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtStartMonth_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentMonthReminder newFragment = DialogFragmentMonthReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
             newFragment.DialogClosed += StartMonthDialog_DialogClosed;
@@ -318,7 +318,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtStartYear_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtStartYear.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartYear.WindowToken, HideSoftInputFlags.None);
             DialogFragmentYearReminder newFragment = DialogFragmentYearReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
             newFragment.DialogClosed += StartYearDialog_DialogClosed;
@@ -333,7 +333,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtTimeHeart_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtTimeHeart.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtTimeHeart.WindowToken, HideSoftInputFlags.None);
             TimePickerFragment.NewInstance(delegate (DateTime time)
             {
                 if (time.ConvertDateToString().Length > 5)
