@@ -661,7 +661,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             reminder.Title = txtTitleDrug.Text;
 
-            reminder.USeType = 1;
+            reminder.USeType = (int)EnTypeUse.Drug;
 
             if (_TouchShapDrug == true)
             {
@@ -669,7 +669,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             }
             else
             {
-                reminder.ShapeDrugType = 7;
+                reminder.ShapeDrugType = (int)EnShapeOfDrug.Not;
 
             }
 

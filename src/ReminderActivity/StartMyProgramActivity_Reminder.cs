@@ -55,7 +55,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         private void EditClick(object sender, DialogClickEventArgs e)
         {
 
-            if (reminder.USeType == 1)
+            if (reminder.USeType == (int)EnTypeUse.Drug)
             {
                 Intent intent = new Intent(this, typeof(DrugSelectedActivity_Reminder));
                 intent.PutExtra("ReminderId", ReminderId);

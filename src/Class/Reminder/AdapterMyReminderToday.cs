@@ -125,37 +125,37 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             }
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = reminder.MainTitle;
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = reminder.Title;
-            if (reminder.USeType == 1)
+            if (reminder.USeType == (int)EnTypeUse.Drug)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                   Resource.Drawable.pill);
             }
-            if (reminder.USeType == 3)
+            if (reminder.USeType == (int)EnTypeUse.BloodGlucoseBefore)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.Steteshop);
             }
-            if (reminder.USeType == 2)
+            if (reminder.USeType == (int)EnTypeUse.BloodGlucoseNext)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.Steteshop);
             }
-            if (reminder.USeType == 5)
+            if (reminder.USeType == (int)EnTypeUse.HeartBeat)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.HeartBeat);
             }
-            if (reminder.USeType == 4)
+            if (reminder.USeType == (int)EnTypeUse.BloodPressure)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.presure);
             }
-            if (reminder.USeType == 7)
+            if (reminder.USeType == (int)EnTypeUse.Sport)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.Running);
             }
-            if (reminder.USeType == 6)
+            if (reminder.USeType == (int)EnTypeUse.Weight)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.NewBabyScale);

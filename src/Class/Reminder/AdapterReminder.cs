@@ -33,37 +33,37 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item).Text = item.MainTitle;
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_title).Text = item.Title;
             view.FindViewById<TextView>(Resource.Id.ntxt_Reminder_My_Program_List_Item_Description).Text = item.Description;
-            if (item.USeType == 1)
+            if (item.USeType == (int)EnTypeUse.Drug)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                   Resource.Drawable.pill);
             }
-            if (item.USeType == 2)
+            if (item.USeType == (int)EnTypeUse.BloodGlucoseNext)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.dna);
             }
-            if (item.USeType == 3)
+            if (item.USeType == (int)EnTypeUse.BloodGlucoseBefore)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.Steteshop);
             }
-            if (item.USeType == 5)
+            if (item.USeType == (int)EnTypeUse.HeartBeat)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.HeartBeat);
             }
-            if (item.USeType == 4)
+            if (item.USeType == (int)EnTypeUse.BloodPressure)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                     Resource.Drawable.presure);
             }
-            if (item.USeType == 7)
+            if (item.USeType == (int)EnTypeUse.Sport)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.Running);
             }
-            if (item.USeType == 6)
+            if (item.USeType == (int)EnTypeUse.Weight)
             {
                 view.FindViewById<ImageView>(Resource.Id.Reminder_My_Program_List_Item_imgLogo).SetBackgroundResource(
                    Resource.Drawable.NewBabyScale);
