@@ -85,7 +85,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         /// <returns>تبدیل کردن از نوع سند یاد اُور ایِ جدول به ViewModel</returns>
         private Alarm ConvertFromAlarmEntity(ViewModelAlarm item)
         {
-            var alarm = new Alarm
+            return new Alarm
             {
                 StartDate = ExtentionUtils.ConvertStringToDate(item.StartDate),
                 XHour = item.XHour,
@@ -95,7 +95,6 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 AlarmId = item.AlarmId,
                 AlarmType = item.AlarmType,
             };
-            return alarm;
         }
 
         /// <summary>
@@ -105,7 +104,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         /// <returns>تبدیل از نوع ViewModel به سند یاد اُور برای وارد کردن در بانک اطلاعاتی</returns>
         private ViewModelAlarm ConvertToAlarmEntity(Alarm alarm)
         {
-            var item = new ViewModelAlarm
+            return new ViewModelAlarm
             {
                 StartDate = ExtentionUtils.ConvertDateToString(alarm.StartDate),
                 XHour = alarm.XHour,
@@ -115,7 +114,6 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 AlarmId = alarm.AlarmId,
                 AlarmType = alarm.AlarmType,
             };
-            return item;
         }
 
         /// <summary>

@@ -94,8 +94,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 , DrugOfStock=reminder.DrugOfStock, EndDate=ExtentionUtils.ConvertStringToDate(reminder.EndDate)
                 , MainTitle=reminder.MainTitle, ReminderId=reminder.ReminderId, ReminderType=reminder.ReminderType,
                 ShapeDrugType=reminder.ShapeDrugType,StartDate= ExtentionUtils.ConvertStringToDate(reminder.StartDate)};
-                var str = reminder.Time.Substring(0,5);
-                rd.Time =  ExtentionUtils.ConvertAgainToTime(str);
+                rd.Time =  ExtentionUtils.ConvertAgainToTime(reminder.Time.Substring(0,5));
                 rd.Title = reminder.Title;
                 rd.USeType = reminder.USeType;
                 conn.Close();

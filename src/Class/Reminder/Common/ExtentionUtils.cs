@@ -73,9 +73,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
             int monthNumber = Convert.ToInt32(month);
             int dayNumber = Convert.ToInt32(day);
 
-            DateTime date = persianCalendar.ToDateTime(yearNumber, monthNumber, dayNumber, 0, 0, 0, 0);
-
-            return date;
+            return persianCalendar.ToDateTime(yearNumber, monthNumber, dayNumber, 0, 0, 0, 0);
 
         }
 

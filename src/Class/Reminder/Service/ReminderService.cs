@@ -16,8 +16,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Service
 
         public List<Alarm> GetActiveAlarm()
         {
-            DateTime now = DateTime.Now;
-            return dbReminder.GetListRemindersIsNotFinish(now).SelectMany(x=>dbAlarm.GetListAlarmFromReminder(x)).ToList();
+            return dbReminder.GetListRemindersIsNotFinish(DateTime.Now).SelectMany(x=>dbAlarm.GetListAlarmFromReminder(x)).ToList();
         }
 
         public void CreateReminder(Reminder reminderObject,List<Alarm>alarmBefore, bool isEditMode)
@@ -208,9 +207,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Service
                 throw new Exception("کد هشدار اشتباه است");
             }
 
-            var reminderItem = dbReminder.GetReminderById(alarmItem.Reminder_Id);
-
-            alarmItem.Reminder = reminderItem;
+            alarmItem.Reminder = dbReminder.GetReminderById(alarmItem.Reminder_Id);
             return alarmItem;
         }
 
@@ -277,8 +274,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Service
 
         public Report LoadReport(AlarmEventDto eventDto)
         {
-            string dateTimeString = ExtentionUtils.ConvertDateToString(eventDto.eventDate);
-            var list= this.dbReport.GetListReport(eventDto.AlarmDto.AlarmId,dateTimeString);
+            var list= this.dbReport.GetListReport(eventDto.AlarmDto.AlarmId,ExtentionUtils.ConvertDateToString(eventDto.eventDate));
             if (list.Count == 0)
             {
                 return null;
