@@ -47,8 +47,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             var intent = new Intent(this, typeof(SubmitReportDrugActivity_Reminder));
             if (remin.USeType == (int)EnTypeUse.DrugType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("Title", remin.Title);
                 if (remin.Dosage != null) intent.PutExtra("dosage", remin.Dosage.Value);
                 intent.PutExtra("formTyp", (int)EnTypeUse.DrugType);
@@ -58,8 +57,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             else if (remin.USeType == (int)EnTypeUse.PulseType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("formTyp", (int)EnTypeUse.PulseType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
@@ -67,8 +65,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             else if (remin.USeType == (int)EnTypeUse.GlucoseType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("formTyp", (int)EnTypeUse.GlucoseType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
@@ -76,32 +73,28 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             else if (remin.USeType == (int)EnTypeUse.BloodPressureType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("formTyp", (int)EnTypeUse.BloodPressureType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
             else if (remin.USeType == (int)EnTypeUse.HeartBeatType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("formTyp", (int)EnTypeUse.HeartBeatType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
             else if (remin.USeType == (int)EnTypeUse.SportType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("formTyp", (int)EnTypeUse.SportType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
             else if (remin.USeType == (int)EnTypeUse.WeightType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("formTyp", (int)EnTypeUse.WeightType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);

@@ -94,9 +94,8 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void BtnDrug_Click(object sender, EventArgs e)
         {
-            string DrugIntent = "drug";
             var intent = new Intent(this, typeof(DrugSelectedActivity_Reminder));
-            intent.PutExtra("DrugIntent", DrugIntent);
+            intent.PutExtra("DrugIntent", "drug");
             StartActivity(intent);
         }
         public override void OnBackPressed()

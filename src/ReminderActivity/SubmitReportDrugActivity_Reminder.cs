@@ -82,8 +82,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                     txtDosageReportDrug.Visibility = ViewStates.Visible;
                     txtDosageReportDrug2.Visibility = ViewStates.Gone;
                     txtTheTitleOfThisPage.Text = "ثبت گزارش دارو";
-                    string title = Intent.GetStringExtra("Title");
-                    report.MainTitle = "دارو:" + title;
+                    report.MainTitle = "دارو:" + Intent.GetStringExtra("Title");
                     break;
                 case EnTypeUse.BloodGlucoseNext:
                     report.MainTitle = "قند خون";
