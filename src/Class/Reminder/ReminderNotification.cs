@@ -18,7 +18,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             ReminderRepository db = new ReminderRepository();
             if (intent.Action != null)
             {
-                if (intent.Action == "android.intent.action.BOOT_COMPLETED")
+                if (intent.Action == Intent.ActionBootCompleted)
                 {
                     context.ApplicationContext.SendBroadcast(new Intent(context,typeof(MybootReciever)));
                 }
