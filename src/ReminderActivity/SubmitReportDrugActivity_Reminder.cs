@@ -173,7 +173,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         private void NewFragment_DialogClosed(object sender, DialogEventArgBloodPressure e)
         {
             _bp = e.ReturnValue;
-            txtDosageReportDrug.Text = Convert.ToString(_bp);
+            txtDosageReportDrug.Text = _bp;
 
         }
         private void BtnSaveReportDrug_Click(object sender, EventArgs e)
