@@ -57,9 +57,9 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             {
                 var source = conn.Table<ViewModelAlarm>().Where(x => x.Reminder_Id == reminder.ReminderId).ToList();
                 conn.Close();
-                var viewmodel = source.Select(x => ConvertFromAlarmEntity(x)).ToList();
-                viewmodel.ForEach(x => x.Reminder = reminder);
-                return viewmodel;
+                var alarms = source.Select(x => ConvertFromAlarmEntity(x)).ToList();
+                alarms.ForEach(x => x.Reminder = reminder);
+                return alarms;
             }
         }
 

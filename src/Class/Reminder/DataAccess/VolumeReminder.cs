@@ -47,11 +47,11 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.DataAccess
             using (var db = new SQLiteConnection(this.path))
             {
 
-                var sendReminder = db.Table<VolumeReminder>().FirstOrDefault();
+                var volume = db.Table<VolumeReminder>().FirstOrDefault();
                 db.Close();
 
 
-                return sendReminder;
+                return volume;
             }
 
         }
