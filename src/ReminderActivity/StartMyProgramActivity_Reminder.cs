@@ -47,7 +47,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
             var dialog = new AlertDialog.Builder(this);
             dialog.SetTitle("توجه !");
             dialog.SetMessage("تمایل به حذف یا ویرایش آیتم انتخاب شده دارید ؟");
-            dialog.SetPositiveButton("حذف", yesClick);
+            dialog.SetPositiveButton("حذف", DeleteClick);
             dialog.SetNegativeButton("ویرایش", EditClick);
             dialog.Show();
 
@@ -71,7 +71,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 this.StartActivity(intent);
             }
         }
-        private void yesClick(object sender, DialogClickEventArgs e)
+        private void DeleteClick(object sender, DialogClickEventArgs e)
         {
 
             reminder.Alarms.ForEach(x => { CommonUtills.CancelAlarm(x.AlarmId, this); new AlarmRepository().DeleteAlarm(x); });
