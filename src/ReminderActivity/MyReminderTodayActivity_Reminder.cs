@@ -35,74 +35,67 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             todayAlarmEvent = new ReminderService().getTodayAlarmEvent(DateTime.Today, DateTime.Today.AddDays(1));
             lstMyReminderToday.Adapter = new AdapterMyReminderToday(this, todayAlarmEvent);
-            lstMyReminderToday.ItemClick += LstMyReminderToday_ItemClick1;
+            lstMyReminderToday.ItemClick += LstMyReminderToday_ItemClick;
 
         }
-        void LstMyReminderToday_ItemClick1(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
+        void LstMyReminderToday_ItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
         {
             DateTime eventDateAlarm = todayAlarmEvent[e.Position].eventDate;
             int alarmId = (int)e.Id;
-           var rs= new ReminderService().GetFullAlarmByAlarmId(alarmId);
-          Reminder remin= rs.Reminder;
+           var alarm= new ReminderService().GetFullAlarmByAlarmId(alarmId);
+          Reminder remin= alarm.Reminder;
             var intent = new Intent(this, typeof(SubmitReportDrugActivity_Reminder));
-            if (remin.USeType == (int)ReminderType.DrugType)
+            if (remin.USeType == (int)EnTypeUse.DrugType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
                 intent.PutExtra("Title", remin.Title);
                 if (remin.Dosage != null) intent.PutExtra("dosage", remin.Dosage.Value);
-                intent.PutExtra("formTyp", (int)FormType.DrugType);
+                intent.PutExtra("formTyp", (int)EnTypeUse.DrugType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
 
-            else if (remin.USeType == (int)ReminderType.PulseType)
+            else if (remin.USeType == (int)EnTypeUse.PulseType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.PulseType);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
+                intent.PutExtra("formTyp", (int)EnTypeUse.PulseType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
 
-            else if (remin.USeType == (int)ReminderType.GlucoseType)
+            else if (remin.USeType == (int)EnTypeUse.GlucoseType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.GlucoseType);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
+                intent.PutExtra("formTyp", (int)EnTypeUse.GlucoseType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
 
-            else if (remin.USeType == (int)ReminderType.BloodPressureType)
+            else if (remin.USeType == (int)EnTypeUse.BloodPressureType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.BloodPressureType);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
+                intent.PutExtra("formTyp", (int)EnTypeUse.BloodPressureType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
-            else if (remin.USeType == (int)ReminderType.HeartBeatType)
+            else if (remin.USeType == (int)EnTypeUse.HeartBeatType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.HeartBeatType);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
+                intent.PutExtra("formTyp", (int)EnTypeUse.HeartBeatType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
-            else if (remin.USeType == (int)ReminderType.SportType)
+            else if (remin.USeType == (int)EnTypeUse.SportType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.SportType);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
+                intent.PutExtra("formTyp", (int)EnTypeUse.SportType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }
-            else if (remin.USeType == (int)ReminderType.WeightType)
+            else if (remin.USeType == (int)EnTypeUse.WeightType)
             {
-                string eventdate = eventDateAlarm.ConvertDateToString();
-                intent.PutExtra("eventdate", eventdate);
-                intent.PutExtra("formTyp", (int)FormType.WeightType);
+                intent.PutExtra("eventdate", eventDateAlarm.ConvertDateToString());
+                intent.PutExtra("formTyp", (int)EnTypeUse.WeightType);
                 intent.PutExtra("alarmId", alarmId);
                 StartActivity(intent);
             }

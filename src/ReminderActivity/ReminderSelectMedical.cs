@@ -133,7 +133,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 reminderId = Intent.GetIntExtra("ReminderId", 0);
                 dbReminder = new ReminderRepository();
 
-                reminder = dbReminder.ListReminderByid(reminderId);
+                reminder = dbReminder.GetReminderById(reminderId);
                 txtDescription.Text = reminder.Description;
                 txtTimeHeart.Text = reminder.Time.ToString(@"hh\:mm");
                 string[] enddateSplit = Convert.ToString(reminder.EndDate).Split('/');
@@ -209,14 +209,14 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 ToastNotification.ToastNoti(this, "سال را انتخاب نمایید!");
                 return;
             }
-            imm.HideSoftInputFromWindow(txtEndMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtEndMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentMonthReminder newFragment = DialogFragmentMonthReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed4;
+            newFragment.DialogClosed += EndMonthDialog_DialogClosed;
 
         }
 
-        void NewFragment_DialogClosed4(object sender, DialogEventArgs e)
+        void EndMonthDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtEndMonth.Text = "";
             string monthEnd = e.ReturnStrValue;
@@ -238,13 +238,13 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtEndYear_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtEndYear.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtEndYear.WindowToken, HideSoftInputFlags.None);
             DialogFragmentYearReminder newFragment = DialogFragmentYearReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed5;
+            newFragment.DialogClosed += EndYearDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed5(object sender, DialogEventArgsYearReminder e)
+        void EndYearDialog_DialogClosed(object sender, DialogEventArgsYearReminder e)
         {
             txtEndYear.Text = "";
             txtEndYear.Text = e.Year.ToString();
@@ -258,13 +258,13 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 ToastNotification.ToastNoti(this, "ماه را انتخاب نمایید!");
                 return;
             }
-            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentDayREminder newFragment = DialogFragmentDayREminder.NewInstance(null, this, this, endCountDay);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed3;
+            newFragment.DialogClosed += EndDayDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed3(object sender, DialogEventArgs e)
+        void EndDayDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtEndDay.Text = "";
             txtEndDay.Text = e.ReturnStrValue;
@@ -273,15 +273,15 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtStartDay_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentDayREminder newFragment = DialogFragmentDayREminder.NewInstance(null, this, this, strCountDay);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed;
+            newFragment.DialogClosed += StartDayDialog_DialogClosed;
         }
 
 
 
-        void NewFragment_DialogClosed(object sender, DialogEventArgs e)
+        void StartDayDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtStartDay.Text = "";
             txtStartDay.Text = e.ReturnStrValue;
@@ -289,13 +289,13 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtStartMonth_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartMonth.WindowToken, HideSoftInputFlags.None);
             DialogFragmentMonthReminder newFragment = DialogFragmentMonthReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed1;
+            newFragment.DialogClosed += StartMonthDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed1(object sender, DialogEventArgs e)
+        void StartMonthDialog_DialogClosed(object sender, DialogEventArgs e)
         {
             txtStartMonth.Text = "";
             string month = e.ReturnStrValue;
@@ -318,13 +318,13 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtStartYear_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtStartYear.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtStartYear.WindowToken, HideSoftInputFlags.None);
             DialogFragmentYearReminder newFragment = DialogFragmentYearReminder.NewInstance(null, this, this);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogClosed += NewFragment_DialogClosed2;
+            newFragment.DialogClosed += StartYearDialog_DialogClosed;
         }
 
-        void NewFragment_DialogClosed2(object sender, DialogEventArgsYearReminder e)
+        void StartYearDialog_DialogClosed(object sender, DialogEventArgsYearReminder e)
         {
             txtStartYear.Text = "";
             txtStartYear.Text = e.Year.ToString();
@@ -333,7 +333,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
         private void TxtTimeHeart_Click(object sender, EventArgs e)
         {
-            imm.HideSoftInputFromWindow(txtTimeHeart.WindowToken, 0);
+            imm.HideSoftInputFromWindow(txtTimeHeart.WindowToken, HideSoftInputFlags.None);
             TimePickerFragment.NewInstance(delegate (DateTime time)
             {
                 if (time.ConvertDateToString().Length > 5)
@@ -383,14 +383,14 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
 
 
-            var ReminderService = new ReminderService();
+            var reminderService = new ReminderService();
             var reminder = FillReminderObject();
             if (reminderId != 0)
             {
                 reminder.ReminderId = reminderId;
             }
             alarmsbefore?.ForEach(x => CommonUtills.CancelAlarm(x.AlarmId, this));
-            ReminderService.CreateReminder(reminder, alarmsbefore, isEditMode);
+            reminderService.CreateReminder(reminder, alarmsbefore, isEditMode);
             foreach (var item in reminder.Alarms)
             {
                 CommonUtills.ScheduleAlarm(item.StartDate, item.interval, item.AlarmId, this);
@@ -423,10 +423,10 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
 
             DialogOrderUse newFragment = DialogOrderUse.NewInstance(null, this, this, alarmDto, lstAlmType);
             newFragment.Show(this.FragmentManager, "1");
-            newFragment.DialogOrderUseClosed += NewFragment_DialogOrderUseClosed1;
+            newFragment.DialogOrderUseClosed += OrderUseDialog_DialogOrderUseClosed;
         }
 
-        void NewFragment_DialogOrderUseClosed1(object sender, DialogEventArgOrderUse e)
+        void OrderUseDialog_DialogOrderUseClosed(object sender, DialogEventArgOrderUse e)
         {
 
 

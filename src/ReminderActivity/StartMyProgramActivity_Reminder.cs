@@ -42,12 +42,12 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         {
 
             ReminderId = Convert.ToInt32(e.Id);
-            reminder = dbReminder.ListReminderByid(ReminderId);
+            reminder = dbReminder.GetReminderById(ReminderId);
             formType = reminder.USeType;
             var dialog = new AlertDialog.Builder(this);
             dialog.SetTitle("توجه !");
             dialog.SetMessage("تمایل به حذف یا ویرایش آیتم انتخاب شده دارید ؟");
-            dialog.SetPositiveButton("حذف", yesClick);
+            dialog.SetPositiveButton("حذف", DeleteClick);
             dialog.SetNegativeButton("ویرایش", EditClick);
             dialog.Show();
 
@@ -55,7 +55,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
         private void EditClick(object sender, DialogClickEventArgs e)
         {
 
-            if (reminder.USeType == 1)
+            if (reminder.USeType == (int)EnTypeUse.Drug)
             {
                 Intent intent = new Intent(this, typeof(DrugSelectedActivity_Reminder));
                 intent.PutExtra("ReminderId", ReminderId);
@@ -71,7 +71,7 @@ namespace Jalbero.Apk.NobatDarman.ReminderActivity
                 this.StartActivity(intent);
             }
         }
-        private void yesClick(object sender, DialogClickEventArgs e)
+        private void DeleteClick(object sender, DialogClickEventArgs e)
         {
 
             reminder.Alarms.ForEach(x => { CommonUtills.CancelAlarm(x.AlarmId, this); new AlarmRepository().DeleteAlarm(x); });

@@ -57,9 +57,9 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
             {
                 var source = conn.Table<ViewModelAlarm>().Where(x => x.Reminder_Id == reminder.ReminderId).ToList();
                 conn.Close();
-                var viewmodel = source.Select(x => ConvertFromAlarmEntity(x)).ToList();
-                viewmodel.ForEach(x => x.Reminder = reminder);
-                return viewmodel;
+                var alarms = source.Select(x => ConvertFromAlarmEntity(x)).ToList();
+                alarms.ForEach(x => x.Reminder = reminder);
+                return alarms;
             }
         }
 
@@ -68,13 +68,13 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         /// </summary>
         /// <param name="id">شناساگر یاد اُور موردنظر</param>
         /// <returns>نمایش شیء حاوی اطلاعات یاد اُور</returns>
-        public Alarm GetListAlarmById(int id)
+        public Alarm GetAlarmById(int id)
         {
             using (var conn = new SQLiteConnection(path))
             {
-                var reminder = conn.Table<ViewModelAlarm>().SingleOrDefault(x => x.AlarmId == id) ;
+                var alarm = conn.Table<ViewModelAlarm>().SingleOrDefault(x => x.AlarmId == id) ;
                 conn.Close();
-                return reminder == null ? null : ConvertFromAlarmEntity(reminder);
+                return alarm == null ? null : ConvertFromAlarmEntity(alarm);
             }
         }
 
@@ -85,7 +85,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         /// <returns>تبدیل کردن از نوع سند یاد اُور ایِ جدول به ViewModel</returns>
         private Alarm ConvertFromAlarmEntity(ViewModelAlarm item)
         {
-            var alarm = new Alarm
+            return new Alarm
             {
                 StartDate = ExtentionUtils.ConvertStringToDate(item.StartDate),
                 XHour = item.XHour,
@@ -95,7 +95,6 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 AlarmId = item.AlarmId,
                 AlarmType = item.AlarmType,
             };
-            return alarm;
         }
 
         /// <summary>
@@ -105,7 +104,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
         /// <returns>تبدیل از نوع ViewModel به سند یاد اُور برای وارد کردن در بانک اطلاعاتی</returns>
         private ViewModelAlarm ConvertToAlarmEntity(Alarm alarm)
         {
-            var item = new ViewModelAlarm
+            return new ViewModelAlarm
             {
                 StartDate = ExtentionUtils.ConvertDateToString(alarm.StartDate),
                 XHour = alarm.XHour,
@@ -115,7 +114,6 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder
                 AlarmId = alarm.AlarmId,
                 AlarmType = alarm.AlarmType,
             };
-            return item;
         }
 
         /// <summary>

@@ -73,9 +73,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
             int monthNumber = Convert.ToInt32(month);
             int dayNumber = Convert.ToInt32(day);
 
-            DateTime date = persianCalendar.ToDateTime(yearNumber, monthNumber, dayNumber, 0, 0, 0, 0);
-
-            return date;
+            return persianCalendar.ToDateTime(yearNumber, monthNumber, dayNumber, 0, 0, 0, 0);
 
         }
 
@@ -107,9 +105,9 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
 
         public static TimeSpan ConvertStringToTime(this string item)
         {
-            var t1 = int.Parse(item.Substring(0, 2));
-            var t2 = int.Parse(item.Substring(3, 2));
-            var value = DateTime.Now.Date + new TimeSpan(t1, t2, 0);
+            var hour = int.Parse(item.Substring(0, 2));
+            var minute = int.Parse(item.Substring(3, 2));
+            var value = DateTime.Now.Date + new TimeSpan(hour, minute, 0);
             return value.TimeOfDay;
         }
 
@@ -127,9 +125,9 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.Common
 
         public static TimeSpan ConvertAgainToTime(this string item)
         {
-            var t1 = int.Parse(item.Substring(0, 2));
-            var t2 = int.Parse(item.Substring(3, 2));
-            var value = DateTime.Now.Date + new TimeSpan(t1, t2, 0);
+            var hour = int.Parse(item.Substring(0, 2));
+            var minute = int.Parse(item.Substring(3, 2));
+            var value = DateTime.Now.Date + new TimeSpan(hour, minute, 0);
             return value.TimeOfDay;
         }
 

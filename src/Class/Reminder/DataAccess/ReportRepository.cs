@@ -83,7 +83,7 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.DataAccess
             }
         }
 
-        public Report GetListReportById(int id)
+        public Report GetReportById(int id)
         {
             using (var con = new SQLiteConnection(path))
             {
@@ -152,12 +152,12 @@ namespace Jalbero.Apk.NobatDarman.Class.Reminder.DataAccess
 
         public void DeleteReport(Report report)
         {
-                    var entityAlarm = ConvertToReportEntity(report);
+                    var entityReport = ConvertToReportEntity(report);
 
             using (var con = new SQLiteConnection(path))
             {
 
-                con.Delete(entityAlarm);
+                con.Delete(entityReport);
                
             }
 
