@@ -149,15 +149,15 @@ namespace Jalbero.Apk.NobatDarman
                     if (listDate != null)
                     {
 
-                        List<string> lstGender = new List<string>();
-                        lstGender.Add("--انتخاب نمایید --");
+                        List<string> lstDate = new List<string>();
+                        lstDate.Add("--انتخاب نمایید --");
                         foreach (var item in listDate)
                         {
-                            lstGender.Add(item.dat);
+                            lstDate.Add(item.dat);
                         }
 
-                        var bankAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstGender);
-                        spDate.Adapter = bankAdapter;
+                        var dateAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstDate);
+                        spDate.Adapter = dateAdapter;
                     }
                     mDialog.Dismiss();
                 });
@@ -199,15 +199,15 @@ namespace Jalbero.Apk.NobatDarman
                     if (sugHspArr != null)
                     {
 
-                        List<string> lstGender = new List<string>();
-                        lstGender.Add("--انتخاب نمایید --");
+                        List<string> lstHsp = new List<string>();
+                        lstHsp.Add("--انتخاب نمایید --");
                         foreach (var item in sugHspArr)
                         {
-                            lstGender.Add(item.hspName);
+                            lstHsp.Add(item.hspName);
                         }
 
-                        var bankAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstGender);
-                        spHsp.Adapter = bankAdapter;
+                        var hspAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstHsp);
+                        spHsp.Adapter = hspAdapter;
                     }
                     mDialog.Dismiss();
                 });
@@ -247,16 +247,16 @@ namespace Jalbero.Apk.NobatDarman
                       if (suGtype != null)
                       {
 
-                          List<string> lstGender = new List<string>();
-                          lstGender.Add("--انتخاب نمایید --");
+                          List<string> lstFeedType = new List<string>();
+                          lstFeedType.Add("--انتخاب نمایید --");
                           foreach (var item in suGtype)
                           {
-                              lstGender.Add(item.Title);
+                              lstFeedType.Add(item.Title);
                           }
 
-                          var spGen = FindViewById<Spinner>(Resource.Id.spFeedType);
-                          var bankAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstGender);
-                          spGen.Adapter = bankAdapter;
+                          var spFeedType = FindViewById<Spinner>(Resource.Id.spFeedType);
+                          var feedTypeAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstFeedType);
+                          spFeedType.Adapter = feedTypeAdapter;
                       }
                       mDialog.Dismiss();
                   });
