@@ -63,11 +63,9 @@ namespace Jalbero.Apk.NobatDarman
                  Intent intent = new Intent(this, typeof(FeedBackQusActivity));
                  intent.PutExtra("mobile", mobile);
                  intent.PutExtra("ntId", ntid);
-                 long tid = suGtype.Where(s => s.Title == spFeed.SelectedItem.ToString()).FirstOrDefault().id;
-                 intent.PutExtra("SugType", tid);
+                 intent.PutExtra("SugType", suGtype.Where(s => s.Title == spFeed.SelectedItem.ToString()).FirstOrDefault().id);
                  intent.PutExtra("HspId", hspId);
-                 long tId = listDate.Where(v => v.dat == spDate.SelectedItem.ToString()).FirstOrDefault().id;
-                 intent.PutExtra("appMessageId", tId);
+                 intent.PutExtra("appMessageId", listDate.Where(v => v.dat == spDate.SelectedItem.ToString()).FirstOrDefault().id);
                  intent.PutExtra("SuggDate", spDate.SelectedItem.ToString());
                  intent.PutExtra("SuggTitle", suGtype.Where(x => x.Title == spFeed.SelectedItem.ToString()).FirstOrDefault().cmnt);
 
