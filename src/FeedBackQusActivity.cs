@@ -247,7 +247,7 @@ namespace Jalbero.Apk.NobatDarman
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                     alert.SetMessage($"با سپاس از شرکت در نظر سنجی امتیاز شما به این مرکز درمانی {res} از 100 می باشد.");
                     alert.SetIcon(Resource.Drawable.baseline_check_black_48);
-                    alert.SetPositiveButton("پایان", (AppointmentTimeListActivity, args) =>
+                    alert.SetPositiveButton("پایان", (senderAlert, args) =>
                     {
                         Intent i = new Intent(this, typeof(HomeActivity));
                         i.PutExtra("ntId", ntid);

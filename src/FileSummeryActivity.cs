@@ -267,7 +267,7 @@ namespace Jalbero.Apk.NobatDarman
                         AlertDialog.Builder alert = new AlertDialog.Builder(this);
                         alert.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
                         alert.SetIcon(Resource.Drawable.logo);
-                        alert.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                        alert.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             Intent intent = new Intent(this, typeof(HomeActivity));
                             intent.PutExtra("ntId", ntid);

@@ -146,7 +146,7 @@ namespace Jalbero.Apk.NobatDarman
                             var builder = new AlertDialog.Builder(this);
                             builder.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
                             builder.SetIcon(Resource.Drawable.ic_error_red);
-                            builder.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                            builder.SetPositiveButton("تایید", (senderAlert, args) =>
                             {
                                 Intent activity = new Intent(this, typeof(HomeActivity));
                                 activity.PutExtra("ntId", ntid);
@@ -164,7 +164,7 @@ namespace Jalbero.Apk.NobatDarman
                         var builder = new AlertDialog.Builder(this);
                         builder.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
                         builder.SetIcon(Resource.Drawable.ic_error_red);
-                        builder.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                        builder.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             Intent activity = new Intent(this, typeof(HomeActivity));
                             activity.PutExtra("ntId", ntid);

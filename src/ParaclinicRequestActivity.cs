@@ -210,7 +210,7 @@ namespace Jalbero.Apk.NobatDarman
 
                     alert.SetMessage("Request images were not found... would you like to download them?");
                     alert.SetIcon(Resource.Drawable.confirm);
-                    alert.SetPositiveButton("Yes", async (Activity, args) =>
+                    alert.SetPositiveButton("Yes", async (senderAlert, args) =>
                     {
                         ProgressDialog pd = new ProgressDialog(this);
                         pd.SetMessage("Downloading images... please wait.");
@@ -231,7 +231,7 @@ namespace Jalbero.Apk.NobatDarman
                         }
                     });
 
-                    alert.SetNegativeButton("No", (Activity, args) =>
+                    alert.SetNegativeButton("No", (senderAlert, args) =>
                     {
 
                     });
@@ -738,7 +738,7 @@ namespace Jalbero.Apk.NobatDarman
                         Android.App.AlertDialog.Builder alert = new AlertDialog.Builder(this);
                         alert.SetMessage("درخواست شما با موفقیت ثبت گردید. از طریق صفحه پیگیری پاسخ برای شما ارسال میگردد.");
                         alert.SetIcon(Resource.Drawable.confirm);
-                        alert.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                        alert.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             Intent intent = new Intent(this, typeof(ParaclinicRequestFollowUp));
                             intent.PutExtra("ntId", ntid);

@@ -197,7 +197,7 @@ namespace Jalbero.Apk.NobatDarman
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                     alert.SetMessage("Request images were not found... would you like to download them?");
                     alert.SetIcon(Resource.Drawable.ic_settings_applications_black_48dp);
-                    alert.SetPositiveButton("Yes", async (Activity, args) =>
+                    alert.SetPositiveButton("Yes", async (senderAlert, args) =>
                     {
                         ProgressDialog pd = new ProgressDialog(this);
                         pd.SetMessage("Downloading images... please wait.");
@@ -220,7 +220,7 @@ namespace Jalbero.Apk.NobatDarman
                                 EnableImageClick(imageGrid);
                         }
                     });
-                    alert.SetNegativeButton("No", (Activity, args) =>
+                    alert.SetNegativeButton("No", (senderAlert, args) =>
                     {
 
                     });
