@@ -67,7 +67,7 @@ namespace Jalbero.Apk.NobatDarman
 					foreach (Advice item in listHsy ?? new Advice[0])
 					{
 
-						var ui = new Advice
+						var advice = new Advice
 						{
 							dat = item.dat,
 							dr=item.dr,
@@ -76,7 +76,7 @@ namespace Jalbero.Apk.NobatDarman
 							wrd=item.wrd
 						};
 
-						listInfo.Add(ui);
+						listInfo.Add(advice);
 					}
 
 
@@ -89,18 +89,18 @@ namespace Jalbero.Apk.NobatDarman
 					}
 					else
 					{
-					AlertDialog.Builder dups = new AlertDialog.Builder(this);
-					dups.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
-					dups.SetIcon(Resource.Drawable.error);
-					dups.SetPositiveButton("تایید", (senderAlert, args) =>
+					AlertDialog.Builder alert = new AlertDialog.Builder(this);
+					alert.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
+					alert.SetIcon(Resource.Drawable.error);
+					alert.SetPositiveButton("تایید", (senderAlert, args) =>
 						{
 							var i = new Intent(this, typeof(HomeActivity));
 							i.PutExtra("ntId", ntid);
 							i.PutExtra("mobile", mobile);
 							this.StartActivity(i);
 						});
-					dups.SetCancelable(false);
-					dups.Show();
+					alert.SetCancelable(false);
+					alert.Show();
 						
 					}
 

@@ -70,7 +70,7 @@ namespace Jalbero.Apk.NobatDarman
 					foreach (SttPrs item in listHsy ?? new SttPrs[0])
 					{
 
-						var ui = new SttPrs
+						var sttPrs = new SttPrs
 						{
 							adm = item.adm,
 							apt= item.apt,
@@ -79,7 +79,7 @@ namespace Jalbero.Apk.NobatDarman
 							vst=item.vst
 						};
 
-						listInfo.Add(ui);
+						listInfo.Add(sttPrs);
 					}
 
 
@@ -92,18 +92,18 @@ namespace Jalbero.Apk.NobatDarman
 					}
 					else
 					{
-					AlertDialog.Builder dups = new AlertDialog.Builder(this);
-					dups.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
-					dups.SetIcon(Resource.Drawable.error);
-					dups.SetPositiveButton("تایید", (senderAlert, args) =>
+					AlertDialog.Builder alert = new AlertDialog.Builder(this);
+					alert.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
+					alert.SetIcon(Resource.Drawable.error);
+					alert.SetPositiveButton("تایید", (senderAlert, args) =>
 						{
 							var i = new Intent(this, typeof(HomeActivity));
 							i.PutExtra("ntId", ntid);
 							i.PutExtra("mobile", mobile);
 							this.StartActivity(i);
 						});
-					dups.SetCancelable(false);
-					dups.Show();
+					alert.SetCancelable(false);
+					alert.Show();
 						
 					}
 
