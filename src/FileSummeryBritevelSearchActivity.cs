@@ -19,9 +19,9 @@ namespace Jalbero.Apk.NobatDarman
         private ProgressDialog mDialog;
         private Spinner spProvince;
         private string userNatinalCode, IP,SD,ED, orgnId;
-        private List<genaralType> ligeneral, listspProvince;
+        private List<genaralType> listMedicalCenter, listspProvince;
         private int prvId;
-        private List<string> listString, lisSD, lisED;
+        private List<string> listMedicalCenterTitle, lisSD, lisED;
         private long pntID;
         private bool isTuchSD,isTuchED;
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
@@ -38,7 +38,7 @@ namespace Jalbero.Apk.NobatDarman
             _client.GetProvinceListAsync();
             EditText txtED = FindViewById<EditText>(Resource.Id.txtED);
             EditText txtSD = FindViewById<EditText>(Resource.Id.txtSD);
-            txtED.Touch += TxEDtDateTouch;
+            txtED.Touch += TxtEDDateTouch;
             txtSD.Touch += TxtSDDateTouch;
 
             Button btnFind = FindViewById<Button>(Resource.Id.btnFind);
@@ -60,7 +60,7 @@ namespace Jalbero.Apk.NobatDarman
             }
         }
 
-        private void TxEDtDateTouch(object sender, View.TouchEventArgs e)
+        private void TxtEDDateTouch(object sender, View.TouchEventArgs e)
         {
             try
             {
@@ -75,15 +75,15 @@ namespace Jalbero.Apk.NobatDarman
                     ft.AddToBackStack(null);
                     if (lisED == null)
                     {
-                        PersianCalendar currentBirthDay = new PersianCalendar();
+                        PersianCalendar pc = new PersianCalendar();
                         lisED = new List<string>();
-                        lisED.Add(currentBirthDay.GetYear(DateTime.Now).ToString());
-                        lisED.Add(currentBirthDay.GetMonth(DateTime.Now).ToString());
-                        lisED.Add(currentBirthDay.GetDayOfMonth(DateTime.Now).ToString());
+                        lisED.Add(pc.GetYear(DateTime.Now).ToString());
+                        lisED.Add(pc.GetMonth(DateTime.Now).ToString());
+                        lisED.Add(pc.GetDayOfMonth(DateTime.Now).ToString());
                     }
-                    DialogDate editNameDialog = DialogDate.NewInstance(null, this, this, lisED);
-                    editNameDialog.Show(ft, "dialog");
-                    editNameDialog.DialogDayClosed += OnDialogEDDayClosed;
+                    DialogDate dateDialog = DialogDate.NewInstance(null, this, this, lisED);
+                    dateDialog.Show(ft, "dialog");
+                    dateDialog.DialogDayClosed += OnDialogEDDayClosed;
                     isTuchED = true;
                 }
             }
@@ -126,15 +126,15 @@ namespace Jalbero.Apk.NobatDarman
                     ft.AddToBackStack(null);
                     if (lisSD == null)
                     {
-                        PersianCalendar currentBirthDay = new PersianCalendar();
+                        PersianCalendar pc = new PersianCalendar();
                         lisSD = new List<string>();
-                        lisSD.Add(currentBirthDay.GetYear(DateTime.Now).ToString());
-                        lisSD.Add(currentBirthDay.GetMonth(DateTime.Now).ToString());
-                        lisSD.Add(currentBirthDay.GetDayOfMonth(DateTime.Now).ToString());
+                        lisSD.Add(pc.GetYear(DateTime.Now).ToString());
+                        lisSD.Add(pc.GetMonth(DateTime.Now).ToString());
+                        lisSD.Add(pc.GetDayOfMonth(DateTime.Now).ToString());
                     }
-                    DialogDate editNameDialog = DialogDate.NewInstance(null, this, this, lisSD);
-                    editNameDialog.Show(ft, "dialog");
-                    editNameDialog.DialogDayClosed += OnDialogSDDayClosed;
+                    DialogDate dateDialog = DialogDate.NewInstance(null, this, this, lisSD);
+                    dateDialog.Show(ft, "dialog");
+                    dateDialog.DialogDayClosed += OnDialogSDDayClosed;
                     isTuchSD = true;
                 }
             }
@@ -239,16 +239,16 @@ namespace Jalbero.Apk.NobatDarman
             }
             else
             {
-                listString = new List<string>();
-                ligeneral = new List<genaralType>();
+                listMedicalCenterTitle = new List<string>();
+                listMedicalCenter = new List<genaralType>();
                 foreach (var p in e.Result)
                 {
                     var temp = new genaralType();
                     temp.id = p.id;
                     temp.Title = p.Title;
                     temp.IP = p.IP;
-                    listString.Add(p.Title);
-                    ligeneral.Add(temp);
+                    listMedicalCenterTitle.Add(p.Title);
+                    listMedicalCenter.Add(temp);
                 }
             }
             RunOnUiThread(() =>
@@ -260,7 +260,7 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 var spMedicalCenter = FindViewById<Spinner>(Resource.Id.spnMedicalCenter);
                 var adapterMedicalCenter = new ArrayAdapter(this, Resource.Layout.support_simple_spinner_dropdown_item,
-                    Resource.Id.spinnerItemText, listString);
+                    Resource.Id.spinnerItemText, listMedicalCenterTitle);
                 spMedicalCenter.Adapter = adapterMedicalCenter;
                 spMedicalCenter.ItemSelected += MedicalCenterItemSelected;
             });
@@ -268,7 +268,7 @@ namespace Jalbero.Apk.NobatDarman
 
         private void MedicalCenterItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
         {
-            orgnId = ligeneral.Where(a => a.Title.Contains(
+            orgnId = listMedicalCenter.Where(a => a.Title.Contains(
                 ((sender as Spinner).SelectedItem.ToString())))
                 .FirstOrDefault().IP;
 
