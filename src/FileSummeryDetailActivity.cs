@@ -69,14 +69,14 @@ namespace Jalbero.Apk.NobatDarman
             darmanws.DetailPrescInfo[] DetailPrescInfo = JsonConvert.DeserializeObject<darmanws.DetailPrescInfo[]>(Intent.GetStringExtra("DetailPrescInfo"));
 
             var listDetailPresc = FindViewById<ListView>(Resource.Id.listFile);
-            ViewGroup emptyheader3 = (ViewGroup)LayoutInflater.Inflate(Resource.Layout.paraclinicHeader, null);
-            ViewGroup emptyheader = (ViewGroup)LayoutInflater.Inflate(Resource.Layout.FileSummeryHeader, null);
+            ViewGroup paraclinicHeader = (ViewGroup)LayoutInflater.Inflate(Resource.Layout.paraclinicHeader, null);
+            ViewGroup fileSummeryHeader = (ViewGroup)LayoutInflater.Inflate(Resource.Layout.FileSummeryHeader, null);
             listDetailPresc.Adapter = new FileSummeryDetailAdaptor(this, DetailPrescInfo, CustType, fileType);
             var btnParaclinicResult = FindViewById<Button>(Resource.Id.FileSumBtnRes);
             if (CustType == "3")
-                listDetailPresc.AddHeaderView(emptyheader3);
+                listDetailPresc.AddHeaderView(paraclinicHeader);
             else
-                listDetailPresc.AddHeaderView(emptyheader);
+                listDetailPresc.AddHeaderView(fileSummeryHeader);
 
             if (CustType == "10006")
             {

@@ -119,7 +119,7 @@ namespace Jalbero.Apk.NobatDarman.Class
             TextView Doc;
             TextView dateAdmit;
             TextView dateDischarge;
-            TextView insuUrgency;
+            TextView insuName;
             TextView price;
             TextView insCoPrice;
             TextView hspName;
@@ -127,7 +127,7 @@ namespace Jalbero.Apk.NobatDarman.Class
             Doc = view.FindViewById<TextView>(Resource.Id.item_doc);
             dateAdmit = view.FindViewById<TextView>(Resource.Id.item_da);
             dateDischarge = view.FindViewById<TextView>(Resource.Id.item_dd);
-            insuUrgency = view.FindViewById<TextView>(Resource.Id.item_insu);
+            insuName = view.FindViewById<TextView>(Resource.Id.item_insu);
             price = view.FindViewById<TextView>(Resource.Id.item_price);
             insCoPrice = view.FindViewById<TextView>(Resource.Id.item_inspric);
             hspName = view.FindViewById<TextView>(Resource.Id.item_paiName);
@@ -135,7 +135,7 @@ namespace Jalbero.Apk.NobatDarman.Class
             Doc.Text = "نام پزشک:  " + item.Docname;
             dateAdmit.Text = "تاریخ بستری: " + item.PrescDate.Substring(0, 4) + "/" + item.PrescDate.Substring(4, 2) + "/" + item.PrescDate.Substring(6, 2);
             dateDischarge.Text = "تاریخ ترخیص: " + item.ReleaseDate.Substring(0, 4) + "/" + item.ReleaseDate.Substring(4, 2) + "/" + item.ReleaseDate.Substring(6, 2);
-            insuUrgency.Text = "بیمه پایه :" + item.InsUNm;
+            insuName.Text = "بیمه پایه :" + item.InsUNm;
             price.Text = "مبلغ :" + item.price;
             insCoPrice.Text = "سهم بیمه :" + item.InsPrice;
             hspName.Text = " محل خدمت : " + item.DisplayName;
