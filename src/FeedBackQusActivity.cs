@@ -276,9 +276,7 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 else if (!e.Cancelled && e.Result != null)
                 {
-                    var Count = 0;
                     sagAnrDtlList = e.Result;
-                    Count = e.Result.Count();
                 }
 
                 this.RunOnUiThread(() =>

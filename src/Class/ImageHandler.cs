@@ -105,8 +105,6 @@ namespace Jalbero.Apk.NobatDarman.Class
                 InJustDecodeBounds = true
             };
             await BitmapFactory.DecodeFileAsync(image_path, options);
-            float outHeight = options.OutHeight;
-            float outWidth = options.OutWidth;
             return options;
         }
 
