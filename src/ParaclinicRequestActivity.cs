@@ -517,8 +517,7 @@ namespace Jalbero.Apk.NobatDarman
                         Task.Run(() => {
                             Task.Run(async () => {
                                 Android.Graphics.BitmapFactory.Options options = await imageHandler.GetBitmapOptionsAsync(selected_image_path);
-                                Android.Graphics.Bitmap b = await imageHandler.LoadScaledDownBitmapForDisplayAsync(selected_image_path, options, 720, 720);
-                                Android.Graphics.Bitmap image = b;
+                                Android.Graphics.Bitmap image = await imageHandler.LoadScaledDownBitmapForDisplayAsync(selected_image_path, options, 720, 720);
                                 await Task.Run(() => {
                                     imageHandler.CompressImage(image, save_path, Constants.REQ_IMAGE_FILESIZE, 80);
                                     AddImage(save_path);
@@ -763,7 +762,7 @@ namespace Jalbero.Apk.NobatDarman
         public void ProvinceChanged(object sender, AdapterView.ItemSelectedEventArgs args)
         {
             // Fetch province ID
-            generalType prvGType = (generalType)prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault();
+            generalType prvGType = prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault();
            
             int prvId = prvGType.id;
             if (prvId > 0)
@@ -809,8 +808,8 @@ namespace Jalbero.Apk.NobatDarman
         public void ServiceTitleChanged(object sender, AdapterView.ItemSelectedEventArgs args)
         {
             medical_center.Enabled = true;
-            int prvId = ((generalType)prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault()).id;
-            int srvId = ((generalType)srvList.Where(a => a.Title == service_title.SelectedItem.ToString()).FirstOrDefault()).id;
+            int prvId = prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault().id;
+            int srvId = srvList.Where(a => a.Title == service_title.SelectedItem.ToString()).FirstOrDefault().id;
             // Get hopital list related to this prvId
             ThreadPool.QueueUserWorkItem(o => LoadMedicalCentres(prvId, srvId));
         }
