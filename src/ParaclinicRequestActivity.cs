@@ -55,7 +55,7 @@ namespace Jalbero.Apk.NobatDarman
 
 
             // Perform your own permissions check
-            if ((int)Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 if (ContextCompat.CheckSelfPermission(this, Manifest.Permission.ReadExternalStorage) != Android.Content.PM.Permission.Granted)
                 {
