@@ -140,9 +140,9 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     txtError.Text = "کد ملی نمی تواند خالی باشد";
 
-                    Drawable wayDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
-                    DrawableCompat.SetTintList(wayDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
-                    autoNatinalCode.SetBackgroundDrawable(wayDrawable);
+                    Drawable backgroundDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
+                    DrawableCompat.SetTintList(backgroundDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
+                    autoNatinalCode.SetBackgroundDrawable(backgroundDrawable);
                     txtError.Visibility = ViewStates.Visible;
                     var shake = (Android.Views.Animations.RotateAnimation)Android.Views.Animations.AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
                     autoNatinalCode.StartAnimation(shake);
@@ -154,9 +154,9 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     txtError.Text = "کد ملی وارد شده معتبر نمی باشد";
 
-                    Drawable wayDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
-                    DrawableCompat.SetTintList(wayDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
-                    autoNatinalCode.SetBackgroundDrawable(wayDrawable);
+                    Drawable backgroundDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
+                    DrawableCompat.SetTintList(backgroundDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
+                    autoNatinalCode.SetBackgroundDrawable(backgroundDrawable);
                     txtError.Visibility = ViewStates.Visible;
                     var shake = (Android.Views.Animations.RotateAnimation)Android.Views.Animations.AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
                     autoNatinalCode.StartAnimation(shake);
@@ -309,11 +309,11 @@ namespace Jalbero.Apk.NobatDarman
             {
             using (var client = new HttpClient())
             {
-                string matchPath = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
+                string requestUri = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
                 client.BaseAddress = new Uri(Constants.apiAddress);
                 client.DefaultRequestHeaders.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                HttpResponseMessage response = await client.PostAsync(requestUri, null);
                 if (response.IsSuccessStatusCode)
                 {
                     JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
@@ -370,11 +370,11 @@ namespace Jalbero.Apk.NobatDarman
                     forceIncludeSrvId = previousReq.srv.id;
                 }
 
-                string matchPath = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
+                string requestUri = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
                 client.BaseAddress = new Uri(Constants.apiAddress);
                 client.DefaultRequestHeaders.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                HttpResponseMessage response = await client.PostAsync(requestUri, null);
                 if (response.IsSuccessStatusCode)
                 {
                     JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());

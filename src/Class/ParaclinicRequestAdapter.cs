@@ -46,7 +46,7 @@ namespace Jalbero.Apk.NobatDarman.Class
             Button pf_cancel = itemView.FindViewById<Button>(Resource.Id.pf_cancel);
             Button pf_Edit = itemView.FindViewById<Button>(Resource.Id.pf_Edit);
 
-            ParaclinicRequestAdapterViewHolder file_view_holder = new ParaclinicRequestAdapterViewHolder(itemView)
+            ParaclinicRequestAdapterViewHolder request_view_holder = new ParaclinicRequestAdapterViewHolder(itemView)
             {
                 Request_id=request_id,
                 Request_date=pf_request_date,
@@ -59,7 +59,7 @@ namespace Jalbero.Apk.NobatDarman.Class
                 Cancel=pf_cancel
             };
 
-            return file_view_holder;
+            return request_view_holder;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder viewHolder, int position)
