@@ -204,9 +204,7 @@ namespace Jalbero.Apk.NobatDarman
                         pd.SetCancelable(false);
                         pd.Show();
 
-                        List<Android.Net.Uri> _image_path = null;
-                        _image_path = await imageHandler.DownloadImages(request.Id, this);
-                        image_paths = _image_path;
+                        image_paths = await imageHandler.DownloadImages(request.Id, this);
 
                         pd.Dismiss();
 
