@@ -95,8 +95,8 @@ namespace Jalbero.Apk.NobatDarman
                     HttpResponseMessage response = await client.PostAsync(requestUri, null);
                     if (response.IsSuccessStatusCode)
                     {
-                        JObject rss = JObject.Parse(response.Content.ReadAsStringAsync().Result);
-                        requests = JsonConvert.DeserializeObject<List<reqParaAptDto>>(rss["result"].ToString());
+                        JObject jsonobj = JObject.Parse(response.Content.ReadAsStringAsync().Result);
+                        requests = JsonConvert.DeserializeObject<List<reqParaAptDto>>(jsonobj["result"].ToString());
                     }
                 }
             }

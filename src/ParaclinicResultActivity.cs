@@ -75,7 +75,7 @@ namespace Jalbero.Apk.NobatDarman
         {
             try
             {
-                byte[] ParaList = null;
+                byte[] pdfBytes = null;
                 using (var client = new System.Net.Http.HttpClient())
                 {
                     var requestUri = new System.Uri(@"GetparaKinikresponse?ParaclinicId=" + System.Uri.EscapeDataString(paraclinikId.ToString()) +
@@ -89,12 +89,12 @@ namespace Jalbero.Apk.NobatDarman
                     if (response.IsSuccessStatusCode)
                     {
                         string result = await response.Content.ReadAsStringAsync();
-                        JObject rss = JObject.Parse(result);
-                        string _str_Result_doc= rss["result"].Value<string>();
+                        JObject jsonobj = JObject.Parse(result);
+                        string _str_Result_doc= jsonobj["result"].Value<string>();
               
                         if (_str_Result_doc !=null)
                         {   
-                            ParaList =   Convert.FromBase64String(_str_Result_doc);
+                            pdfBytes =   Convert.FromBase64String(_str_Result_doc);
                         }
                        
                     }
@@ -103,11 +103,10 @@ namespace Jalbero.Apk.NobatDarman
                 RunOnUiThread(() =>
                 {
                 
-                    if (ParaList != null)
+                    if (pdfBytes != null)
                     {
                     
 
-                        byte[] bytes = ParaList;
                     
                   
                         string _documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
@@ -126,7 +125,7 @@ namespace Jalbero.Apk.NobatDarman
 
                         }
                 
-                        System.IO.File.WriteAllBytes(_pdfFilePath, bytes);
+                        System.IO.File.WriteAllBytes(_pdfFilePath, pdfBytes);
                         if (System.IO.File.Exists(_pdfFilePath))
                         {
                             byte[] doc = System.IO.File.ReadAllBytes(_pdfFilePath);
