@@ -161,7 +161,7 @@ namespace Jalbero.Apk.NobatDarman
             {
                 Name = "basicHttpBinding",
                 MaxBufferSize = int.MaxValue,
-                MaxReceivedMessageSize = 2147483647,
+                MaxReceivedMessageSize = int.MaxValue,
 
             };
 
