@@ -54,7 +54,7 @@ namespace Jalbero.Apk.NobatDarman
             var newsImageView = view.FindViewById<ImageView>(Resource.Id.newsImageView);
             var myVideoView = view.FindViewById<VideoView>(Resource.Id.myVideoView);
             var linearVoice = view.FindViewById<LinearLayout>(Resource.Id.linearVoice);
-            var wed = view.FindViewById<WebView>(Resource.Id.webView2);
+            var webView = view.FindViewById<WebView>(Resource.Id.webView2);
 
             int PopForWidthPixels = Resources.DisplayMetrics.WidthPixels;
             int PopForHightPixels = Resources.DisplayMetrics.HeightPixels;
@@ -65,7 +65,7 @@ namespace Jalbero.Apk.NobatDarman
                 Dialog.Window.SetLayout(PopForWidthPixels, PopForHightPixels);
                 myVideoView.Visibility = ViewStates.Gone;
                 newsImageView.Visibility = ViewStates.Visible;
-                wed.Visibility = ViewStates.Gone;
+                webView.Visibility = ViewStates.Gone;
                 linearVoice.Visibility = ViewStates.Gone;
 
                 newsImageView.SetImageDrawable(_img);
@@ -79,7 +79,7 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     Dialog.Window.SetLayout(PopForWidthPixels, PopForHightPixels);
                     myVideoView.Visibility = ViewStates.Visible;
-                    wed.Visibility = ViewStates.Gone;
+                    webView.Visibility = ViewStates.Gone;
 
                     Uri uri = Uri.Parse(_path);
                     myVideoView.SetVideoURI(uri);
@@ -91,7 +91,7 @@ namespace Jalbero.Apk.NobatDarman
                     Dialog.Window.SetLayout(300, 200);
                     myVideoView.Visibility = ViewStates.Gone;
                     newsImageView.Visibility = ViewStates.Gone;
-                    wed.Visibility = ViewStates.Gone;
+                    webView.Visibility = ViewStates.Gone;
 
                     linearVoice.Visibility = ViewStates.Visible;
 
@@ -111,15 +111,15 @@ namespace Jalbero.Apk.NobatDarman
                 else
                 {
                     myVideoView.Visibility = ViewStates.Gone;
-                    wed.Visibility = ViewStates.Visible;
-                    WebSettings webSettings = wed.Settings;
+                    webView.Visibility = ViewStates.Visible;
+                    WebSettings webSettings = webView.Settings;
                     webSettings.JavaScriptEnabled = true;
                     webSettings.AllowFileAccessFromFileURLs = true;
                     webSettings.AllowUniversalAccessFromFileURLs = true;
                     webSettings.BuiltInZoomControls = true;
-                    wed.SetWebChromeClient(new WebChromeClient());
+                    webView.SetWebChromeClient(new WebChromeClient());
 
-                    wed.LoadUrl("file:///android_asset/pdfviewer/index.html?file=" + Uri.Encode(_path));
+                    webView.LoadUrl("file:///android_asset/pdfviewer/index.html?file=" + Uri.Encode(_path));
 
                 }
             }
