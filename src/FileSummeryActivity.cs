@@ -104,9 +104,9 @@ namespace Jalbero.Apk.NobatDarman
         }
         void InitializeSrv()
         {
-            var bindingAttr = BaseDoctor.CreateBasicHttp();
+            var binding = BaseDoctor.CreateBasicHttp();
 
-            _client = new NobatWcfService.NobatDarmanServiceClient(bindingAttr, BaseDoctor.EndPoint);
+            _client = new NobatWcfService.NobatDarmanServiceClient(binding, BaseDoctor.EndPoint);
 
             _client.GetPationFileSummeryInfoCompleted += GetPationFileSummeryInfoCompleted;
             _client.GetHsyoptDteailCompleted += GetHsyoptDteailCompleted;

@@ -67,11 +67,11 @@ namespace Jalbero.Apk.NobatDarman
                             lstDetailPrescInfo.Add(temp);
 
                         }
-                        Intent activity = new Intent(this, typeof(FileSummeryHysDetailActivity));
-                        activity.PutExtra("ntId", ntid);
-                        activity.PutExtra("mobile", mobile);
-                        activity.PutExtra("DetailPrescInfo", Newtonsoft.Json.JsonConvert.SerializeObject(lstDetailPrescInfo));
-                        StartActivity(activity);
+                        Intent intent = new Intent(this, typeof(FileSummeryHysDetailActivity));
+                        intent.PutExtra("ntId", ntid);
+                        intent.PutExtra("mobile", mobile);
+                        intent.PutExtra("DetailPrescInfo", Newtonsoft.Json.JsonConvert.SerializeObject(lstDetailPrescInfo));
+                        StartActivity(intent);
                         
                       
                     }
@@ -148,10 +148,10 @@ namespace Jalbero.Apk.NobatDarman
                             builder.SetIcon(Resource.Drawable.ic_error_red);
                             builder.SetPositiveButton("تایید", (senderAlert, args) =>
                             {
-                                Intent activity = new Intent(this, typeof(HomeActivity));
-                                activity.PutExtra("ntId", ntid);
-                                activity.PutExtra("mobile", mobile);
-                                StartActivity(activity);
+                                Intent intent = new Intent(this, typeof(HomeActivity));
+                                intent.PutExtra("ntId", ntid);
+                                intent.PutExtra("mobile", mobile);
+                                StartActivity(intent);
                             });
                             builder.SetCancelable(false);
                             builder.Show();
@@ -166,10 +166,10 @@ namespace Jalbero.Apk.NobatDarman
                         builder.SetIcon(Resource.Drawable.ic_error_red);
                         builder.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
-                            Intent activity = new Intent(this, typeof(HomeActivity));
-                            activity.PutExtra("ntId", ntid);
-                            activity.PutExtra("mobile", mobile);
-                            StartActivity(activity);
+                            Intent intent = new Intent(this, typeof(HomeActivity));
+                            intent.PutExtra("ntId", ntid);
+                            intent.PutExtra("mobile", mobile);
+                            StartActivity(intent);
                         });
                         builder.SetCancelable(false);
                         builder.Show();
