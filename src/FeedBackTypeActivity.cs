@@ -63,11 +63,9 @@ namespace Jalbero.Apk.NobatDarman
                  Intent intent = new Intent(this, typeof(FeedBackQusActivity));
                  intent.PutExtra("mobile", mobile);
                  intent.PutExtra("ntId", ntid);
-                 long tid = suGtype.Where(s => s.Title == spFeed.SelectedItem.ToString()).FirstOrDefault().id;
-                 intent.PutExtra("SugType", tid);
+                 intent.PutExtra("SugType", suGtype.Where(s => s.Title == spFeed.SelectedItem.ToString()).FirstOrDefault().id);
                  intent.PutExtra("HspId", hspId);
-                 long tId = listDate.Where(v => v.dat == spDate.SelectedItem.ToString()).FirstOrDefault().id;
-                 intent.PutExtra("appMessageId", tId);
+                 intent.PutExtra("appMessageId", listDate.Where(v => v.dat == spDate.SelectedItem.ToString()).FirstOrDefault().id);
                  intent.PutExtra("SuggDate", spDate.SelectedItem.ToString());
                  intent.PutExtra("SuggTitle", suGtype.Where(x => x.Title == spFeed.SelectedItem.ToString()).FirstOrDefault().cmnt);
 
@@ -149,15 +147,15 @@ namespace Jalbero.Apk.NobatDarman
                     if (listDate != null)
                     {
 
-                        List<string> lstGender = new List<string>();
-                        lstGender.Add("--انتخاب نمایید --");
+                        List<string> lstDate = new List<string>();
+                        lstDate.Add("--انتخاب نمایید --");
                         foreach (var item in listDate)
                         {
-                            lstGender.Add(item.dat);
+                            lstDate.Add(item.dat);
                         }
 
-                        var bankAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstGender);
-                        spDate.Adapter = bankAdapter;
+                        var dateAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstDate);
+                        spDate.Adapter = dateAdapter;
                     }
                     mDialog.Dismiss();
                 });
@@ -199,15 +197,15 @@ namespace Jalbero.Apk.NobatDarman
                     if (sugHspArr != null)
                     {
 
-                        List<string> lstGender = new List<string>();
-                        lstGender.Add("--انتخاب نمایید --");
+                        List<string> lstHsp = new List<string>();
+                        lstHsp.Add("--انتخاب نمایید --");
                         foreach (var item in sugHspArr)
                         {
-                            lstGender.Add(item.hspName);
+                            lstHsp.Add(item.hspName);
                         }
 
-                        var bankAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstGender);
-                        spHsp.Adapter = bankAdapter;
+                        var hspAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstHsp);
+                        spHsp.Adapter = hspAdapter;
                     }
                     mDialog.Dismiss();
                 });
@@ -247,16 +245,16 @@ namespace Jalbero.Apk.NobatDarman
                       if (suGtype != null)
                       {
 
-                          List<string> lstGender = new List<string>();
-                          lstGender.Add("--انتخاب نمایید --");
+                          List<string> lstFeedType = new List<string>();
+                          lstFeedType.Add("--انتخاب نمایید --");
                           foreach (var item in suGtype)
                           {
-                              lstGender.Add(item.Title);
+                              lstFeedType.Add(item.Title);
                           }
 
-                          var spGen = FindViewById<Spinner>(Resource.Id.spFeedType);
-                          var bankAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstGender);
-                          spGen.Adapter = bankAdapter;
+                          var spFeedType = FindViewById<Spinner>(Resource.Id.spFeedType);
+                          var feedTypeAdapter = new ArrayAdapter(this, Resource.Layout.my_spinner_item, Resource.Id.text1, lstFeedType);
+                          spFeedType.Adapter = feedTypeAdapter;
                       }
                       mDialog.Dismiss();
                   });

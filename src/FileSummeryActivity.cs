@@ -104,9 +104,9 @@ namespace Jalbero.Apk.NobatDarman
         }
         void InitializeSrv()
         {
-            var bindingAttr = BaseDoctor.CreateBasicHttp();
+            var binding = BaseDoctor.CreateBasicHttp();
 
-            _client = new NobatWcfService.NobatDarmanServiceClient(bindingAttr, BaseDoctor.EndPoint);
+            _client = new NobatWcfService.NobatDarmanServiceClient(binding, BaseDoctor.EndPoint);
 
             _client.GetPationFileSummeryInfoCompleted += GetPationFileSummeryInfoCompleted;
             _client.GetHsyoptDteailCompleted += GetHsyoptDteailCompleted;
@@ -267,7 +267,7 @@ namespace Jalbero.Apk.NobatDarman
                         AlertDialog.Builder alert = new AlertDialog.Builder(this);
                         alert.SetMessage("برای کد ملی شما اطلاعاتی یافت نشد!");
                         alert.SetIcon(Resource.Drawable.logo);
-                        alert.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                        alert.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             Intent intent = new Intent(this, typeof(HomeActivity));
                             intent.PutExtra("ntId", ntid);

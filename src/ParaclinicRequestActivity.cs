@@ -55,7 +55,7 @@ namespace Jalbero.Apk.NobatDarman
 
 
             // Perform your own permissions check
-            if ((int)Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 if (ContextCompat.CheckSelfPermission(this, Manifest.Permission.ReadExternalStorage) != Android.Content.PM.Permission.Granted)
                 {
@@ -140,9 +140,9 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     txtError.Text = "کد ملی نمی تواند خالی باشد";
 
-                    Drawable wayDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
-                    DrawableCompat.SetTintList(wayDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
-                    autoNatinalCode.SetBackgroundDrawable(wayDrawable);
+                    Drawable backgroundDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
+                    DrawableCompat.SetTintList(backgroundDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
+                    autoNatinalCode.SetBackgroundDrawable(backgroundDrawable);
                     txtError.Visibility = ViewStates.Visible;
                     var shake = (Android.Views.Animations.RotateAnimation)Android.Views.Animations.AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
                     autoNatinalCode.StartAnimation(shake);
@@ -154,9 +154,9 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     txtError.Text = "کد ملی وارد شده معتبر نمی باشد";
 
-                    Drawable wayDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
-                    DrawableCompat.SetTintList(wayDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
-                    autoNatinalCode.SetBackgroundDrawable(wayDrawable);
+                    Drawable backgroundDrawable = DrawableCompat.Wrap(autoNatinalCode.Background);
+                    DrawableCompat.SetTintList(backgroundDrawable, Android.Content.Res.ColorStateList.ValueOf(Android.Graphics.Color.ParseColor("#e8761a")));
+                    autoNatinalCode.SetBackgroundDrawable(backgroundDrawable);
                     txtError.Visibility = ViewStates.Visible;
                     var shake = (Android.Views.Animations.RotateAnimation)Android.Views.Animations.AnimationUtils.LoadAnimation(this, Resource.Animation.shake);
                     autoNatinalCode.StartAnimation(shake);
@@ -210,7 +210,7 @@ namespace Jalbero.Apk.NobatDarman
 
                     alert.SetMessage("Request images were not found... would you like to download them?");
                     alert.SetIcon(Resource.Drawable.confirm);
-                    alert.SetPositiveButton("Yes", async (Activity, args) =>
+                    alert.SetPositiveButton("Yes", async (senderAlert, args) =>
                     {
                         ProgressDialog pd = new ProgressDialog(this);
                         pd.SetMessage("Downloading images... please wait.");
@@ -231,7 +231,7 @@ namespace Jalbero.Apk.NobatDarman
                         }
                     });
 
-                    alert.SetNegativeButton("No", (Activity, args) =>
+                    alert.SetNegativeButton("No", (senderAlert, args) =>
                     {
 
                     });
@@ -309,11 +309,11 @@ namespace Jalbero.Apk.NobatDarman
             {
             using (var client = new HttpClient())
             {
-                string matchPath = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
+                string requestUri = new Uri("GetMedicalCentre?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&srvId=" + Uri.EscapeDataString(srvId.ToString()), UriKind.Relative).ToString();
                 client.BaseAddress = new Uri(Constants.apiAddress);
                 client.DefaultRequestHeaders.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                HttpResponseMessage response = await client.PostAsync(requestUri, null);
                 if (response.IsSuccessStatusCode)
                 {
                     JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
@@ -370,11 +370,11 @@ namespace Jalbero.Apk.NobatDarman
                     forceIncludeSrvId = previousReq.srv.id;
                 }
 
-                string matchPath = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
+                string requestUri = new Uri("GetServiceType?prvId=" + Uri.EscapeDataString(prvId.ToString()) + "&ntlId=" + Uri.EscapeDataString(ntlId) + "&forceIncludeSrvId=" + Uri.EscapeDataString(forceIncludeSrvId.ToString()), UriKind.Relative).ToString();
                 client.BaseAddress = new Uri(Constants.apiAddress);
                 client.DefaultRequestHeaders.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = await client.PostAsync(matchPath, null);
+                HttpResponseMessage response = await client.PostAsync(requestUri, null);
                 if (response.IsSuccessStatusCode)
                 {
                     JObject o = JObject.Parse(await response.Content.ReadAsStringAsync());
@@ -517,8 +517,7 @@ namespace Jalbero.Apk.NobatDarman
                         Task.Run(() => {
                             Task.Run(async () => {
                                 Android.Graphics.BitmapFactory.Options options = await imageHandler.GetBitmapOptionsAsync(selected_image_path);
-                                Android.Graphics.Bitmap b = await imageHandler.LoadScaledDownBitmapForDisplayAsync(selected_image_path, options, 720, 720);
-                                Android.Graphics.Bitmap image = b;
+                                Android.Graphics.Bitmap image = await imageHandler.LoadScaledDownBitmapForDisplayAsync(selected_image_path, options, 720, 720);
                                 await Task.Run(() => {
                                     imageHandler.CompressImage(image, save_path, Constants.REQ_IMAGE_FILESIZE, 80);
                                     AddImage(save_path);
@@ -738,7 +737,7 @@ namespace Jalbero.Apk.NobatDarman
                         Android.App.AlertDialog.Builder alert = new AlertDialog.Builder(this);
                         alert.SetMessage("درخواست شما با موفقیت ثبت گردید. از طریق صفحه پیگیری پاسخ برای شما ارسال میگردد.");
                         alert.SetIcon(Resource.Drawable.confirm);
-                        alert.SetPositiveButton("تایید", (AppointmentTimeListActivity, args) =>
+                        alert.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             Intent intent = new Intent(this, typeof(ParaclinicRequestFollowUp));
                             intent.PutExtra("ntId", ntid);
@@ -763,7 +762,7 @@ namespace Jalbero.Apk.NobatDarman
         public void ProvinceChanged(object sender, AdapterView.ItemSelectedEventArgs args)
         {
             // Fetch province ID
-            generalType prvGType = (generalType)prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault();
+            generalType prvGType = prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault();
            
             int prvId = prvGType.id;
             if (prvId > 0)
@@ -809,8 +808,8 @@ namespace Jalbero.Apk.NobatDarman
         public void ServiceTitleChanged(object sender, AdapterView.ItemSelectedEventArgs args)
         {
             medical_center.Enabled = true;
-            int prvId = ((generalType)prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault()).id;
-            int srvId = ((generalType)srvList.Where(a => a.Title == service_title.SelectedItem.ToString()).FirstOrDefault()).id;
+            int prvId = prvList.Where(a => a.Title == province.SelectedItem.ToString()).FirstOrDefault().id;
+            int srvId = srvList.Where(a => a.Title == service_title.SelectedItem.ToString()).FirstOrDefault().id;
             // Get hopital list related to this prvId
             ThreadPool.QueueUserWorkItem(o => LoadMedicalCentres(prvId, srvId));
         }

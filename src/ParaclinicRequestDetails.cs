@@ -197,16 +197,14 @@ namespace Jalbero.Apk.NobatDarman
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                     alert.SetMessage("Request images were not found... would you like to download them?");
                     alert.SetIcon(Resource.Drawable.ic_settings_applications_black_48dp);
-                    alert.SetPositiveButton("Yes", async (Activity, args) =>
+                    alert.SetPositiveButton("Yes", async (senderAlert, args) =>
                     {
                         ProgressDialog pd = new ProgressDialog(this);
                         pd.SetMessage("Downloading images... please wait.");
                         pd.SetCancelable(false);
                         pd.Show();
 
-                        List<Android.Net.Uri> _image_path = null;
-                        _image_path = await imageHandler.DownloadImages(request.Id, this);
-                        image_paths = _image_path;
+                        image_paths = await imageHandler.DownloadImages(request.Id, this);
 
                         pd.Dismiss();
 
@@ -220,7 +218,7 @@ namespace Jalbero.Apk.NobatDarman
                                 EnableImageClick(imageGrid);
                         }
                     });
-                    alert.SetNegativeButton("No", (Activity, args) =>
+                    alert.SetNegativeButton("No", (senderAlert, args) =>
                     {
 
                     });
