@@ -74,7 +74,7 @@ namespace Jalbero.Apk.NobatDarman
                 Intent intent = new Intent();
                 intent.SetType("image/*");
                 intent.SetAction(Intent.ActionGetContent);
-                StartActivityForResult(Intent.CreateChooser(intent, "Select photo"), 500);
+                StartActivityForResult(Intent.CreateChooser(intent, "Select photo"), Constants.IMAGE_PICKER_ID);
             }
             catch (Exception)
             {
@@ -236,7 +236,7 @@ namespace Jalbero.Apk.NobatDarman
             base.OnActivityResult(requestCode, resultCode, data);
 
             // https://developer.android.com/training/basics/intents/result
-            if (requestCode != 500 || resultCode != Result.Ok || data == null)
+            if (requestCode != Constants.IMAGE_PICKER_ID || resultCode != Result.Ok || data == null)
                 return;
             try
             {
@@ -245,7 +245,7 @@ namespace Jalbero.Apk.NobatDarman
                 string selected_image_path = file_handler.GetPathToImage(uri, this);
                 int sizeoffile = file_handler.GetFilesize(selected_image_path);
 
-                if (sizeoffile > 15000000)
+                if (sizeoffile > Constants.MAX_IMAGE_FILESIZE)
                     Toast.MakeText(this, "حجم تصویر بیش از حد مجاز است!\nلطفا کیفیت تصویر را کاهش دهید.", ToastLength.Long).Show();
                 else
                 {
@@ -268,7 +268,7 @@ namespace Jalbero.Apk.NobatDarman
                             // compress and save to file in the background
                             await Task.Run(() =>
                             {
-                                imageHandler.CompressImage(image, save_path, 256000, 80);
+                                imageHandler.CompressImage(image, save_path, Constants.REQ_IMAGE_FILESIZE, 80);
                                 AddImage(save_path);
                             });
                         });
