@@ -180,7 +180,7 @@ namespace Jalbero.Apk.NobatDarman
                         Button btn = new Button(this);
                         Android.Graphics.Drawables.Drawable img = GetDrawable(Resource.Drawable.document_zip);
                         img.SetBounds(0, 0, 60, 60);
-                        btn.SetCompoundDrawables((Android.Graphics.Drawables.Drawable)null, (Android.Graphics.Drawables.Drawable)null, (Android.Graphics.Drawables.Drawable)null, img);
+                        btn.SetCompoundDrawables(null, null, null, img);
                         btn.Text = user;
                         btn.SetTextSize(ComplexUnitType.Sp, 10);
                         btn.SetPadding(10, 10, 10, 10);
