@@ -10,6 +10,7 @@ namespace Jalbero.Apk.NobatDarman
     using Android.Util;
     using Jalbero.Apk.NobatDarman.DataModel;
     using Jalbero.Apk.NobatDarman.DataHelper;
+    using Jalbero.Apk.NobatDarman.Class;
     using Android.Views;
     using Android.Graphics;
     using System.ServiceModel;
@@ -43,9 +44,9 @@ namespace Jalbero.Apk.NobatDarman
             var ntid = Intent.GetStringExtra("ntId");
             
 
-            totalPages = listMsg.Count() / 10;
+            totalPages = listMsg.Count() / Paginator.ITEMS_PER_PAGE;
 
-            if (listMsg.Count() % 10 == 0)
+            if (listMsg.Count() % Paginator.ITEMS_PER_PAGE == 0)
                 totalPages--;
             nextBtn.Enabled = totalPages > 0;
 
