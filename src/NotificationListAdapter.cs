@@ -17,7 +17,7 @@ namespace Jalbero.Apk.NobatDarman
         private MessageFile item;
         public DataBaseHelper db;
 
-        readonly Paginator p = new Paginator();
+        readonly Paginator paginator = new Paginator();
         public NotificationListAdapter(Android.App.Activity context, List<MessageFile> itemsvalue)
         {
             this.context = context;
@@ -48,32 +48,32 @@ namespace Jalbero.Apk.NobatDarman
 
         public void DeleteFromList()
         {
-            List<MessageFile> dd = new List<MessageFile>();
-            foreach (MessageFile q in items)
+            List<MessageFile> itemsCopy = new List<MessageFile>();
+            foreach (MessageFile message in items)
             {
-                dd.Add(q);
+                itemsCopy.Add(message);
             }
-            foreach (var session in dd)
+            foreach (var message in itemsCopy)
             {
-                if (session.isCheck)
+                if (message.isCheck)
                 {
-                    items.Remove(session);
+                    items.Remove(message);
                 }
             }
         }
 
         public void DeleteByItem(MessageFile msg)
         {
-            List<MessageFile> dd = new List<MessageFile>();
-            foreach (MessageFile q in items)
+            List<MessageFile> itemsCopy = new List<MessageFile>();
+            foreach (MessageFile message in items)
             {
-                dd.Add(q);
+                itemsCopy.Add(message);
             }
-            foreach (var session in dd)
+            foreach (var message in itemsCopy)
             {
-                if (session.id == msg.id)
+                if (message.id == msg.id)
                 {
-                    items.Remove(session);
+                    items.Remove(message);
                 }
             }
         }
