@@ -131,7 +131,7 @@ namespace Jalbero.Apk.NobatDarman
 
             if (!e.Cancelled)
             {
-                var s = e.Result;
+                var result = e.Result;
             }
         }
         void OnListItemClick(object sender, AdapterView.ItemClickEventArgs e)
