@@ -64,8 +64,7 @@ namespace Jalbero.Apk.NobatDarman
 				intent.AddFlags(ActivityFlags.ClearTop);
 				if (data != null && data.ContainsKey("extras"))
 				{
-					var d = data["extras"];
-					intent.PutExtra("extras", d);
+					intent.PutExtra("extras", data["extras"]);
 				}
 				intent.PutExtra("message", messageBody);
 				var pendingIntent = PendingIntent.GetActivity(this, new Random().Next(), intent, PendingIntentFlags.OneShot);
@@ -80,10 +79,7 @@ namespace Jalbero.Apk.NobatDarman
 
 				var notificationManager = NotificationManager.FromContext(this);
 
-				Random r = new Random();
-
-
-				 notificationManager.Notify(r.Next(), notificationBuilder.Build());
+				notificationManager.Notify(new Random().Next(), notificationBuilder.Build());
 			}
 			else
 			{
@@ -97,8 +93,7 @@ namespace Jalbero.Apk.NobatDarman
 				intent.AddFlags(ActivityFlags.ClearTop);
 				if (data != null && data.ContainsKey("extras"))
 				{
-					var d = data["extras"];
-					intent.PutExtra("extras", d);
+					intent.PutExtra("extras", data["extras"]);
 				}
 
 
