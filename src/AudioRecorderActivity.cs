@@ -19,7 +19,7 @@ namespace Jalbero.Apk.NobatDarman
         string filePath;
         bool isActive;
 
-        public event EventHandler<DialogEventArgs> DialogDayClosed;
+        public event EventHandler<DialogEventArgs> DialogClosed;
 
         public static AudioRecorderActivity NewInstance(Bundle bundle, Context pagecontext, Activity activity, string path)
         {
@@ -69,7 +69,7 @@ namespace Jalbero.Apk.NobatDarman
             base.OnDismiss(dialog);
             if (recorder.IsRecording)
                 await recorder.StopRecording();
-            DialogDayClosed?.Invoke(this, new DialogEventArgs
+            DialogClosed?.Invoke(this, new DialogEventArgs
             {
                 ReturnValue = isActive,
                 ReturnStrValue = isActive ? filePath : null,

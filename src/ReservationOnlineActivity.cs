@@ -168,8 +168,8 @@ namespace Jalbero.Apk.NobatDarman
                 var audioRecorderActivity = AudioRecorderActivity.NewInstance(savedInstanceState, this, this, filePath);
                 audioRecorderActivity.Show(transaction, "dialog");
 
-                // optionally configure "dialog.DialogDayClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
-                audioRecorderActivity.DialogDayClosed += OnDialogDayClosed;
+                // optionally configure "dialog.DialogClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
+                audioRecorderActivity.DialogClosed += OnRecorderDialogClosed;
 
             };
             _client.CheckValidPationOnlineRequestAsync(autoNatinalCode.Text);
@@ -187,8 +187,8 @@ namespace Jalbero.Apk.NobatDarman
                 var videoRecorder = videoRecorderActivity.NewInstance(savedInstanceState, this, this, "video");
                 videoRecorder.Show(transaction, "dialog");
 
-                // optionally configure "dialog.DialogDayClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
-                videoRecorder.DialogDayClosed += OnDialogDayClosed;
+                // optionally configure "dialog.DialogClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
+                videoRecorder.DialogClosed += OnRecorderDialogClosed;
 
             };
             FindViewById<Button>(Resource.Id.btnTakeImage).Click += (a, e) => {
@@ -207,8 +207,8 @@ namespace Jalbero.Apk.NobatDarman
                 var videoRecorder = videoRecorderActivity.NewInstance(savedInstanceState, this, this, "pic");
                 videoRecorder.Show(transaction, "dialog");
 
-                // optionally configure "dialog.DialogDayClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
-                videoRecorder.DialogDayClosed += OnDialogDayClosed;
+                // optionally configure "dialog.DialogClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
+                videoRecorder.DialogClosed += OnRecorderDialogClosed;
 
             };
         }
@@ -266,7 +266,7 @@ namespace Jalbero.Apk.NobatDarman
             }
         }
 
-        private void OnDialogDayClosed(object sender, DialogEventArgs e)
+        private void OnRecorderDialogClosed(object sender, DialogEventArgs e)
         {
 
             if (e.ReturnValue)

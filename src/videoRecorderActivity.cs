@@ -19,7 +19,7 @@ namespace Jalbero.Apk.NobatDarman
         string filePath;
         bool isActive;
 
-        public event EventHandler<DialogEventArgs> DialogDayClosed;
+        public event EventHandler<DialogEventArgs> DialogClosed;
 
         public static videoRecorderActivity NewInstance(Bundle bundle, Context pagecontext, Activity activity, string typ)
         {
@@ -65,7 +65,7 @@ namespace Jalbero.Apk.NobatDarman
         public override void OnDismiss(IDialogInterface dialog)
         {
             base.OnDismiss(dialog);
-            DialogDayClosed?.Invoke(this, new DialogEventArgs
+            DialogClosed?.Invoke(this, new DialogEventArgs
             {
                 ReturnValue = isActive,
                 ReturnStrValue = isActive ? filePath : null,
