@@ -607,7 +607,7 @@ namespace Jalbero.Apk.NobatDarman
                             builder2.SetMessage(intro);
                             builder2.SetIcon(Resource.Drawable.logo_main);
 
-                            builder2.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((AppointmentActivity, args) =>
+                            builder2.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
                             {
                                 var activity2 = new Intent(this, typeof(HomeActivity));
                                 activity2.PutExtra("ntId", ntid);
@@ -1034,7 +1034,7 @@ namespace Jalbero.Apk.NobatDarman
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetMessage("آیا از حذف فایل اطمینان دارید؟");
             builder.SetIcon(Resource.Drawable.logo_main);
-            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((AppointmentTimeListActivity, args) =>
+            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
             {
                 var list = attachFiles.FindIndex(a => a.uri.Path == path);
                 var filetyp = "";
@@ -1075,7 +1075,7 @@ namespace Jalbero.Apk.NobatDarman
                 builder.Dispose();
             }));
 
-            builder.SetNegativeButton("خیر", new EventHandler<DialogClickEventArgs>((AppointmentTimeListActivity, args) =>
+            builder.SetNegativeButton("خیر", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
             {
                 builder.Dispose();
             }));
