@@ -83,8 +83,8 @@ namespace Jalbero.Apk.NobatDarman
             ntlIdSpinner.Adapter = spinnerAdapter;
 
 
-            var cardReserveButton = FindViewById<Button>(Resource.Id.btnAddOrder);
-            cardReserveButton.Click += ButtonAdmissionClick;
+            var admissionButton = FindViewById<Button>(Resource.Id.btnAddOrder);
+            admissionButton.Click += ButtonAdmissionClick;
         }
 
         #region dialog method
@@ -147,7 +147,7 @@ namespace Jalbero.Apk.NobatDarman
 
         #region click method
 
-        //card reserve button click method
+        //admission button click method
         private void ButtonAdmissionClick(object sender, EventArgs e)
         {
             mDialog = new ProgressDialog(this);
@@ -180,18 +180,17 @@ namespace Jalbero.Apk.NobatDarman
                     string.Format("RegistrationAcceptance?wifiName={0}&kskCode={1}&mobile={2}&nationalId={3}",
                     System.Uri.EscapeDataString("sataksk"), kskcode, System.Uri.EscapeDataString(mobile), System.Uri.EscapeDataString(natinalId)),
                     UriKind.Relative);
-                string nnn = uri.ToString();
+                string requestUri = uri.ToString();
                 client.BaseAddress = new System.Uri(Constants.apiAddress);
                 client.DefaultRequestHeaders.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 try
                 {
-                    HttpResponseMessage response = await client.PostAsync(nnn, null);
+                    HttpResponseMessage response = await client.PostAsync(requestUri, null);
                     if (response.IsSuccessStatusCode)
                     {
                         var JsonRes = Newtonsoft.Json.Linq.JObject.Parse(await response.Content.ReadAsStringAsync());
-                        var res = JsonRes["result"];
-                        resultAccept = res.ToString();
+                        resultAccept = JsonRes["result"].ToString();
                     }
                 }
                 catch (Exception)
@@ -213,10 +212,10 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 else if (resultAccept == "accept")
                 {
-                    AlertDialog.Builder errorDialog = new AlertDialog.Builder(this);
-                    errorDialog.SetMessage("دستور پذیرش با موفقیت ثبت گردید منتظر دریافت پیام باشید. در صورت عدم دریافت پیام بعد از ده قیقه به پذیرش مراجعه نمایید");
-                    errorDialog.SetIcon(Resource.Drawable.icon);
-                    errorDialog.SetPositiveButton("تایید", delegate
+                    AlertDialog.Builder acceptDialog = new AlertDialog.Builder(this);
+                    acceptDialog.SetMessage("دستور پذیرش با موفقیت ثبت گردید منتظر دریافت پیام باشید. در صورت عدم دریافت پیام بعد از ده قیقه به پذیرش مراجعه نمایید");
+                    acceptDialog.SetIcon(Resource.Drawable.icon);
+                    acceptDialog.SetPositiveButton("تایید", delegate
                     {
 
 
@@ -225,8 +224,8 @@ namespace Jalbero.Apk.NobatDarman
                         mIntent.PutExtra("mobile", mobile);
                         this.StartActivity(mIntent);
                     });
-                    errorDialog.SetCancelable(false);
-                    errorDialog.Show();
+                    acceptDialog.SetCancelable(false);
+                    acceptDialog.Show();
                 }
             });
         }
