@@ -104,16 +104,16 @@ namespace Jalbero.Apk.NobatDarman
                     {
                         foreach (var item in e.Result)
                         {
-                            PationOnline o = new PationOnline()
+                            PationOnline patient = new PationOnline()
                             {
                                 clcno = item.clcno,
                                 name = item.pntfnm + " " + item.pntlnm,
                                 ntlid = item.ntlId,
                             };
-                            o.sex = item.sex == "M" ? "مرد" : "زن";
-                            o.dob = (DateTime.Now.Year - item.dob.Year).ToString();
-                            o.reqId = item.reqId;
-                            listAptPntOnline.Add(o);
+                            patient.sex = item.sex == "M" ? "مرد" : "زن";
+                            patient.dob = (DateTime.Now.Year - item.dob.Year).ToString();
+                            patient.reqId = item.reqId;
+                            listAptPntOnline.Add(patient);
                         }
                     }
                 }
@@ -155,11 +155,11 @@ namespace Jalbero.Apk.NobatDarman
                 ligeneral = new List<generalType>();
                 foreach (var item in e.Result ?? new genaralType[0])
                 {
-                    generalType g = new generalType();
-                    g.id = item.id;
-                    g.Title = item.Title;
+                    generalType general = new generalType();
+                    general.id = item.id;
+                    general.Title = item.Title;
                     listString.Add(item.Title);
-                    ligeneral.Add(g);
+                    ligeneral.Add(general);
                 }
             }
             this.RunOnUiThread(() =>
@@ -198,11 +198,11 @@ namespace Jalbero.Apk.NobatDarman
                 {
                     foreach (var item in e.Result)
                     {
-                        generalType g = new generalType();
-                        g.id = item.id;
-                        g.Title = item.Title;
-                        g.IP = item.IP;
-                        listspProvince.Add(g);
+                        generalType general = new generalType();
+                        general.id = item.id;
+                        general.Title = item.Title;
+                        general.IP = item.IP;
+                        listspProvince.Add(general);
                     }
                 }
             }
