@@ -50,11 +50,11 @@ namespace Jalbero.Apk.NobatDarman
             img3 = this.FindViewById<ImageButton>(Resource.Id.img3);
             img4 = this.FindViewById<ImageButton>(Resource.Id.img4);
             img5 = this.FindViewById<ImageButton>(Resource.Id.img5);
-            reqParaAptDto final_para = await GetReqFile(pntOnline.reqId);
-            if (final_para == null)
+            reqParaAptDto request = await GetReqFile(pntOnline.reqId);
+            if (request == null)
                 ToastNotification.ToastNoti(this, "خطا در دریافت اطلاعات");
-            this.FindViewById<Android.Support.Design.Widget.TextInputEditText>(Resource.Id.reqNote_t).Text = final_para?.reqNote;
-            foreach (reqParaAptImgDto item in final_para?.images ?? Enumerable.Empty<reqParaAptImgDto>())
+            this.FindViewById<Android.Support.Design.Widget.TextInputEditText>(Resource.Id.reqNote_t).Text = request?.reqNote;
+            foreach (reqParaAptImgDto item in request?.images ?? Enumerable.Empty<reqParaAptImgDto>())
             {
                 int ext_index = item.imgNm.IndexOf('.');
                 string ext = item.imgNm.Substring(ext_index);
@@ -100,11 +100,11 @@ namespace Jalbero.Apk.NobatDarman
 
         }
 
-        private void SetImage(reqParaAptImgDto req, string typ, ImageButton img)
+        private void SetImage(reqParaAptImgDto attachment, string typ, ImageButton img)
         {
             if (typ == ".jpg" || typ == ".png")
             {
-                MemoryStream ms = new MemoryStream(req.img);
+                MemoryStream ms = new MemoryStream(attachment.img);
                 var _img = Drawable.CreateFromStream(ms, "pc1");
                 img.SetImageDrawable(_img);
                 img.Click += delegate
@@ -119,8 +119,8 @@ namespace Jalbero.Apk.NobatDarman
             {
                 img.SetImageResource(Resource.Drawable.sound);
                 string folder = Android.OS.Environment.ExternalStorageDirectory + "/download/";
-                string filePath = System.IO.Path.Combine(folder, req.imgNm);
-                File.WriteAllBytes(filePath, req.img);
+                string filePath = System.IO.Path.Combine(folder, attachment.imgNm);
+                File.WriteAllBytes(filePath, attachment.img);
                 img.Click += delegate
                 {
                     var transaction = this.FragmentManager.BeginTransaction();
@@ -140,8 +140,8 @@ namespace Jalbero.Apk.NobatDarman
                     img.SetImageResource(Resource.Drawable.pdf);
                 }
                 string folder = Android.OS.Environment.ExternalStorageDirectory + "/download/";
-                string filePath = System.IO.Path.Combine(folder, req.imgNm);
-                File.WriteAllBytes(filePath, req.img);
+                string filePath = System.IO.Path.Combine(folder, attachment.imgNm);
+                File.WriteAllBytes(filePath, attachment.img);
                 img.Click += delegate
                 {
                     var transaction = this.FragmentManager.BeginTransaction();
