@@ -160,8 +160,8 @@ namespace Jalbero.Apk.NobatDarman
                         mDialog.Dismiss();
                         var builder = new AlertDialog.Builder(this);
 
-                        string returnValue = string.Format("برای دریافت نوبت در این مرکز از ساعت {0} الی {1} اقدام نمایید.", validTime.strTime, validTime.endTime);
-                        builder.SetMessage(returnValue);
+                        string message = string.Format("برای دریافت نوبت در این مرکز از ساعت {0} الی {1} اقدام نمایید.", validTime.strTime, validTime.endTime);
+                        builder.SetMessage(message);
                         builder.SetIcon(Resource.Drawable.llogo1);
                         builder.SetPositiveButton("تایید", (dialogSender, args) =>
                         {
@@ -279,14 +279,14 @@ namespace Jalbero.Apk.NobatDarman
                 listspProvince = new List<genaralType>();
                 if (e.Result != null)
                 {
-                    foreach (var a in e.Result)
+                    foreach (var item in e.Result)
                     {
 
                         genaralType general = new genaralType();
 
-                        general.id = a.id;
-                        general.Title = a.Title;
-                        general.IP = a.IP;
+                        general.id = item.id;
+                        general.Title = item.Title;
+                        general.IP = item.IP;
                         listspProvince.Add(general);
 
                     }
@@ -326,14 +326,14 @@ namespace Jalbero.Apk.NobatDarman
             {
                 doctorList = new List<genaralType>();
                 doctorlistString = new List<string>();
-                foreach (var a in e.Result)
+                foreach (var item in e.Result)
                 {
 
                     genaralType general = new genaralType();
 
-                    general.id = a.id;
-                    general.Title = a.Title;
-                    doctorlistString.Add(a.Title);
+                    general.id = item.id;
+                    general.Title = item.Title;
+                    doctorlistString.Add(item.Title);
                     doctorList.Add(general);
 
 
@@ -381,14 +381,14 @@ namespace Jalbero.Apk.NobatDarman
             {
                 cliniclistString = new List<string>();
                 cliniclGeneral = new List<genaralType>();
-                foreach (var a in e.Result)
+                foreach (var item in e.Result)
                 {
 
                     genaralType general = new genaralType();
-                    general.id = a.id;
-                    general.Title = a.Title;
-                    general.typ = a.typ;
-                    cliniclistString.Add(a.Title);
+                    general.id = item.id;
+                    general.Title = item.Title;
+                    general.typ = item.typ;
+                    cliniclistString.Add(item.Title);
                     cliniclGeneral.Add(general);
                 }
             }
@@ -399,12 +399,12 @@ namespace Jalbero.Apk.NobatDarman
                     ToastNotification.ToastNoti(this, msg);
                     return;
                 }
-                var spDate = FindViewById<Spinner>(Resource.Id.spDate);
+                var spClinik = FindViewById<Spinner>(Resource.Id.spDate);
 
                 var lstAdapter = new ArrayAdapter(this, Resource.Layout.custome_simple_spinner_item, Resource.Id.contentRow, cliniclistString);
-                spDate.Adapter = lstAdapter;
-                spDate.ItemSelected -= ClinicItemSelected;
-                spDate.ItemSelected += ClinicItemSelected;
+                spClinik.Adapter = lstAdapter;
+                spClinik.ItemSelected -= ClinicItemSelected;
+                spClinik.ItemSelected += ClinicItemSelected;
 
 
             });
@@ -437,14 +437,14 @@ namespace Jalbero.Apk.NobatDarman
             {
                 listString = new List<string>();
                 ligeneral = new List<genaralType>();
-                foreach (var a in e.Result)
+                foreach (var item in e.Result)
                 {
 
                     genaralType general = new genaralType();
 
-                    general.id = a.id;
-                    general.Title = a.Title;
-                    listString.Add(a.Title);
+                    general.id = item.id;
+                    general.Title = item.Title;
+                    listString.Add(item.Title);
                     ligeneral.Add(general);
                 }
             }
@@ -476,7 +476,7 @@ namespace Jalbero.Apk.NobatDarman
         }
         private void NobatClick(object sender, EventArgs e)
         {
-            var spTime = FindViewById<Spinner>(Resource.Id.spPhysician);
+            var spPhysician = FindViewById<Spinner>(Resource.Id.spPhysician);
             var txtDate = FindViewById<TextView>(Resource.Id.txtDate);
             if (string.IsNullOrEmpty(autoNatinalCode.Text))
             {
