@@ -150,7 +150,7 @@ namespace Jalbero.Apk.NobatDarman
                     DateTime tom = DateTime.Now.AddDays(1);
                     _aptInsD = new DateTime(tom.Year, tom.Month, tom.Day);
                 }
-                var cls = new NobatWcfService.AppointmentInfo()
+                var appointmentInfo = new NobatWcfService.AppointmentInfo()
                 {
                     pntId = pationInfo.PatientId,
                     aptD = DateTime.Now,
@@ -167,11 +167,11 @@ namespace Jalbero.Apk.NobatDarman
                 if (formType == "online")
                 {
 
-                        _client.SaveAppointmentOnlineInfoAsync(cls);
+                        _client.SaveAppointmentOnlineInfoAsync(appointmentInfo);
                 }
                 else
                 {
-                        _client.SaveAppointmentInfoAsync(cls);
+                        _client.SaveAppointmentInfoAsync(appointmentInfo);
                 }
             };
         }
@@ -206,14 +206,14 @@ namespace Jalbero.Apk.NobatDarman
                         var reqid = JsonConvert.DeserializeObject<int>(rss["result"].ToString());
                         iscompleted = true;
 
-                        foreach (var x in request.images)
+                        foreach (var image in request.images)
                         {
                             var multipartContent = new System.Net.Http.MultipartFormDataContent();
-                            var stream = new MemoryStream(x.img);
+                            var stream = new MemoryStream(image.img);
 
                             multipartContent.Add(new StreamContent(stream),
                                 "\"file\"",
-                                $"\"{x.path}\"");
+                                $"\"{image.path}\"");
 
                             iscompleted &= (await client.PostAsync("setOnlineReqFile?reqid=" + reqid.ToString(), multipartContent)).IsSuccessStatusCode;
                         }
@@ -518,19 +518,19 @@ namespace Jalbero.Apk.NobatDarman
                         listTurn = new List<AppointMentTime>();
                         foreach (var item in listTime)
                         {
-                            AppointMentTime obj = new AppointMentTime();
-                            obj.Skill = item.skill;
-                            obj.Num = item.num;
-                            obj.Time = item.dayName + "_" + item.shiftDate;
-                            obj.shift = item.shift;
-                            obj.shiftType = item.shiftType;
-                            obj.shiftDate = item.shiftDate;
-                            obj.DoctorName = item.DoctorName;
-                            obj.DoctorNezam = item.DoctorNezam;
-                            obj.ShiftTypeId = item.ShiftTypeId;
-                            obj.srvId = item.srvid;
-                            obj.startTime = item.startTime;
-                            listTurn.Add(obj);
+                            AppointMentTime appointmentTime = new AppointMentTime();
+                            appointmentTime.Skill = item.skill;
+                            appointmentTime.Num = item.num;
+                            appointmentTime.Time = item.dayName + "_" + item.shiftDate;
+                            appointmentTime.shift = item.shift;
+                            appointmentTime.shiftType = item.shiftType;
+                            appointmentTime.shiftDate = item.shiftDate;
+                            appointmentTime.DoctorName = item.DoctorName;
+                            appointmentTime.DoctorNezam = item.DoctorNezam;
+                            appointmentTime.ShiftTypeId = item.ShiftTypeId;
+                            appointmentTime.srvId = item.srvid;
+                            appointmentTime.startTime = item.startTime;
+                            listTurn.Add(appointmentTime);
                         }
                         listAppointment.Adapter = new AppointmentListAdapter(this, listTurn);
                         listAppointment.ItemClick += ListItemClick;
