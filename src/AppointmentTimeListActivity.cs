@@ -559,7 +559,7 @@ namespace Jalbero.Apk.NobatDarman
 
                 var getmounth = persian.GetMonth(DateTime.Now).ToString().Length < 2 ? "0" + persian.GetMonth(DateTime.Now).ToString() : persian.GetMonth(DateTime.Now).ToString();
                 var getDay = persian.GetDayOfMonth(DateTime.Now).ToString().Length < 2 ? "0" + persian.GetDayOfMonth(DateTime.Now).ToString() : persian.GetDayOfMonth(DateTime.Now).ToString();
-                string dateNow = (persian.GetYear(DateTime.Now).ToString() + getmounth + getDay).ToString();
+                string dateNow = persian.GetYear(DateTime.Now).ToString() + getmounth + getDay;
                 var param = new CheckHealthDto
                 {
                     dateNow = dateNow,
