@@ -74,11 +74,11 @@ namespace Jalbero.Apk.NobatDarman
         AppointmentService.Patient pationInfo;
         NobatWcfService.ValidTimeGetAppointMent validTime;
         Button btnNobat;
-        ImageButton btn1;
-        ImageButton btn2;
-        ImageButton btn3;
-        ImageButton btn4;
-        ImageButton btn5;
+        ImageButton btnDelete1;
+        ImageButton btnDelete2;
+        ImageButton btnDelete3;
+        ImageButton btnDelete4;
+        ImageButton btnDelete5;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -90,16 +90,16 @@ namespace Jalbero.Apk.NobatDarman
             img3 = FindViewById<RelativeLayout>(Resource.Id.layout3);
             img4 = FindViewById<RelativeLayout>(Resource.Id.layout4);
             img5 = FindViewById<RelativeLayout>(Resource.Id.layout5);
-            btn1 = FindViewById<ImageButton>(Resource.Id.btnDelete1);
-            btn1.Click += ButtonDelteClick;
-            btn2 = FindViewById<ImageButton>(Resource.Id.btnDelete2);
-            btn2.Click += ButtonDelteClick;
-            btn3 = FindViewById<ImageButton>(Resource.Id.btnDelete3);
-            btn3.Click += ButtonDelteClick;
-            btn4 = FindViewById<ImageButton>(Resource.Id.btnDelete4);
-            btn4.Click += ButtonDelteClick;
-            btn5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
-            btn5.Click += ButtonDelteClick;
+            btnDelete1 = FindViewById<ImageButton>(Resource.Id.btnDelete1);
+            btnDelete1.Click += ButtonDelteClick;
+            btnDelete2 = FindViewById<ImageButton>(Resource.Id.btnDelete2);
+            btnDelete2.Click += ButtonDelteClick;
+            btnDelete3 = FindViewById<ImageButton>(Resource.Id.btnDelete3);
+            btnDelete3.Click += ButtonDelteClick;
+            btnDelete4 = FindViewById<ImageButton>(Resource.Id.btnDelete4);
+            btnDelete4.Click += ButtonDelteClick;
+            btnDelete5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
+            btnDelete5.Click += ButtonDelteClick;
             if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
             {
                 RequestPermissions(new string[]{ 
@@ -1019,7 +1019,7 @@ namespace Jalbero.Apk.NobatDarman
                             FindViewById<ImageButton>(Resource.Id.imgFile5).SetImageResource(Resource.Drawable.ic_file);
                         img5.Visibility = ViewStates.Visible;
                         img5Path = image_path;
-                        btn5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
+                        btnDelete5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
                     }
                     if (attachFiles.Count >= 5)
                     {
@@ -1036,13 +1036,13 @@ namespace Jalbero.Apk.NobatDarman
             builder.SetIcon(Resource.Drawable.logo_main);
             builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
             {
-                var list = attachFiles.FindIndex(a => a.uri.Path == path);
+                var index = attachFiles.FindIndex(a => a.uri.Path == path);
                 var filetyp = "";
                 attachFilesInfo item = new attachFilesInfo();
-                if (list != -1)
+                if (index != -1)
                 {
-                    filetyp = attachFiles[list].fileName;
-                    item = attachFiles[list];
+                    filetyp = attachFiles[index].fileName;
+                    item = attachFiles[index];
 
                     if (filetyp.EndsWith("mp3", StringComparison.OrdinalIgnoreCase))
                     {
