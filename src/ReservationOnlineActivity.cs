@@ -271,9 +271,9 @@ namespace Jalbero.Apk.NobatDarman
 
             if (e.ReturnValue)
             {
-                System.IO.FileInfo n = new System.IO.FileInfo(e.ReturnStrValue);
-                var length = n.Length.ToString();
-                AddFile(e.ReturnStrValue, e.typ, n.Name, true);
+                System.IO.FileInfo fileInfo = new System.IO.FileInfo(e.ReturnStrValue);
+                var length = fileInfo.Length.ToString();
+                AddFile(e.ReturnStrValue, e.typ, fileInfo.Name, true);
 
 
                 if (e.typ == "video")
@@ -377,10 +377,10 @@ namespace Jalbero.Apk.NobatDarman
                 }
 
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
                 mDialog.Dismiss();
-                ToastNotification.ToastNoti(this, msg.Message);
+                ToastNotification.ToastNoti(this, ex.Message);
             }
         }
 
@@ -413,9 +413,9 @@ namespace Jalbero.Apk.NobatDarman
                 var fileData = await CrossFilePicker.Current.PickFile(fileTypes);
                 if (fileData != null)
                 {
-                    string a = fileData.FileName;
-                    System.IO.FileInfo n = new System.IO.FileInfo(fileData.FilePath);
-                    var length = n.Length.ToString();
+                    string fileName = fileData.FileName;
+                    System.IO.FileInfo fileInfo = new System.IO.FileInfo(fileData.FilePath);
+                    var length = fileInfo.Length.ToString();
                     if (fileData.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase) || fileData.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                     {
 
@@ -424,7 +424,7 @@ namespace Jalbero.Apk.NobatDarman
                             Toast.MakeText(this, "حجم فایل بیش از 2 MB مجاز نمی باشد!\nلطفا کیفیت فایل را کاهش دهید.", ToastLength.Long).Show();
                         }
                         else
-                            AddFile(fileData.FilePath, "pic", a, false);
+                            AddFile(fileData.FilePath, "pic", fileName, false);
                     }
                     else if (fileData.FileName.EndsWith("mp3", StringComparison.OrdinalIgnoreCase) || fileData.FileName.EndsWith("3gpp", StringComparison.OrdinalIgnoreCase))
                     {
@@ -433,7 +433,7 @@ namespace Jalbero.Apk.NobatDarman
                             Toast.MakeText(this, "حجم فایل بیش از 2 MB مجاز نمی باشد!\nلطفا کیفیت فایل را کاهش دهید.", ToastLength.Long).Show();
                         }
                         else
-                            AddFile(fileData.FilePath, "voice", a, false);
+                            AddFile(fileData.FilePath, "voice", fileName, false);
                     }
                     else if (fileData.FileName.EndsWith("mp4", StringComparison.OrdinalIgnoreCase))
                     {
@@ -442,10 +442,10 @@ namespace Jalbero.Apk.NobatDarman
                             Toast.MakeText(this, "حجم فایل بیش از 140 MB مجاز نمی باشد!\nلطفا کیفیت فایل را کاهش دهید.", ToastLength.Long).Show();
                         }
                         else
-                            AddFile(fileData.FilePath, "video", a, false);
+                            AddFile(fileData.FilePath, "video", fileName, false);
                     }
                     else
-                        AddFile(fileData.FilePath, "file", a, false);
+                        AddFile(fileData.FilePath, "file", fileName, false);
                 }
             }
             catch (Exception Ex)
@@ -545,27 +545,27 @@ namespace Jalbero.Apk.NobatDarman
                         if (reservNumber == 0)
                         {
                             var clinicSP = FindViewById<Spinner>(Resource.Id.spClinik);
-                            var activity2 = new Intent(this, typeof(AppointmentTimeListActivity));
-                            activity2.PutExtra("phyId", phyId);
-                            activity2.PutExtra("orgnId", orgnId);
-                            activity2.PutExtra("IP", IP);
-                            activity2.PutExtra("clinikID", clinicId);
-                            activity2.PutExtra("prvId", prvId);
-                            activity2.PutExtra("aptD", DateTime.Now.AddDays(1).ToString());
-                            activity2.PutExtra("pntNatinaCode", autoNatinalCode.Text);
-                            activity2.PutExtra("natinalCode", userNatinalCode);
-                            activity2.PutExtra("ntId", userNatinalCode);
-                            activity2.PutExtra("phyName", phyNm);
-                            activity2.PutExtra("mobile", mobile);
-                            activity2.PutExtra("clinikName", clinicSP.SelectedItem.ToString());
-                            activity2.PutExtra("formtype", "online");
-                            StartActivity(activity2);
+                            var intent = new Intent(this, typeof(AppointmentTimeListActivity));
+                            intent.PutExtra("phyId", phyId);
+                            intent.PutExtra("orgnId", orgnId);
+                            intent.PutExtra("IP", IP);
+                            intent.PutExtra("clinikID", clinicId);
+                            intent.PutExtra("prvId", prvId);
+                            intent.PutExtra("aptD", DateTime.Now.AddDays(1).ToString());
+                            intent.PutExtra("pntNatinaCode", autoNatinalCode.Text);
+                            intent.PutExtra("natinalCode", userNatinalCode);
+                            intent.PutExtra("ntId", userNatinalCode);
+                            intent.PutExtra("phyName", phyNm);
+                            intent.PutExtra("mobile", mobile);
+                            intent.PutExtra("clinikName", clinicSP.SelectedItem.ToString());
+                            intent.PutExtra("formtype", "online");
+                            StartActivity(intent);
                         }
                     }
                 });
 
             }
-            catch (System.Exception msg)
+            catch (System.Exception ex)
             {
 
             }
@@ -602,27 +602,27 @@ namespace Jalbero.Apk.NobatDarman
                         else
                         {
                             mDialog.Dismiss();
-                            AlertDialog.Builder builder2 = new AlertDialog.Builder(this);
-                            string intro = string.Format("برای دریافت نوبت در این مرکز از ساعت {0} الی {1} اقدام نمایید.", validTime.strTime, validTime.endTime);
-                            builder2.SetMessage(intro);
-                            builder2.SetIcon(Resource.Drawable.logo_main);
+                            AlertDialog.Builder builder = new AlertDialog.Builder(this);
+                            string message = string.Format("برای دریافت نوبت در این مرکز از ساعت {0} الی {1} اقدام نمایید.", validTime.strTime, validTime.endTime);
+                            builder.SetMessage(message);
+                            builder.SetIcon(Resource.Drawable.logo_main);
 
-                            builder2.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
+                            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
                             {
-                                var activity2 = new Intent(this, typeof(HomeActivity));
-                                activity2.PutExtra("ntId", ntid);
-                                activity2.PutExtra("mobile", mobile);
-                                StartActivity(activity2);
+                                var intent = new Intent(this, typeof(HomeActivity));
+                                intent.PutExtra("ntId", ntid);
+                                intent.PutExtra("mobile", mobile);
+                                StartActivity(intent);
                             }));
-                            builder2.SetCancelable(false);
-                            builder2.Show();
+                            builder.SetCancelable(false);
+                            builder.Show();
                         }
 
                     }
                 });
 
             }
-            catch (System.Exception msg)
+            catch (System.Exception ex)
             {
 
             }
