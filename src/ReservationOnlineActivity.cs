@@ -354,10 +354,9 @@ namespace Jalbero.Apk.NobatDarman
                     List<reqParaAptImgDto> images = new List<reqParaAptImgDto>();
                     foreach (var item in attachFiles)
                     {
-                        var b = File.ReadAllBytes(item.uri.Path);
                         reqParaAptImgDto img = new reqParaAptImgDto
                         {
-                            img = b,
+                            img = File.ReadAllBytes(item.uri.Path),
                             imgNm = item.fileName,
                             path = item.path
                         };
