@@ -36,7 +36,7 @@ namespace Jalbero.Apk.NobatDarman
 
             FindViewById<Button>(Resource.Id.btnShowReservate).Click += showReservClisk;
 
-            string mnu = Intent.GetStringExtra("ntId");
+            string userNatinalCode = Intent.GetStringExtra("ntId");
 
             RadioGroup RadioGroupType = FindViewById<RadioGroup>(Resource.Id.radioGroupType);
             FindViewById<RadioButton>(Resource.Id.rd_last).Checked = true;
