@@ -328,7 +328,7 @@ namespace Jalbero.Apk.NobatDarman
                     chatInfoBase value = new chatInfoBase();
                     value.ntlId = selectedItem.phyNtlid;
                     value.pic = img;
-                    value.backGroundColor = 1;
+                    value.backGroundColor = (int)BackGroundColorEnum.ChatColor;
                     value.name = selectedItem.phyNm;
                     value.background = 1;
 
