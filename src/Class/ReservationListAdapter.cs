@@ -40,15 +40,15 @@ namespace Jalbero.Apk.NobatDarman.Class
             string newreseved = "شما در تاریخ '" + item.reservDate + " در ساعت '" + item.reservTime  + " در  " + item.hospitalName + " در  " + item.clinicName + " وقت رزرو نموده اید پزشک شما  " + item.phyNm + " می باشد وشماره نوبت شما  '" + item.AppNumber + " می باشد.";
             var colour = new ForegroundColorSpan(Color.BlueViolet);
             var wordToSpan = new SpannableString(newreseved);
-            var str = newreseved.Split(' ');
+            var words = newreseved.Split(' ');
             int i = 0;
-            foreach (var index in str)
+            foreach (var word in words)
             {
-                if (index.StartsWith("'"))
+                if (word.StartsWith("'"))
                 {
-                    wordToSpan.SetSpan(new ForegroundColorSpan(Color.Blue), i, i + index.Length, (SpanTypes)0);
+                    wordToSpan.SetSpan(new ForegroundColorSpan(Color.Blue), i, i + word.Length, (SpanTypes)0);
                 }
-                i = i + index.Length + 1;
+                i = i + word.Length + 1;
             }
 
             title.SetText(wordToSpan,TextView.BufferType.Spannable);
