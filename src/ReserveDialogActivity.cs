@@ -41,13 +41,13 @@ namespace Jalbero.Apk.NobatDarman
 
 
 
-            var locallayout = view.FindViewById<TextView>(Resource.Id.TxtSrlDoc);
+            var txtTime = view.FindViewById<TextView>(Resource.Id.TxtSrlDoc);
 
-            locallayout.Text = "محدوده ساعت نوبت شما : " + timeSelected;
+            txtTime.Text = "محدوده ساعت نوبت شما : " + timeSelected;
 
-            var locallayout2 = view.FindViewById<TextView>(Resource.Id.TextView1);
+            var txtNumber = view.FindViewById<TextView>(Resource.Id.TextView1);
 
-            locallayout2.Text = "شماره نوبت:" + reserveNumber + "برای شما رزرو گردید.";
+            txtNumber.Text = "شماره نوبت:" + reserveNumber + "برای شما رزرو گردید.";
 
             view.FindViewById<Button>(Resource.Id.closeitme).Click += delegate (object sender, EventArgs e)
            {
