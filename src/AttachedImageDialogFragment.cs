@@ -31,9 +31,9 @@ namespace Jalbero.Apk.NobatDarman
 
             string image_uri = Arguments.GetString("image_uri");
 
-            var btnEnableDelete = Arguments.GetBoolean("enableDelete");
+            var enableDelete = Arguments.GetBoolean("enableDelete");
 
-            if (!btnEnableDelete)
+            if (!enableDelete)
                 btndelete.Visibility = ViewStates.Gone;
             else
             {
