@@ -54,7 +54,7 @@ namespace Jalbero.Apk.NobatDarman
             base.OnCreate(savedInstanceState);
 
             SetContentView(Resource.Layout.SendOrderActivity);
-            if ((int)Build.VERSION.SdkInt >= 23 &&
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M &&
        (ContextCompat.CheckSelfPermission(this, Manifest.Permission.AccessFineLocation) != Permission.Granted))
             {
                 RequestPermissions(new string[]{

@@ -100,7 +100,7 @@ namespace Jalbero.Apk.NobatDarman
             btnDelete4.Click += ButtonDelteClick;
             btnDelete5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
             btnDelete5.Click += ButtonDelteClick;
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 RequestPermissions(new string[]{ 
                             Android.Manifest.Permission.ReadExternalStorage,
