@@ -196,8 +196,8 @@ namespace Jalbero.Apk.NobatDarman
                     var response = await client.PostAsync(uri, null);
                     if (response.IsSuccessStatusCode)
                     {
-                        var responseString = Newtonsoft.Json.Linq.JObject.Parse(response.Content.ReadAsStringAsync().Result);
-                        requests = Newtonsoft.Json.JsonConvert.DeserializeObject<reqParaAptDto>(responseString["result"].ToString());
+                        var jsonResponse = Newtonsoft.Json.Linq.JObject.Parse(response.Content.ReadAsStringAsync().Result);
+                        requests = Newtonsoft.Json.JsonConvert.DeserializeObject<reqParaAptDto>(jsonResponse["result"].ToString());
 
                     }
                 }
