@@ -185,7 +185,7 @@ namespace Jalbero.Apk.NobatDarman
         {
             try
             {
-                reqParaAptDto requests = null;
+                reqParaAptDto request = null;
                 using (HttpClient client = new HttpClient())
                 {
                     var uri = new Uri("GetAptPntReqInfoById?reqId=" + Uri.EscapeDataString(reqId.ToString()), UriKind.Relative).ToString();
@@ -197,11 +197,11 @@ namespace Jalbero.Apk.NobatDarman
                     if (response.IsSuccessStatusCode)
                     {
                         var jsonResponse = Newtonsoft.Json.Linq.JObject.Parse(response.Content.ReadAsStringAsync().Result);
-                        requests = Newtonsoft.Json.JsonConvert.DeserializeObject<reqParaAptDto>(jsonResponse["result"].ToString());
+                        request = Newtonsoft.Json.JsonConvert.DeserializeObject<reqParaAptDto>(jsonResponse["result"].ToString());
 
                     }
                 }
-                return requests;
+                return request;
             }
             catch (Exception)
             {
