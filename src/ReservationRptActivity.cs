@@ -121,10 +121,10 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 else
                 {
-                    ListView serviceList = FindViewById<ListView>(Resource.Id.mylistview);
-                    serviceList.Adapter = new ReservationListAdapter(this, listReserv);
-                    serviceList.ItemClick -= ListClick;
-                    serviceList.ItemClick += ListClick;
+                    ListView reservationList = FindViewById<ListView>(Resource.Id.mylistview);
+                    reservationList.Adapter = new ReservationListAdapter(this, listReserv);
+                    reservationList.ItemClick -= ListClick;
+                    reservationList.ItemClick += ListClick;
                 }
                 mDialog.Dismiss();
                 return;
@@ -292,8 +292,8 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 else
                 {
-                    ListView serviceList = FindViewById<ListView>(Resource.Id.mylistview);
-                    serviceList.Adapter = new ReservationListAdapter(this, listReserv);
+                    ListView reservationList = FindViewById<ListView>(Resource.Id.mylistview);
+                    reservationList.Adapter = new ReservationListAdapter(this, listReserv);
                 }
                 mDialog.Dismiss();
                 return;
