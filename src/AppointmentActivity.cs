@@ -212,7 +212,7 @@ namespace Jalbero.Apk.NobatDarman
                 mDialog.Dismiss();
                 if (reservNumber == 0)
                 {
-                    var clinikName = FindViewById<Spinner>(Resource.Id.spDate);
+                    var spClinik = FindViewById<Spinner>(Resource.Id.spDate);
 
 
                     Intent intent = new Intent(this, typeof(AppointmentTimeListActivity));
@@ -227,7 +227,7 @@ namespace Jalbero.Apk.NobatDarman
                     intent.PutExtra("ntId", userNatinalCode);
                     intent.PutExtra("phyName", phyNm);
                     intent.PutExtra("mobile", mobile);
-                    intent.PutExtra("clinikName", clinikName.SelectedItem.ToString());
+                    intent.PutExtra("clinikName", spClinik.SelectedItem.ToString());
                     StartActivity(intent);
                 }
             });
