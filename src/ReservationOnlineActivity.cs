@@ -74,11 +74,11 @@ namespace Jalbero.Apk.NobatDarman
         AppointmentService.Patient pationInfo;
         NobatWcfService.ValidTimeGetAppointMent validTime;
         Button btnNobat;
-        ImageButton btn1;
-        ImageButton btn2;
-        ImageButton btn3;
-        ImageButton btn4;
-        ImageButton btn5;
+        ImageButton btnDelete1;
+        ImageButton btnDelete2;
+        ImageButton btnDelete3;
+        ImageButton btnDelete4;
+        ImageButton btnDelete5;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -90,17 +90,17 @@ namespace Jalbero.Apk.NobatDarman
             img3 = FindViewById<RelativeLayout>(Resource.Id.layout3);
             img4 = FindViewById<RelativeLayout>(Resource.Id.layout4);
             img5 = FindViewById<RelativeLayout>(Resource.Id.layout5);
-            btn1 = FindViewById<ImageButton>(Resource.Id.btnDelete1);
-            btn1.Click += ButtonDelteClick;
-            btn2 = FindViewById<ImageButton>(Resource.Id.btnDelete2);
-            btn2.Click += ButtonDelteClick;
-            btn3 = FindViewById<ImageButton>(Resource.Id.btnDelete3);
-            btn3.Click += ButtonDelteClick;
-            btn4 = FindViewById<ImageButton>(Resource.Id.btnDelete4);
-            btn4.Click += ButtonDelteClick;
-            btn5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
-            btn5.Click += ButtonDelteClick;
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+            btnDelete1 = FindViewById<ImageButton>(Resource.Id.btnDelete1);
+            btnDelete1.Click += ButtonDelteClick;
+            btnDelete2 = FindViewById<ImageButton>(Resource.Id.btnDelete2);
+            btnDelete2.Click += ButtonDelteClick;
+            btnDelete3 = FindViewById<ImageButton>(Resource.Id.btnDelete3);
+            btnDelete3.Click += ButtonDelteClick;
+            btnDelete4 = FindViewById<ImageButton>(Resource.Id.btnDelete4);
+            btnDelete4.Click += ButtonDelteClick;
+            btnDelete5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
+            btnDelete5.Click += ButtonDelteClick;
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 RequestPermissions(new string[]{ 
                             Android.Manifest.Permission.ReadExternalStorage,
@@ -168,8 +168,8 @@ namespace Jalbero.Apk.NobatDarman
                 var audioRecorderActivity = AudioRecorderActivity.NewInstance(savedInstanceState, this, this, filePath);
                 audioRecorderActivity.Show(transaction, "dialog");
 
-                // optionally configure "dialog.DialogDayClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
-                audioRecorderActivity.DialogDayClosed += OnDialogDayClosed;
+                // optionally configure "dialog.DialogClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
+                audioRecorderActivity.DialogClosed += OnRecorderDialogClosed;
 
             };
             _client.CheckValidPationOnlineRequestAsync(autoNatinalCode.Text);
@@ -187,8 +187,8 @@ namespace Jalbero.Apk.NobatDarman
                 var videoRecorder = videoRecorderActivity.NewInstance(savedInstanceState, this, this, "video");
                 videoRecorder.Show(transaction, "dialog");
 
-                // optionally configure "dialog.DialogDayClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
-                videoRecorder.DialogDayClosed += OnDialogDayClosed;
+                // optionally configure "dialog.DialogClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
+                videoRecorder.DialogClosed += OnRecorderDialogClosed;
 
             };
             FindViewById<Button>(Resource.Id.btnTakeImage).Click += (a, e) => {
@@ -207,8 +207,8 @@ namespace Jalbero.Apk.NobatDarman
                 var videoRecorder = videoRecorderActivity.NewInstance(savedInstanceState, this, this, "pic");
                 videoRecorder.Show(transaction, "dialog");
 
-                // optionally configure "dialog.DialogDayClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
-                videoRecorder.DialogDayClosed += OnDialogDayClosed;
+                // optionally configure "dialog.DialogClosed". This gets triggered once the dialog is closed, the result is passed as an argument.
+                videoRecorder.DialogClosed += OnRecorderDialogClosed;
 
             };
         }
@@ -266,14 +266,14 @@ namespace Jalbero.Apk.NobatDarman
             }
         }
 
-        private void OnDialogDayClosed(object sender, DialogEventArgs e)
+        private void OnRecorderDialogClosed(object sender, DialogEventArgs e)
         {
 
             if (e.ReturnValue)
             {
-                System.IO.FileInfo n = new System.IO.FileInfo(e.ReturnStrValue);
-                var length = n.Length.ToString();
-                AddFile(e.ReturnStrValue, e.typ, n.Name, true);
+                System.IO.FileInfo fileInfo = new System.IO.FileInfo(e.ReturnStrValue);
+                var length = fileInfo.Length.ToString();
+                AddFile(e.ReturnStrValue, e.typ, fileInfo.Name, true);
 
 
                 if (e.typ == "video")
@@ -354,10 +354,9 @@ namespace Jalbero.Apk.NobatDarman
                     List<reqParaAptImgDto> images = new List<reqParaAptImgDto>();
                     foreach (var item in attachFiles)
                     {
-                        var b = File.ReadAllBytes(item.uri.Path);
                         reqParaAptImgDto img = new reqParaAptImgDto
                         {
-                            img = b,
+                            img = File.ReadAllBytes(item.uri.Path),
                             imgNm = item.fileName,
                             path = item.path
                         };
@@ -377,10 +376,10 @@ namespace Jalbero.Apk.NobatDarman
                 }
 
             }
-            catch (Exception msg)
+            catch (Exception ex)
             {
                 mDialog.Dismiss();
-                ToastNotification.ToastNoti(this, msg.Message);
+                ToastNotification.ToastNoti(this, ex.Message);
             }
         }
 
@@ -413,9 +412,9 @@ namespace Jalbero.Apk.NobatDarman
                 var fileData = await CrossFilePicker.Current.PickFile(fileTypes);
                 if (fileData != null)
                 {
-                    string a = fileData.FileName;
-                    System.IO.FileInfo n = new System.IO.FileInfo(fileData.FilePath);
-                    var length = n.Length.ToString();
+                    string fileName = fileData.FileName;
+                    System.IO.FileInfo fileInfo = new System.IO.FileInfo(fileData.FilePath);
+                    var length = fileInfo.Length.ToString();
                     if (fileData.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase) || fileData.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                     {
 
@@ -424,7 +423,7 @@ namespace Jalbero.Apk.NobatDarman
                             Toast.MakeText(this, "حجم فایل بیش از 2 MB مجاز نمی باشد!\nلطفا کیفیت فایل را کاهش دهید.", ToastLength.Long).Show();
                         }
                         else
-                            AddFile(fileData.FilePath, "pic", a, false);
+                            AddFile(fileData.FilePath, "pic", fileName, false);
                     }
                     else if (fileData.FileName.EndsWith("mp3", StringComparison.OrdinalIgnoreCase) || fileData.FileName.EndsWith("3gpp", StringComparison.OrdinalIgnoreCase))
                     {
@@ -433,7 +432,7 @@ namespace Jalbero.Apk.NobatDarman
                             Toast.MakeText(this, "حجم فایل بیش از 2 MB مجاز نمی باشد!\nلطفا کیفیت فایل را کاهش دهید.", ToastLength.Long).Show();
                         }
                         else
-                            AddFile(fileData.FilePath, "voice", a, false);
+                            AddFile(fileData.FilePath, "voice", fileName, false);
                     }
                     else if (fileData.FileName.EndsWith("mp4", StringComparison.OrdinalIgnoreCase))
                     {
@@ -442,10 +441,10 @@ namespace Jalbero.Apk.NobatDarman
                             Toast.MakeText(this, "حجم فایل بیش از 140 MB مجاز نمی باشد!\nلطفا کیفیت فایل را کاهش دهید.", ToastLength.Long).Show();
                         }
                         else
-                            AddFile(fileData.FilePath, "video", a, false);
+                            AddFile(fileData.FilePath, "video", fileName, false);
                     }
                     else
-                        AddFile(fileData.FilePath, "file", a, false);
+                        AddFile(fileData.FilePath, "file", fileName, false);
                 }
             }
             catch (Exception Ex)
@@ -545,27 +544,27 @@ namespace Jalbero.Apk.NobatDarman
                         if (reservNumber == 0)
                         {
                             var clinicSP = FindViewById<Spinner>(Resource.Id.spClinik);
-                            var activity2 = new Intent(this, typeof(AppointmentTimeListActivity));
-                            activity2.PutExtra("phyId", phyId);
-                            activity2.PutExtra("orgnId", orgnId);
-                            activity2.PutExtra("IP", IP);
-                            activity2.PutExtra("clinikID", clinicId);
-                            activity2.PutExtra("prvId", prvId);
-                            activity2.PutExtra("aptD", DateTime.Now.AddDays(1).ToString());
-                            activity2.PutExtra("pntNatinaCode", autoNatinalCode.Text);
-                            activity2.PutExtra("natinalCode", userNatinalCode);
-                            activity2.PutExtra("ntId", userNatinalCode);
-                            activity2.PutExtra("phyName", phyNm);
-                            activity2.PutExtra("mobile", mobile);
-                            activity2.PutExtra("clinikName", clinicSP.SelectedItem.ToString());
-                            activity2.PutExtra("formtype", "online");
-                            StartActivity(activity2);
+                            var intent = new Intent(this, typeof(AppointmentTimeListActivity));
+                            intent.PutExtra("phyId", phyId);
+                            intent.PutExtra("orgnId", orgnId);
+                            intent.PutExtra("IP", IP);
+                            intent.PutExtra("clinikID", clinicId);
+                            intent.PutExtra("prvId", prvId);
+                            intent.PutExtra("aptD", DateTime.Now.AddDays(1).ToString());
+                            intent.PutExtra("pntNatinaCode", autoNatinalCode.Text);
+                            intent.PutExtra("natinalCode", userNatinalCode);
+                            intent.PutExtra("ntId", userNatinalCode);
+                            intent.PutExtra("phyName", phyNm);
+                            intent.PutExtra("mobile", mobile);
+                            intent.PutExtra("clinikName", clinicSP.SelectedItem.ToString());
+                            intent.PutExtra("formtype", "online");
+                            StartActivity(intent);
                         }
                     }
                 });
 
             }
-            catch (System.Exception msg)
+            catch (System.Exception ex)
             {
 
             }
@@ -602,27 +601,27 @@ namespace Jalbero.Apk.NobatDarman
                         else
                         {
                             mDialog.Dismiss();
-                            AlertDialog.Builder builder2 = new AlertDialog.Builder(this);
-                            string intro = string.Format("برای دریافت نوبت در این مرکز از ساعت {0} الی {1} اقدام نمایید.", validTime.strTime, validTime.endTime);
-                            builder2.SetMessage(intro);
-                            builder2.SetIcon(Resource.Drawable.logo_main);
+                            AlertDialog.Builder builder = new AlertDialog.Builder(this);
+                            string message = string.Format("برای دریافت نوبت در این مرکز از ساعت {0} الی {1} اقدام نمایید.", validTime.strTime, validTime.endTime);
+                            builder.SetMessage(message);
+                            builder.SetIcon(Resource.Drawable.logo_main);
 
-                            builder2.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((AppointmentActivity, args) =>
+                            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
                             {
-                                var activity2 = new Intent(this, typeof(HomeActivity));
-                                activity2.PutExtra("ntId", ntid);
-                                activity2.PutExtra("mobile", mobile);
-                                StartActivity(activity2);
+                                var intent = new Intent(this, typeof(HomeActivity));
+                                intent.PutExtra("ntId", ntid);
+                                intent.PutExtra("mobile", mobile);
+                                StartActivity(intent);
                             }));
-                            builder2.SetCancelable(false);
-                            builder2.Show();
+                            builder.SetCancelable(false);
+                            builder.Show();
                         }
 
                     }
                 });
 
             }
-            catch (System.Exception msg)
+            catch (System.Exception ex)
             {
 
             }
@@ -1019,7 +1018,7 @@ namespace Jalbero.Apk.NobatDarman
                             FindViewById<ImageButton>(Resource.Id.imgFile5).SetImageResource(Resource.Drawable.ic_file);
                         img5.Visibility = ViewStates.Visible;
                         img5Path = image_path;
-                        btn5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
+                        btnDelete5 = FindViewById<ImageButton>(Resource.Id.btnDelete5);
                     }
                     if (attachFiles.Count >= 5)
                     {
@@ -1034,15 +1033,15 @@ namespace Jalbero.Apk.NobatDarman
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetMessage("آیا از حذف فایل اطمینان دارید؟");
             builder.SetIcon(Resource.Drawable.logo_main);
-            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((AppointmentTimeListActivity, args) =>
+            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
             {
-                var list = attachFiles.FindIndex(a => a.uri.Path == path);
+                var index = attachFiles.FindIndex(a => a.uri.Path == path);
                 var filetyp = "";
                 attachFilesInfo item = new attachFilesInfo();
-                if (list != -1)
+                if (index != -1)
                 {
-                    filetyp = attachFiles[list].fileName;
-                    item = attachFiles[list];
+                    filetyp = attachFiles[index].fileName;
+                    item = attachFiles[index];
 
                     if (filetyp.EndsWith("mp3", StringComparison.OrdinalIgnoreCase))
                     {
@@ -1075,7 +1074,7 @@ namespace Jalbero.Apk.NobatDarman
                 builder.Dispose();
             }));
 
-            builder.SetNegativeButton("خیر", new EventHandler<DialogClickEventArgs>((AppointmentTimeListActivity, args) =>
+            builder.SetNegativeButton("خیر", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
             {
                 builder.Dispose();
             }));

@@ -36,7 +36,7 @@ namespace Jalbero.Apk.NobatDarman
 
             FindViewById<Button>(Resource.Id.btnShowReservate).Click += showReservClisk;
 
-            string mnu = Intent.GetStringExtra("ntId");
+            string userNatinalCode = Intent.GetStringExtra("ntId");
 
             RadioGroup RadioGroupType = FindViewById<RadioGroup>(Resource.Id.radioGroupType);
             FindViewById<RadioButton>(Resource.Id.rd_last).Checked = true;
@@ -121,10 +121,10 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 else
                 {
-                    ListView serviceList = FindViewById<ListView>(Resource.Id.mylistview);
-                    serviceList.Adapter = new ReservationListAdapter(this, listReserv);
-                    serviceList.ItemClick -= ListClick;
-                    serviceList.ItemClick += ListClick;
+                    ListView reservationList = FindViewById<ListView>(Resource.Id.mylistview);
+                    reservationList.Adapter = new ReservationListAdapter(this, listReserv);
+                    reservationList.ItemClick -= ListClick;
+                    reservationList.ItemClick += ListClick;
                 }
                 mDialog.Dismiss();
                 return;
@@ -292,8 +292,8 @@ namespace Jalbero.Apk.NobatDarman
                 }
                 else
                 {
-                    ListView serviceList = FindViewById<ListView>(Resource.Id.mylistview);
-                    serviceList.Adapter = new ReservationListAdapter(this, listReserv);
+                    ListView reservationList = FindViewById<ListView>(Resource.Id.mylistview);
+                    reservationList.Adapter = new ReservationListAdapter(this, listReserv);
                 }
                 mDialog.Dismiss();
                 return;
@@ -328,7 +328,7 @@ namespace Jalbero.Apk.NobatDarman
                     chatInfoBase value = new chatInfoBase();
                     value.ntlId = selectedItem.phyNtlid;
                     value.pic = img;
-                    value.backGroundColor = 1;
+                    value.backGroundColor = (int)BackGroundColorEnum.ChatColor;
                     value.name = selectedItem.phyNm;
                     value.background = 1;
 
