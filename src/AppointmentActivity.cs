@@ -163,7 +163,7 @@ namespace Jalbero.Apk.NobatDarman
                         string message = string.Format("برای دریافت نوبت در این مرکز از ساعت {0} الی {1} اقدام نمایید.", validTime.strTime, validTime.endTime);
                         builder.SetMessage(message);
                         builder.SetIcon(Resource.Drawable.llogo1);
-                        builder.SetPositiveButton("تایید", (dialogSender, args) =>
+                        builder.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             var intent = new Intent(this, typeof(HomeActivity));
                             intent.PutExtra("ntId", ntid);

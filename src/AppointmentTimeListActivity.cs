@@ -229,7 +229,7 @@ namespace Jalbero.Apk.NobatDarman
                             followAppointment.AppointmentNumber.ToString(), followAppointment.AppointmentDate, followAppointment.StartDate);
                         alert.SetMessage(msg);
                         alert.SetIcon(Resource.Drawable.message);
-                        alert.SetPositiveButton("تایید", (dialogSender, args) =>
+                        alert.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             var intent = new Intent(this, typeof(HomeActivity));
                             intent.PutExtra("ntId", userNatinalCode);
@@ -540,7 +540,7 @@ namespace Jalbero.Apk.NobatDarman
                         Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
                         alert.SetMessage("تمامی نوبتها پر شده است!");
                         alert.SetIcon(Resource.Drawable.message);
-                        alert.SetPositiveButton("تایید", (dialogSender, args) =>
+                        alert.SetPositiveButton("تایید", (senderAlert, args) =>
                         {
                             OnBackPressed();
                         });

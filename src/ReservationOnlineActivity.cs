@@ -606,7 +606,7 @@ namespace Jalbero.Apk.NobatDarman
                             builder.SetMessage(message);
                             builder.SetIcon(Resource.Drawable.logo_main);
 
-                            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
+                            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((senderAlert, args) =>
                             {
                                 var intent = new Intent(this, typeof(HomeActivity));
                                 intent.PutExtra("ntId", ntid);
@@ -1033,7 +1033,7 @@ namespace Jalbero.Apk.NobatDarman
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetMessage("آیا از حذف فایل اطمینان دارید؟");
             builder.SetIcon(Resource.Drawable.logo_main);
-            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
+            builder.SetPositiveButton("تایید", new EventHandler<DialogClickEventArgs>((senderAlert, args) =>
             {
                 var index = attachFiles.FindIndex(a => a.uri.Path == path);
                 var filetyp = "";
@@ -1074,7 +1074,7 @@ namespace Jalbero.Apk.NobatDarman
                 builder.Dispose();
             }));
 
-            builder.SetNegativeButton("خیر", new EventHandler<DialogClickEventArgs>((dialogSender, args) =>
+            builder.SetNegativeButton("خیر", new EventHandler<DialogClickEventArgs>((senderAlert, args) =>
             {
                 builder.Dispose();
             }));
