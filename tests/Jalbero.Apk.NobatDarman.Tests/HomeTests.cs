@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Jalbero.Apk.NobatDarman.Tests
 {
-    // L3 activation on a new device, L4 registration, L5 profile
+    // activation on a new device, registration, profile
     public class AccountTests
     {
         /// <summary>The code in the last push sent to the old device, read as that device reads it.</summary>
@@ -278,7 +278,7 @@ namespace Jalbero.Apk.NobatDarman.Tests
         }
     }
 
-    // L6 sign out, the menu, H1 home, H6 help, H8 no connection
+    // sign out, the menu, home, help, no connection
     public class HomeTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Jalbero.Apk.NobatDarman.Tests
 {
-    // L1 start, L2 log in
+    // start, log in
     public class LoginTests
     {
         [Fact]

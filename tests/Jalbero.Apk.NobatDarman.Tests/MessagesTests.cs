@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Jalbero.Apk.NobatDarman.Tests
 {
-    // H3 family members, H4 messages, H5 push messages, H7 attachment viewer
+    // family members, messages, push messages, attachment viewer
     public class MessagesTests
     {
         const string Ali = "0061234567", AliMobile = "09121234567";

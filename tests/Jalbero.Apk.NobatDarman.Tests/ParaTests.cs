@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Jalbero.Apk.NobatDarman.Tests
 {
-    // P1 new request, P2 follow-up, P3 details, P4 edit and remove an image, P5 cancel
+    // new request, follow-up, details, edit and remove an image, cancel
     public class ParaTests : IDisposable
     {
         const string Ali = "0061234567", Sara = "2298765431";

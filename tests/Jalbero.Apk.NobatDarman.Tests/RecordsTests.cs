@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Jalbero.Apk.NobatDarman.Tests
 {
-    // R1-R5 medical file summary, R6 feedback questionnaire
+    // medical file summary, feedback questionnaire
     public class RecordsTests
     {
         const string Ali = "0061234567", Reza = "3124567897";

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Jalbero.Apk.NobatDarman.Tests
 {
-    // A1 book a turn, A2 the latest turn, A7 kiosk check-in, A3-A6 online visits and chat
+    // book a turn, the latest turn, kiosk check-in, online visits and chat
     public class VisitsTests
     {
         static void Open<T>(string ntId = "0061234567", string mobile = "09121234567")
