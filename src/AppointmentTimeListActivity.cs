@@ -202,8 +202,8 @@ namespace Jalbero.Apk.NobatDarman
                     HttpResponseMessage response = await client.PostAsync("SetOnlineRequest", httpContent);
                     if (response.IsSuccessStatusCode)
                     {
-                        JObject rss = JObject.Parse(await response.Content.ReadAsStringAsync());
-                        var reqid = JsonConvert.DeserializeObject<int>(rss["result"].ToString());
+                        JObject jsonobj = JObject.Parse(await response.Content.ReadAsStringAsync());
+                        var reqid = JsonConvert.DeserializeObject<int>(jsonobj["result"].ToString());
                         iscompleted = true;
 
                         foreach (var image in request.images)
@@ -577,8 +577,8 @@ namespace Jalbero.Apk.NobatDarman
                 var response = await client.PostAsync("CheckHealth3 ", postBody);
                 if (response.ReasonPhrase == "OK")
                 {
-                    JObject rss = JObject.Parse(await response.Content.ReadAsStringAsync());
-                    pntInfo = JsonConvert.DeserializeObject<CheckHealthReturnDto>(rss["result"].ToString());
+                    JObject jsonobj = JObject.Parse(await response.Content.ReadAsStringAsync());
+                    pntInfo = JsonConvert.DeserializeObject<CheckHealthReturnDto>(jsonobj["result"].ToString());
                 }
                 return pntInfo;
             }
